@@ -1,0 +1,645 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DORTATIA.Common.Interfaces;
+using DORTATIA.DataLayer.Databases.SQLite;
+using DORTATIA.DataLayer.Interfaces;
+using DORTATIA.DataLayer.Model;
+using DORTATIA.Services.Base.Delegates;
+using DORTATIA.Services.Interfaces;
+
+namespace DORTATIA.Services.Journals.Salaries.Dialogs
+{
+    public partial class frmAddEditSalariesDialog : Form, IView
+    {
+        private ICore _core;
+        private bool _isEditMode;
+
+        #region public - methods
+        public event UIEventHandler UIEvent;
+
+        public Color FormBackColor
+        {
+            get { return this.pnlAddEditSalaries.BackColor; }
+            // Setting the panel color also forces the inner background to white, so only the outer
+            // frame takes the host's color.
+            set { this.pnlAddEditSalaries.BackColor = value; this.pnlBackground.BackColor = Color.White; }
+        }
+
+        public frmAddEditSalariesDialog() => this.InitializeComponent();
+
+        public void Init(ICore core) => this._core = core;
+
+        public void InitNewStaffSalaryData()
+        {
+            this.ClearDialogData();
+            this._isEditMode = false;
+            // This loop runs only once. The break statements let the code skip the settings lookup
+            // once a number has been taken from existing payments.
+            for (long key = 0; key < 1; ++key)
+            {
+                using (IQueryManager<SalaryPayment> queryManager = (IQueryManager<SalaryPayment>)new QueryManager<SalaryPayment>(this._core, new SalaryPayment()))
+                {
+                    List<SalaryPayment> salaryPaymentList = queryManager.ExecuteList();
+                    if (salaryPaymentList != null && salaryPaymentList.Count > 0)
+                    {
+                        // The next number is the highest existing payment number + 1. The settings
+                        // start value is used only while no payments exist, and an empty settings
+                        // table throws.
+                        long num = salaryPaymentList.Max<SalaryPayment>((Func<SalaryPayment, long>)(x => x.Number)) + 1L;
+                        this.tbNumber.Text = num.ToString();
+                        break;
+                    }
+                    using (IQueryManager<NumbersSettings> queryManager1 = (IQueryManager<NumbersSettings>)new QueryManager<NumbersSettings>(this._core, new NumbersSettings()))
+                    {
+                        NumbersSettings numbersSettings = queryManager1.Execute();
+                        if (numbersSettings == null)
+                            throw new ArgumentException("The Numbers Settings table is empty!");
+                        this.tbNumber.Text = numbersSettings.StartSalaryID.ToString();
+                        break;
+                    }
+                }
+            }
+            this.dtpDate.Value = DateTime.Now;
+            this.dtpPaymentDate.Value = DateTime.Now;
+            this.cbPurpose.SelectedText = "Зарплата";
+            this.cbPurpose.Text = "Зарплата";
+            this.LoadListViewData();
+            this.tbFinishedJobsPercent.Text = "100";
+            this.RecalculatePayToStaffAmount(100M);
+            this.lvUsersSalaries.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+        }
+
+        private void LoadListViewData()
+        {
+            using (IQueryManager<Staff> queryManager1 = (IQueryManager<Staff>)new QueryManager<Staff>(this._core, new Staff()))
+            {
+                queryManager1.AddCondition("DELETED", (object)0);
+                foreach (Staff staff in queryManager1.ExecuteList())
+                {
+                    decimal num1 = 0M;
+                    decimal num2 = 0M;
+                    decimal num4 = 0M;
+                    decimal num5 = 0M;
+                    using (IQueryManager<Job> queryManager2 = (IQueryManager<Job>)new QueryManager<Job>(this._core, new Job()))
+                    {
+                        queryManager2.AddCondition("DELETED", (object)0);
+                        queryManager2.AddCondition("STAFFID", (object)staff.ID);
+                        List<Job> jobList = queryManager2.ExecuteList();
+                        if (jobList != null)
+                        {
+                            // Jobs are grouped by order, so each order is looked up once and not
+                            // once per job.
+                            foreach (IGrouping<long, Job> grouping in ((IEnumerable<IGrouping<long, Job>>)jobList.GroupBy<Job, long>((Func<Job, long>)(x => x.OrderID))).ToList<IGrouping<long, Job>>())
+                            {
+                                using (IQueryManager<Order> queryManager3 = (IQueryManager<Order>)new QueryManager<Order>(this._core, new Order()))
+                                {
+                                    queryManager3.AddCondition("ID", (object)grouping.Key);
+                                    // Only orders with status 2 count toward earnings. An order
+                                    // that is missing or has a different status adds nothing for
+                                    // any of its jobs.
+                                    queryManager3.AddCondition("STATUS", (object)2);
+                                    queryManager3.AddCondition("DELETED", (object)0);
+                                    if (queryManager3.Execute() != null)
+                                    {
+                                        foreach (Job job in grouping)
+                                        {
+                                            using (IQueryManager<Service> queryManager4 = (IQueryManager<Service>)new QueryManager<Service>(this._core, new Service()))
+                                            {
+                                                queryManager4.AddCondition("ID", (object)job.ServiceID);
+                                                Service service = queryManager4.Execute();
+                                                if (service != null)
+                                                {
+                                                    decimal num6 = 0M;
+                                                    // With PercentSalary, StaffSalary is a percent of
+                                                    // the price. Example: price 2000 at 15 gives 300.
+                                                    // Without it, StaffSalary is a fixed amount per job.
+                                                    if (service.PercentSalary)
+                                                        num6 = service.Price * (service.StaffSalary / 100M);
+                                                    else
+                                                        num6 = service.StaffSalary;
+                                                    num4 += num6;
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    using (IQueryManager<StaffSalaryPayment> queryManager5 = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+                    {
+                        queryManager5.AddKey("STAFFID", (object)staff.ID);
+                        queryManager5.AddCondition("STAFFID", (object)staff.ID);
+                        queryManager5.AddKey("DELETED", (object)0);
+                        queryManager5.AddCondition("DELETED", (object)0);
+                        List<StaffSalaryPayment> staffSalaryPaymentList = queryManager5.ExecuteList();
+                        if (staffSalaryPaymentList != null)
+                        {
+                            foreach (StaffSalaryPayment staffSalaryPayment in staffSalaryPaymentList)
+                                num5 += staffSalaryPayment.PaymentAmount;
+                            num5 = Math.Round(num5, 2, MidpointRounding.ToEven);
+                        }
+                    }
+                    // Debt = earned on completed orders − already paid across all payment numbers.
+                    // It can be negative if someone was overpaid. It is rounded to 2 places with
+                    // banker's rounding.
+                    num1 = num4 - num5;
+                    decimal num3 = Math.Round(num1, 2, MidpointRounding.ToEven);
+                    // Column 2 (pay amount) starts at zero here. RecalculatePayToStaffAmount fills
+                    // it in later from column 3 (debt) and the chosen percent.
+                    this.AddStaffSalaryRowItem(staff, num2, num3, num4, num5, false);
+                }
+            }
+        }
+
+        private void AddStaffSalaryRowItem(
+          Staff staff,
+          decimal payToStaff,
+          decimal debt,
+          decimal staffSalary,
+          decimal staffSalaryPaid,
+          bool isChecked)
+        {
+            ListViewItem viewItemStaffSalary = new ListViewItem(new string[6]
+            {
+              string.Empty,
+              staff.FullName,
+              payToStaff.ToString(),
+              debt.ToString(),
+              staffSalary.ToString(),
+              staffSalaryPaid.ToString()
+            });
+            viewItemStaffSalary.Tag = (object)staff;
+            viewItemStaffSalary.Checked = isChecked;
+            this.lvUsersSalaries.Items.Add(viewItemStaffSalary);
+        }
+
+        /// <summary>
+        /// Opens an existing payment read-only, except for the per-employee amounts. Every row
+        /// comes from a saved StaffSalaryPayment with this number, is checked, and shows only its
+        /// paid amount; the debt, earned and paid columns are left at 0.
+        /// </summary>
+        public void InitEditStaffSalaryData(SalaryPayment salaryPayment)
+        {
+            this.ClearDialogData();
+            this._isEditMode = true;
+            this.tbNumber.Text = salaryPayment.Number.ToString();
+            this.dtpDate.Value = salaryPayment.Date;
+            this.dtpDate.Enabled = false;
+            this.dtpPaymentDate.Value = salaryPayment.ToDate;
+            this.dtpPaymentDate.Enabled = false;
+            this.cbPurpose.SelectedText = salaryPayment.Purpose;
+            this.cbPurpose.Text = salaryPayment.Purpose;
+            this.cbPurpose.Enabled = false;
+            decimal num1 = 0M;
+            decimal num2 = 0M;
+            using (IQueryManager<StaffSalaryPayment> queryManager1 = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+            {
+                queryManager1.AddKey("NUMBER", (object)salaryPayment.Number);
+                queryManager1.AddCondition("NUMBER", (object)salaryPayment.Number);
+                queryManager1.AddKey("DELETED", (object)0);
+                queryManager1.AddCondition("DELETED", (object)0);
+                List<StaffSalaryPayment> staffSalaryPaymentList = queryManager1.ExecuteList();
+                if (staffSalaryPaymentList != null)
+                {
+                    foreach (StaffSalaryPayment staffSalaryPayment in staffSalaryPaymentList)
+                    {
+                        num1 = staffSalaryPayment.PaymentAmount;
+                        num2 += num1;
+                        using (IQueryManager<Staff> queryManager2 = (IQueryManager<Staff>)new QueryManager<Staff>(this._core, new Staff()))
+                        {
+                            queryManager2.AddCondition("ID", (object)staffSalaryPayment.StaffID);
+                            queryManager2.AddCondition("DELETED", (object)0);
+                            Staff staff = queryManager2.Execute();
+                            if (staff != null)
+                                this.AddStaffSalaryRowItem(staff, num1, 0M, 0M, 0M, true);
+                            else
+                                this.AddStaffSalaryRowItem(new Staff(), num1, 0M, 0M, 0M, true);
+                        }
+                    }
+                }
+            }
+            // Unlike RecalculatePayToStaffAmount, this sets only the total to pay. The other total
+            // boxes stay empty in edit mode.
+            this.tbGive.Text = Math.Round(num2, 2, MidpointRounding.ToEven).ToString();
+            this.tbFinishedJobsPercent.Text = salaryPayment.PaymentPercent.ToString();
+            this.tbFinishedJobsPercent.Enabled = false;
+            this.lvUsersSalaries.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+        }
+
+        public void InitOperationButtons(TableLayoutPanel operationPanel)
+        {
+        }
+        #endregion
+        #region private - methods
+        /// <summary>
+        /// Close and then Dispose, so the form can't be shown again after saving or cancelling;
+        /// callers need a new instance each time.
+        /// </summary>
+        private void CloseDialog()
+        {
+            this.ClearDialogData();
+            this.Close();
+            this.Dispose();
+        }
+
+        private void ClearDialogData()
+        {
+            this.tbNumber.Text = string.Empty;
+            this.dtpDate.Value = dtpDate.MinDate;
+            this.dtpDate.Enabled = true;
+            this.cbPurpose.Text = string.Empty;
+            this.cbPurpose.SelectedText = string.Empty;
+            this.cbPurpose.Enabled = true;
+            this.tbFinishedJobsPercent.Text = string.Empty;
+            this.tbFinishedJobsPercent.Enabled = true;
+            this.dtpPaymentDate.Value = dtpPaymentDate.MinDate;
+            this.dtpPaymentDate.Enabled = true;
+            this.tbGive.Text = string.Empty;
+            this.tbDebt.Text = string.Empty;
+            this.tbDone.Text = string.Empty;
+            this.tbGiven.Text = string.Empty;
+            this.lvUsersSalaries.Items.Clear();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (!this._isEditMode)
+                this.SaveNewPayment();
+            else
+                this.SaveEditPayment();
+        }
+
+        private void SaveNewPayment()
+        {
+            try
+            {
+                // A comma is turned into a dot and parsed with InvariantCulture, so "12,5" and
+                // "12.5" both read as 12.5 whatever the system culture.
+                this.tbFinishedJobsPercent.Text = this.tbFinishedJobsPercent.Text.Replace(',', '.');
+                Decimal num1 = !string.IsNullOrEmpty(this.tbFinishedJobsPercent.Text) ? Decimal.Parse(this.tbFinishedJobsPercent.Text, (IFormatProvider)CultureInfo.InvariantCulture) : 0M;
+                long number = long.Parse(this.tbNumber.Text);
+                Decimal num2 = 0M;
+                bool flag = true;
+                foreach (ListViewItem listViewItem in this.lvUsersSalaries.Items)
+                {
+                    if (listViewItem.Checked)
+                    {
+                        Staff tag = (Staff)listViewItem.Tag;
+                        flag = false;
+                        Decimal stringToDecimal = GetDecimalFromString(listViewItem.SubItems[2].Text);
+                        Decimal num3 = Math.Round(stringToDecimal, 2, MidpointRounding.ToEven);
+                        // Checked rows with a rounded amount of zero or less are not written. They
+                        // still count as a selection, so the header is saved even if every row
+                        // writes nothing.
+                        if (!(num3 <= 0M))
+                        {
+                            num2 += num3;
+                            StaffSalaryPayment staffSalaryPayment = new StaffSalaryPayment();
+                            staffSalaryPayment.Number = number;
+                            staffSalaryPayment.StaffID = tag.ID;
+                            Decimal? nullable1 = num3;
+                            Decimal? nullable2 = nullable1;
+                            staffSalaryPayment.PaymentAmount = nullable2.HasValue ? nullable2.GetValueOrDefault() : 0M;
+                            staffSalaryPayment.Deleted = false;
+                            StaffSalaryPayment staffSalary = staffSalaryPayment;
+                            using (IQueryManager<StaffSalaryPayment> queryManager = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, staffSalary))
+                            {
+                                queryManager.AddField("NUMBER", (object)staffSalary.Number);
+                                queryManager.AddField("STAFFID", (object)staffSalary.StaffID);
+                                queryManager.AddField("PAYMENTAMOUNT", (object)staffSalary.PaymentAmount);
+                                queryManager.AddField("DELETED", (object)0);
+                                queryManager.ExecuteNonQuery();
+                            }
+                        }
+                    }
+                }
+                // No checked row means nothing is written at all. The row records above are only
+                // inserted inside the loop, so here none exist yet.
+                if (flag)
+                {
+                    int num4 = (int)MessageBox.Show("Не выбраны сотрудники для расчёта!", "Внимание!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+                else
+                {
+                    SalaryPayment salaryPayment = new SalaryPayment();
+                    salaryPayment.Number = number;
+                    salaryPayment.Date = this.dtpDate.Value;
+                    salaryPayment.Purpose = this.cbPurpose.Text;
+                    salaryPayment.PaymentPercent = num1;
+                    salaryPayment.ToDate = this.dtpPaymentDate.Value;
+                    // The total is the sum of the amounts actually written, not the sum of all
+                    // checked rows.
+                    salaryPayment.TotalPaymentAmount = num2;
+                    salaryPayment.Deleted = false;
+                    SalaryPayment salary = salaryPayment;
+                    using (IQueryManager<SalaryPayment> queryManager = (IQueryManager<SalaryPayment>)new QueryManager<SalaryPayment>(this._core, salary))
+                    {
+                        queryManager.AddField("NUMBER", (object)salary.Number);
+                        queryManager.AddField("DATE", (object)salary.Date.ToString("yyyy-MM-dd HH:mm:ss", (IFormatProvider)CultureInfo.InvariantCulture));
+                        queryManager.AddField("PURPOSE", (object)salary.Purpose);
+                        queryManager.AddField("PAYMENTPERCENT", (object)salary.PaymentPercent);
+                        queryManager.AddField("TODATE", (object)salary.ToDate.ToString("yyyy-MM-dd HH:mm:ss", (IFormatProvider)CultureInfo.InvariantCulture));
+                        queryManager.AddField("TOTALPAYMENTAMOUNT", (object)salary.TotalPaymentAmount);
+                        queryManager.AddField("DELETED", (object)0);
+                        queryManager.ExecuteNonQuery();
+                    }
+                    this.DialogResult = DialogResult.OK;
+                    this.CloseDialog();
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Unchecked rows and rows with zero or less are deleted for this payment number. The
+        /// others have their amount updated, matched by number, staff and DELETED = 0. Updated rows
+        /// are never inserted here, so only employees already in the payment keep records.
+        /// </summary>
+        private void SaveEditPayment()
+        {
+            try
+            {
+                this.tbFinishedJobsPercent.Text = this.tbFinishedJobsPercent.Text.Replace(',', '.');
+                Decimal num1 = !string.IsNullOrEmpty(this.tbFinishedJobsPercent.Text) ? Decimal.Parse(this.tbFinishedJobsPercent.Text, (IFormatProvider)CultureInfo.InvariantCulture) : 0M;
+                long number = long.Parse(this.tbNumber.Text);
+                Decimal num2 = 0M;
+                foreach (ListViewItem listViewItem in this.lvUsersSalaries.Items)
+                {
+                    Staff tag = (Staff)listViewItem.Tag;
+                    if (!listViewItem.Checked)
+                    {
+                        using (IQueryManager<StaffSalaryPayment> queryManager1 = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+                        {
+                            queryManager1.AddCondition("NUMBER", (object)number);
+                            queryManager1.AddCondition("STAFFID", (object)tag.ID);
+                            queryManager1.AddCondition("DELETED", (object)0);
+                            queryManager1.Delete();
+                        }
+                    }
+                    else
+                    {
+                        Decimal stringToDecimal = GetDecimalFromString(listViewItem.SubItems[2].Text);
+                        Decimal num3 = Math.Round(stringToDecimal, 2, MidpointRounding.ToEven);
+                        if (num3 <= 0M)
+                        {
+                            using (IQueryManager<StaffSalaryPayment> queryManager1 = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+                            {
+                                queryManager1.AddCondition("NUMBER", (object)number);
+                                queryManager1.AddCondition("STAFFID", (object)tag.ID);
+                                queryManager1.AddCondition("DELETED", (object)0);
+                                queryManager1.Delete();
+                            }
+                        }
+                        else
+                        {
+                            num2 += num3;
+                            StaffSalaryPayment staffSalaryPayment1 = new StaffSalaryPayment();
+                            staffSalaryPayment1.Number = number;
+                            staffSalaryPayment1.StaffID = tag.ID;
+                            Decimal? nullable1 = num3;
+                            Decimal? nullable2 = nullable1;
+                            staffSalaryPayment1.PaymentAmount = nullable2.HasValue ? nullable2.GetValueOrDefault() : 0M;
+                            staffSalaryPayment1.Deleted = false;
+                            StaffSalaryPayment staffSalaryPayment2 = staffSalaryPayment1;
+                            using (IQueryManager<StaffSalaryPayment> queryManager1 = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, staffSalaryPayment2))
+                            {
+                                queryManager1.AddKey("NUMBER", (object)staffSalaryPayment2.Number);
+                                queryManager1.AddCondition("NUMBER", (object)staffSalaryPayment2.Number);
+                                queryManager1.AddKey("STAFFID", (object)staffSalaryPayment2.StaffID);
+                                queryManager1.AddCondition("STAFFID", (object)staffSalaryPayment2.StaffID);
+                                queryManager1.AddKey("DELETED", (object)0);
+                                queryManager1.AddCondition("DELETED", (object)0);
+                                queryManager1.AddField("PAYMENTAMOUNT", (object)staffSalaryPayment2.PaymentAmount);
+                                queryManager1.ExecuteNonQuery();
+                            }
+                        }
+                    }
+                }
+                SalaryPayment salaryPayment = new SalaryPayment();
+                salaryPayment.Number = number;
+                salaryPayment.Date = this.dtpDate.Value;
+                salaryPayment.Purpose = this.cbPurpose.Text;
+                salaryPayment.PaymentPercent = num1;
+                salaryPayment.ToDate = this.dtpPaymentDate.Value;
+                // The header total is recomputed from the rows that were kept, so it matches the
+                // per-employee records after edits.
+                salaryPayment.TotalPaymentAmount = num2;
+                salaryPayment.Deleted = false;
+                SalaryPayment salary = salaryPayment;
+                using (IQueryManager<SalaryPayment> queryManager = (IQueryManager<SalaryPayment>)new QueryManager<SalaryPayment>(this._core, salary))
+                {
+                    queryManager.AddKey("NUMBER", (object)salary.Number);
+                    queryManager.AddCondition("NUMBER", (object)salary.Number);
+                    queryManager.AddKey("DELETED", (object)0);
+                    queryManager.AddCondition("DELETED", (object)0);
+                    queryManager.AddField("DATE", (object)salary.Date.ToString("yyyy-MM-dd HH:mm:ss", (IFormatProvider)CultureInfo.InvariantCulture));
+                    queryManager.AddField("PURPOSE", (object)salary.Purpose);
+                    queryManager.AddField("PAYMENTPERCENT", (object)salary.PaymentPercent);
+                    queryManager.AddField("TODATE", (object)salary.ToDate.ToString("yyyy-MM-dd HH:mm:ss", (IFormatProvider)CultureInfo.InvariantCulture));
+                    queryManager.AddField("TOTALPAYMENTAMOUNT", (object)salary.TotalPaymentAmount);
+                    queryManager.ExecuteNonQuery();
+                }
+                this.DialogResult = DialogResult.OK;
+                this.CloseDialog();
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+            this.CloseDialog();
+        }
+
+        private void TbFinishedJobsPercent_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            TextBox textBox = (TextBox)sender;
+            if (TbFinishedJobsPercent(textBox, e.KeyChar))
+                e.Handled = true;
+            else if (GetParsedPercentValue(textBox, e.KeyChar) > 100M)
+                e.Handled = true;
+        }
+
+        /// <summary>
+        /// Builds the text as it would look after the key is applied and parses it, so the caller
+        /// can reject a keystroke that would push the value over 100. The char 'd' is used here to
+        /// mean the Delete key from KeyDown. Text that is empty or can't be parsed counts as 0.
+        /// </summary>
+        private decimal GetParsedPercentValue(TextBox textBox, char symbol)
+        {
+            this.tbFinishedJobsPercent.Text = tbFinishedJobsPercent.Text.Replace(',', '.');
+            string s = this.tbFinishedJobsPercent.Text;
+            if (!char.IsControl(symbol) && symbol != 'd')
+            {
+                s = s.Remove(this.tbFinishedJobsPercent.SelectionStart, this.tbFinishedJobsPercent.SelectionLength);
+                s = s.Insert(this.tbFinishedJobsPercent.SelectionStart, symbol.ToString());
+            }
+            else if ((int)symbol == (int)Keys.Back && this.tbFinishedJobsPercent.SelectionStart > 0)
+                s = s.Remove(this.tbFinishedJobsPercent.SelectionStart - 1, 1);
+            else if (symbol == 'd' && this.tbFinishedJobsPercent.SelectionStart < s.Length)
+                s = s.Remove(this.tbFinishedJobsPercent.SelectionStart, 1);
+            decimal value;
+            return string.IsNullOrEmpty(s) || !Decimal.TryParse(s, NumberStyles.Number, (IFormatProvider)CultureInfo.InvariantCulture, out value) ? 0.0M : value;
+        }
+
+        private bool RecalculatePayToStaffAmount(Decimal percentToPay)
+        {
+            Decimal num1 = 0M;
+            Decimal num2 = 0M;
+            Decimal num3 = 0M;
+            Decimal num4 = 0M;
+            foreach (ListViewItem viewItemStaff in this.lvUsersSalaries.Items)
+            {
+                Staff tag = (Staff)viewItemStaff.Tag;
+                Decimal stringToDecimal1 = GetDecimalFromString(viewItemStaff.SubItems[2].Text);
+                Decimal stringToDecimal2 = GetDecimalFromString(viewItemStaff.SubItems[3].Text);
+                Decimal stringToDecimal3 = GetDecimalFromString(viewItemStaff.SubItems[4].Text);
+                Decimal stringToDecimal4 = GetDecimalFromString(viewItemStaff.SubItems[5].Text);
+                // Pay amount = debt × percent / 100, rounded to 2 places with banker's rounding.
+                // Example: debt 1234.565 at 50% gives 617.2825, which rounds to 617.28.
+                Decimal num5 = stringToDecimal2 * (percentToPay / 100M);
+                Decimal num6 = Math.Round(num5, 2, MidpointRounding.ToEven);
+                Decimal num7 = Math.Round(stringToDecimal2, 2, MidpointRounding.ToEven);
+                Decimal num8 = Math.Round(stringToDecimal3, 2, MidpointRounding.ToEven);
+                Decimal num9 = Math.Round(stringToDecimal4, 2, MidpointRounding.ToEven);
+                // Removing the row and re-adding it moves it to the end of the list, so after one
+                // full pass the rows come back in their original order. If the list is changed
+                // while this foreach is running, the enumerator may throw or skip rows, so the
+                // loop depends on Items allowing removal during enumeration.
+                this.lvUsersSalaries.Items.Remove(viewItemStaff);
+                this.AddStaffSalaryRowItem(tag, num6, num7, num8, num9, viewItemStaff.Checked);
+                num1 += num6;
+                num2 += num7;
+                num3 += num8;
+                num4 += num9;
+            }
+            this.tbGive.Text = num1.ToString();
+            this.tbDebt.Text = num2.ToString();
+            this.tbDone.Text = num3.ToString();
+            this.tbGiven.Text = num4.ToString();
+            return false;
+        }
+
+        /// <summary>
+        /// Turns a comma into a dot and parses with InvariantCulture. Empty gives 0; any other text
+        /// that isn't a number throws.
+        /// </summary>
+        private Decimal GetDecimalFromString(string numString)
+        {
+            string s = numString.Replace(',', '.');
+            return !string.IsNullOrEmpty(s) ? Decimal.Parse(s, (IFormatProvider)CultureInfo.InvariantCulture) : 0M;
+        }
+
+        /// <summary>
+        /// Returns true to block the key. It allows only digits, control keys and one decimal
+        /// separator (46 is '.', 44 is ','), and at most two digits after the separator when typing
+        /// at the end with no selection.
+        /// </summary>
+        private bool TbFinishedJobsPercent(TextBox textBox, char number)
+        {
+            if (!char.IsDigit(number) && !char.IsControl(number) && ((int)number != 46 && (int)number != 44))
+                return true;
+            if (((int)number == 46 || (int)number == 44) && (textBox.Text.Contains<char>('.') || textBox.Text.Contains<char>(',')))
+                return true;
+            if ((int)number != (int)Keys.Back)
+            {
+                int num = -1;
+                if (textBox.Text.Contains<char>('.'))
+                    num = textBox.Text.IndexOf('.');
+                else if (textBox.Text.Contains<char>(','))
+                    num = textBox.Text.IndexOf(',');
+                if (num > -1 && textBox.SelectionLength < 1 && textBox.SelectionStart > num && textBox.Text.Length - num > 2)
+                    return true;
+            }
+            // A comma already in the text is turned into a dot so later invariant-culture parsing
+            // works.
+            if (textBox.Text.Contains<char>(','))
+                textBox.Text = textBox.Text.Replace(',', '.');
+            return false;
+        }
+
+        private void TbFinishedJobsPercent_KeyDown(object sender, KeyEventArgs e)
+        {
+            TextBox textBox = (TextBox)sender;
+            // Delete does not raise KeyPress, so the over-100 check for it is done here.
+            if (e.KeyData != Keys.Delete || this.GetParsedPercentValue(textBox, 'd') <= 100M)
+                return;
+            e.Handled = true;
+        }
+
+        /// <summary>
+        /// Lets the user override the pay amount for the selected row. It returns Abort when
+        /// nothing is selected. On OK, only the total to pay is refreshed; the debt and other
+        /// totals are not changed.
+        /// </summary>
+        private DialogResult OpenEditToPayAmountDialog(
+          ICore core,
+          Type type,
+          Panel parentPanel)
+        {
+            if (this.lvUsersSalaries.SelectedItems.Count < 1 || this.lvUsersSalaries.SelectedItems[0] == null || this.lvUsersSalaries.SelectedItems[0].SubItems[2] == null)
+                return DialogResult.Abort;
+            Form form = Activator.CreateInstance(type) as Form;
+            IView instance = form as IView;
+            instance.Init(core);
+            instance.FormBackColor = this.pnlAddEditSalaries.BackColor;
+            frmEditToPayAmountDialog editToPayAmountDialog = form as frmEditToPayAmountDialog;
+            // This parse uses the current culture, unlike GetDecimalFromString, so values with a
+            // dot or comma read differently depending on system settings.
+            Decimal num1 = Decimal.Parse(lvUsersSalaries.SelectedItems[0].SubItems[2].Text);
+            editToPayAmountDialog?.InitEditToPayAmount(num1);
+            form.FormBorderStyle = FormBorderStyle.None;
+            form.StartPosition = FormStartPosition.CenterParent;
+            var res = form.ShowDialog((IWin32Window)parentPanel);
+            if (res == DialogResult.OK)
+            {
+                Decimal num2 = editToPayAmountDialog.NewAmount;
+                lvUsersSalaries.SelectedItems[0].SubItems[2].Text = num2.ToString();
+                Decimal num3 = 0M;
+                foreach (ListViewItem viewItemStaff in this.lvUsersSalaries.Items)
+                    num3 += Decimal.Parse(viewItemStaff.SubItems[2].Text);
+                this.tbGive.Text = num3.ToString();
+            }
+            GC.Collect();
+            return res;
+        }
+
+        /// <summary>
+        /// The list is rebuilt from the database before applying the percent, so manual edits to
+        /// amounts are dropped and debts reflect current data.
+        /// </summary>
+        private void BtnCalculate_Click(object sender, EventArgs e)
+        {
+            this.tbFinishedJobsPercent.Text = this.tbFinishedJobsPercent.Text.Replace(',', '.');
+            string s = this.tbFinishedJobsPercent.Text;
+            Decimal num = !string.IsNullOrEmpty(s) ? Decimal.Parse(s, (IFormatProvider)CultureInfo.InvariantCulture) : 0M;
+            this.lvUsersSalaries.Items.Clear();
+            this.LoadListViewData();
+            this.RecalculatePayToStaffAmount(num);
+        }
+
+        private void TstbEdit_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.OpenEditToPayAmountDialog(this._core, typeof(frmEditToPayAmountDialog), this.pnlAddEditSalaries);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+    }
+}
