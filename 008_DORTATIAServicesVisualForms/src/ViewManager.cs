@@ -133,8 +133,8 @@ namespace DORTATIA.Services.VisualForms
         {
             switch (ribbonThemeType)
             {
-                case RibbonThemeTypes.Normal:
-                    // Only the Normal theme depends on the orb style. Windows8 selects the
+                case RibbonThemeTypes.Default:
+                    // Only the Default theme depends on the orb style. Windows8 selects the
                     // Normal2018 palette.
                     if (this._ribbon.OrbStyle == RibbonOrbStyleTypes.Windows8)
                     {

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DORTATIA.Common;
+using DORTATIA.DataLayer.Base;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DORTATIA.Tests
+{
+    /// <summary>
+    /// A temporary folder with its own database file, and a Core pointing at it.
+    /// </summary>
+    public sealed class TestEnv : IDisposable
+    {
+        public string Folder { get; } = Path.Combine(Path.GetTempPath(), "dortatia-" + Guid.NewGuid().ToString("N"));
+        public Core Core { get; }
+
+        public TestEnv()
+        {
+            Directory.CreateDirectory(Folder);
+            Core = new Core(new ConnectionSettings
+            {
+                ConnectionString = "Data Source=" + Path.Combine(Folder, "wash.db") + ";Version=3;",
+                DatabasePath = Folder,
+                DatabaseName = "wash",
+                DatabaseFileName = "wash.db"
+            });
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Folder, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal forms that a job opens, in order, from a WinForms timer that ticks inside the modal loop.
+    /// A form without a handler left is cancelled. The captions of all handled forms are kept.
+    /// </summary>
+    public sealed class Dialogs : IDisposable
+    {
+        private readonly Queue<Action<Form>> _handlers = new Queue<Action<Form>>();
+        private readonly HashSet<Form> _seen = new HashSet<Form>();
+        private readonly Timer _timer = new Timer { Interval = 50 };
+        public List<string> Captions { get; } = new List<string>();
+
+        public Dialogs(params Action<Form>[] handlers)
+        {
+            foreach (var handler in handlers) _handlers.Enqueue(handler);
+            _timer.Tick += (s, e) => Tick();
+            _timer.Start();
+        }
+
+        private void Tick()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!form.Modal || !form.Visible || _seen.Contains(form)) continue;
+                _seen.Add(form);
+                Captions.Add(form.Text);
+                var handler = _handlers.Count > 0 ? _handlers.Dequeue() : Cancel;
+                handler(form);
+            }
+        }
+
+        public static void Ok(Form form) { Close(form, DialogResult.OK); }
+        public static void Cancel(Form form) { Close(form, DialogResult.Cancel); }
+
+        public static void Close(Form form, DialogResult result)
+        {
+            form.DialogResult = result;
+            form.Close();
+        }
+
+        /// <summary>Sets a text control found by name, then clicks a button found by name.</summary>
+        public static Action<Form> Fill(string control, string text, string button)
+        {
+            return form =>
+            {
+                if (control != null) Find<Control>(form, control).Text = text;
+                Find<Button>(form, button).PerformClick();
+            };
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public void Dispose()
+        {
+            _timer.Stop();
+            _timer.Dispose();
+        }
+    }
+}
