@@ -7,6 +7,7 @@ using DORTATIA.DataLayer.Interfaces;
 using DORTATIA.Services.Interfaces;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
+using OfficeOpenXml.Style.XmlAccess;
 using System.Globalization;
 using System.Diagnostics;
 using DORTATIA.Common.Interfaces;
@@ -787,7 +788,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                             // Orders that are not in Agreement status, or whose ID does not match,
                             // come back as null. They are skipped without a row and stay out of
                             // both totals.
-                            orderManager.AddCondition("STATUS", (int)OrderStatusEnum.Agreement); //проверяем только проведённые заказы и по айди
+                            orderManager.AddCondition("STATUS", (int)OrderStatuses.Finished); //проверяем только проведённые заказы и по айди
                             orderManager.AddCondition("ID", custOrder.OrderID);
 
                             order = orderManager.Execute();
@@ -1011,7 +1012,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                         {
                             // The same order filter as in AddOrderRows, so payments are listed
                             // only for orders that are in Agreement status.
-                            orderManager.AddCondition("STATUS", (int)OrderStatusEnum.Agreement); //проверяем только проведённые заказы и по айди
+                            orderManager.AddCondition("STATUS", (int)OrderStatuses.Finished); //проверяем только проведённые заказы и по айди
                             orderManager.AddCondition("ID", custOrder.OrderID);
 
                             order = orderManager.Execute();

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DORTATIA.Common.Interfaces;
 using DORTATIA.Services.Base.Delegates;
-using DORTATIA.Services.Base.Utils;
 using DORTATIA.DataLayer.Model;
 using DORTATIA.Services.Interfaces;
 using DORTATIA.DataLayer.Databases.SQLite;

@@ -130,7 +130,7 @@ namespace DORTATIA.Services.Catalogs.Services.Views
             }
 
             //удалить
-            if (_permissionService.Validate(PermissionTypes.Delete))
+            if (_permissionService.Validate(PermissionTypes.Remove))
             {
                 Button newBtn;
                 Bitmap s = Resources.iconfinder___Minus_1904666;
@@ -175,7 +175,7 @@ namespace DORTATIA.Services.Catalogs.Services.Views
             //контекстное меню
             tsmiAdd.Enabled = _permissionService.Validate(PermissionTypes.Add);
             tsmiEdit.Enabled = _permissionService.Validate(PermissionTypes.Edit);
-            tsmiRemove.Enabled = _permissionService.Validate(PermissionTypes.Delete);
+            tsmiRemove.Enabled = _permissionService.Validate(PermissionTypes.Remove);
         }
 
         private void BtnAdd_Click(object sender, EventArgs e)

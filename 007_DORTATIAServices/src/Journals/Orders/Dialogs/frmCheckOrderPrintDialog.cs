@@ -11,7 +11,6 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
     using DORTATIA.DataLayer.Interfaces;
     using DORTATIA.DataLayer.Model;
     using DORTATIA.Services.Base.Delegates;
-    using DORTATIA.Services.Base.Events;
     using DORTATIA.Services.Interfaces;
     using DORTATIA.Services.Journals.Orders.Reports;
 

@@ -746,12 +746,12 @@ namespace DORTATIA.Services.Journals.Orders.Views
                         queryManager.AddCondition(
                                         "DATE",
                                         dateTime1.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
-                                        ConditionTypes.ConditionGreaterEqual
+                                        ConditionTypes.MoreThanOrEqual
                                     );
                         queryManager.AddCondition(
                                         "DATE",
                                         dateTime2.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
-                                        ConditionTypes.ConditionLessEqual
+                                        ConditionTypes.LessThanOrEqual
                                     );
                         // Index 0 ("all") adds no status filter; indexes 1 and 2 are used directly
                         // as the stored status values, so the combo order must stay in step with

@@ -554,8 +554,8 @@ namespace DORTATIA.Services.Journals.Salaries.Views
                         59);
                     // Dates are sent as invariant "yyyy-MM-dd HH:mm:ss" text so that string
                     // comparison keeps date order, e.g. "2020-03-05 00:00:01".
-                    qmSP.AddCondition("DATE", from.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.GreaterEquals);
-                    qmSP.AddCondition("DATE", to.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.LessEquals);
+                    qmSP.AddCondition("DATE", from.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.MoreThanOrEqual);
+                    qmSP.AddCondition("DATE", to.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.LessThanOrEqual);
 
                     List<SalaryPayment> salaryPayments = qmSP.ExecuteList();
 

@@ -136,7 +136,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
             int row = 1;
 
             //Загружаем кнопки операций
-            if (_permissionService.Validate(PermissionTypes.ReadTills))
+            if (_permissionService.Validate(PermissionTypes.TillsRead))
             {
                 Bitmap bitmap = Resources.iconfinder___Plus_1904677;
                 Button button = new Button
@@ -237,7 +237,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
 
             // The context menu items follow the same permission checks as the buttons. Report and
             // Итоги stay enabled for everyone, like their buttons.
-            tsmiAdd.Enabled = _permissionService.Validate(PermissionTypes.ReadTills);
+            tsmiAdd.Enabled = _permissionService.Validate(PermissionTypes.TillsRead);
             tsmiEdit.Enabled = _permissionService.Validate(PermissionTypes.EditTills);
             tsmiRemove.Enabled = _permissionService.Validate(PermissionTypes.RemoveTills);
         }
@@ -726,7 +726,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
                     // culture, so their text order matches date order.
                     queryManager.AddCondition("DATE",
                         dateFrom.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
-                        ConditionTypes.GreaterThan);
+                        ConditionTypes.MoreThan);
                     queryManager.AddCondition("DATE",
                         dateTo.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                         ConditionTypes.LessThan);
@@ -794,7 +794,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
                             dtpDateTo.Value.Day, 23, 59, 59);
                         queryManager.AddCondition("DATE",
                             dateFrom.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
-                            ConditionTypes.GreaterThan);
+                            ConditionTypes.MoreThan);
                         queryManager.AddCondition("DATE",
                             dateTo.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                             ConditionTypes.LessThan);

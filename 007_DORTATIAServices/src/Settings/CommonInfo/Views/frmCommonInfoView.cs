@@ -13,7 +13,7 @@ namespace DORTATIA.Services.Settings.CommonInfo.Views
     public partial class frmCommonInfoView : Form, IView
     {
         private ICore _core;
-        public event Delegates.UIEventHandler UIEvent;
+        public event Base.Delegates.UIEventHandler UIEvent;
 
         public frmCommonInfoView()
         {

@@ -64,7 +64,7 @@ namespace DORTATIA.Servises.Reports.Orderes.Views
         public void InitOperationButtons(TableLayoutPanel operationPanel)
         {
            
-            var ReportImage = Properties.Resources.iconfinder___Upload_1904676; ;
+            var ReportImage = Services.Properties.Resources.iconfinder___Upload_1904676; ;
             
             var btnReport = new Button
             {
@@ -292,12 +292,12 @@ namespace DORTATIA.Servises.Reports.Orderes.Views
                         DateTime dateFrom = new DateTime(dtpDateFrom.Value.Year, dtpDateFrom.Value.Month, dtpDateFrom.Value.Day, 0, 0, 1);
                         DateTime dateTo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day, 23, 59, 59);
 
-                        manager.AddCondition("STARTDATE", dateFrom.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.MoreOrEqual);
-                        manager.AddCondition("FINISHDATE", dateTo.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.LessOrEqual);
+                        manager.AddCondition("STARTDATE", dateFrom.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.MoreThanOrEqual);
+                        manager.AddCondition("FINISHDATE", dateTo.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.LessThanOrEqual);
                     }
 
                     // Only archived orders that are not marked deleted are listed.
-                    manager.AddCondition("STATUS", (int)OrderStatus.Archive);
+                    manager.AddCondition("STATUS", (int)OrderStatuses.Finished);
                     manager.AddCondition("DELETED", 0);
 
                     var orders = manager.ExecuteList();

@@ -140,7 +140,7 @@ namespace DORTATIA.Servises.Reports.Salaries.Views
 						using (IQueryManager<Order> orderQueryManager = new QueryManager<Order>(_core, new Order()))
 						{
 							orderQueryManager.AddCondition("ID", item.Key);
-							orderQueryManager.AddCondition("STATUS", (int)OrderStatus.Completed);
+							orderQueryManager.AddCondition("STATUS", (int)OrderStatuses.Finished);
 							orderQueryManager.AddCondition("DELETED", (int)0);
 							// Only jobs on completed, non-deleted orders earn pay; jobs on any
 							// other order add nothing.
@@ -188,7 +188,7 @@ namespace DORTATIA.Servises.Reports.Salaries.Views
 					, 59);
 				// The invariant culture keeps the "yyyy-MM-dd HH:mm:ss" text the same on every
 				// locale, so the less-or-equal test orders dates correctly.
-				salaryPaymentQueryManager.AddCondition("DATE", searchEndDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.LessThanEquals);
+				salaryPaymentQueryManager.AddCondition("DATE", searchEndDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.LessThanOrEqual);
 				salaryPaymentQueryManager.AddCondition("DELETED", (int)0);
 				List<SalaryPayment> salaryPayments = salaryPaymentQueryManager.ExecuteList();
 				if (salaryPayments != null)
