@@ -106,7 +106,7 @@ namespace DORTATIA.App
                 };
 
                 _core = new Core(connectionSettings);
-                new Database(_core);
+                new DataLayer.DatabaseManager(new Database(_core));
                 _permissionService = new PermissionService(_core);
                 // Permissions are read once per Init, before login, so a logout reloads them along
                 // with a new Core.
@@ -317,11 +317,11 @@ namespace DORTATIA.App
             // colours in place.
             switch (ribbon.ThemeColor)
             {
-                case RibbonThemeTypes.Normal2018:
+                case RibbonThemeTypes.Default:
                     {
-                        // The Normal2018 palette is used only with the Office_2019 orb. Any other
+                        // The Normal2018 palette is used only with the Windows8 orb. Any other
                         // orb style falls back to the Normal palette.
-                        if (ribbon.OrbStyle == RibbonOrbStyleTypes.Office_2019)
+                        if (ribbon.OrbStyle == RibbonOrbStyleTypes.Windows8)
                         {
                             statusStrip1.BackColor = ThemeColors.Normal2018;
                             BackOutlineColor = ThemeColors.Normal2018BackOutline;
@@ -974,7 +974,7 @@ namespace DORTATIA.App
             this.ribbon.OrbDropDown.Size = new System.Drawing.Size(327, 224);
             this.ribbon.OrbDropDown.TabIndex = 0;
             this.ribbon.OrbImage = Resources.iconfinder_car_31x31;
-            this.ribbon.OrbStyle = RibbonOrbStyleTypes.Office_2019;
+            this.ribbon.OrbStyle = RibbonOrbStyleTypes.Windows8;
             this.ribbon.OrbText = "File";
             // 
             // 

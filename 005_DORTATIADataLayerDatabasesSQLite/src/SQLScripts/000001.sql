@@ -1,23 +1,23 @@
 -- Начальная схема БД (SQLite). Выполняется один раз на новой пустой БД.
 -- Даты хранятся текстом 'yyyy-MM-dd HH:mm:ss', а '1753-01-01 00:00:00' означает "нет даты".
 
-CREATE TABLE [VERSION] (
+CREATE TABLE IF NOT EXISTS [VERSION] (
     [KEY] NVARCHAR PRIMARY KEY,
     [VALUE] NVARCHAR
 );
 
-CREATE TABLE [AUTHENTICATION] (
+CREATE TABLE IF NOT EXISTS [AUTHENTICATION] (
     [KEY] NVARCHAR PRIMARY KEY,
     [VALUE] NVARCHAR
 );
 
-CREATE TABLE [PERMISSIONS] (
+CREATE TABLE IF NOT EXISTS [PERMISSIONS] (
     [ID] INTEGER PRIMARY KEY,
     [NAME] NVARCHAR,
     [CATEGORY] NVARCHAR
 );
 
-CREATE TABLE [USERS] (
+CREATE TABLE IF NOT EXISTS [USERS] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [LOGIN] NVARCHAR,
     [PASSWORD] NVARCHAR,
@@ -26,7 +26,7 @@ CREATE TABLE [USERS] (
     [DELETED] BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE [COMPANY] (
+CREATE TABLE IF NOT EXISTS [COMPANY] (
     [ID] INTEGER PRIMARY KEY,
     [NAME] NVARCHAR,
     [FULLNAME] NVARCHAR,
@@ -48,7 +48,7 @@ CREATE TABLE [COMPANY] (
     [DESCRIPTION] NVARCHAR
 );
 
-CREATE TABLE [NUMBERSSETTINGS] (
+CREATE TABLE IF NOT EXISTS [NUMBERSSETTINGS] (
     [ID] INTEGER PRIMARY KEY,
     [ORDERPREFIX] NVARCHAR,
     [STARTORDERID] INTEGER,
@@ -57,7 +57,7 @@ CREATE TABLE [NUMBERSSETTINGS] (
     [STARTEXPENSESID] INTEGER
 );
 
-CREATE TABLE [CUSTOMERS] (
+CREATE TABLE IF NOT EXISTS [CUSTOMERS] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [NAME] NVARCHAR,
     [FULLNAME] NVARCHAR,
@@ -80,7 +80,7 @@ CREATE TABLE [CUSTOMERS] (
     [MODIFIEDDATETIME] DATETIME NOT NULL DEFAULT '1753-01-01 00:00:00'
 );
 
-CREATE TABLE [CARS] (
+CREATE TABLE IF NOT EXISTS [CARS] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [NUMBER] NVARCHAR,
     [BRAND] NVARCHAR,
@@ -90,14 +90,14 @@ CREATE TABLE [CARS] (
     [DESCRIPTION] NVARCHAR
 );
 
-CREATE TABLE [CAROWNERS] (
+CREATE TABLE IF NOT EXISTS [CAROWNERS] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [CARID] INTEGER,
     [OWNERID] INTEGER,
     [DELETED] BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE [STAFFS] (
+CREATE TABLE IF NOT EXISTS [STAFFS] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [PERSONNELNUMBER] NVARCHAR,
     [FULLNAME] NVARCHAR,
@@ -110,7 +110,7 @@ CREATE TABLE [STAFFS] (
     [DELETED] BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE [SERVICES] (
+CREATE TABLE IF NOT EXISTS [SERVICES] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [TOP] NVARCHAR,
     [CARTYPE] NVARCHAR,
@@ -123,21 +123,21 @@ CREATE TABLE [SERVICES] (
     [DELETED] BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE [SERVICESTAFFS] (
+CREATE TABLE IF NOT EXISTS [SERVICESTAFFS] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [SERVICEID] INTEGER,
     [STAFFID] INTEGER,
     [DELETED] BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE [DISCOUNTS] (
+CREATE TABLE IF NOT EXISTS [DISCOUNTS] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [BEGINAMOUNT] DECIMAL,
     [ENDAMOUNT] DECIMAL,
     [DISCOUNTAMOUNT] DECIMAL
 );
 
-CREATE TABLE [ORDER] (
+CREATE TABLE IF NOT EXISTS [ORDER] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [NUMBER] INTEGER,
     [DATE] DATE NOT NULL DEFAULT '1753-01-01 00:00:00',
@@ -152,7 +152,7 @@ CREATE TABLE [ORDER] (
     [DELETED] BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE [ORDERSSERVICES] (
+CREATE TABLE IF NOT EXISTS [ORDERSSERVICES] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [ORDERID] INTEGER,
     [SERVICEID] INTEGER,
@@ -170,7 +170,7 @@ CREATE TABLE [ORDERSSERVICES] (
     [DELETED] BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE [JOB] (
+CREATE TABLE IF NOT EXISTS [JOB] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [ORDERID] INTEGER,
     [SERVICEID] INTEGER,
@@ -178,14 +178,14 @@ CREATE TABLE [JOB] (
     [DELETED] BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE [CUSTOMERORDERS] (
+CREATE TABLE IF NOT EXISTS [CUSTOMERORDERS] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [ORDERID] INTEGER,
     [CUSTOMERID] INTEGER,
     [COSTAMOUNT] DECIMAL
 );
 
-CREATE TABLE [PAYMENTS] (
+CREATE TABLE IF NOT EXISTS [PAYMENTS] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [ORDERID] INTEGER,
     [CUSTOMERID] INTEGER,
@@ -199,7 +199,7 @@ CREATE TABLE [PAYMENTS] (
     [DELETED] BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE [SALARYPAYMENT] (
+CREATE TABLE IF NOT EXISTS [SALARYPAYMENT] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [NUMBER] INTEGER,
     [DATE] DATETIME NOT NULL DEFAULT '1753-01-01 00:00:00',
@@ -210,7 +210,7 @@ CREATE TABLE [SALARYPAYMENT] (
     [DELETED] BIT NOT NULL DEFAULT 0
 );
 
-CREATE TABLE [STAFFSALARYPAYMENT] (
+CREATE TABLE IF NOT EXISTS [STAFFSALARYPAYMENT] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [NUMBER] INTEGER,
     [STAFFID] INTEGER,
@@ -219,46 +219,46 @@ CREATE TABLE [STAFFSALARYPAYMENT] (
 );
 
 -- Версии: Database_Version обновляется после выполнения скриптов, APP и DB выводятся в строке состояния.
-INSERT INTO [VERSION] ([KEY], [VALUE]) VALUES ('Database_Version', '0');
-INSERT INTO [VERSION] ([KEY], [VALUE]) VALUES ('APP', '1.0.0');
-INSERT INTO [VERSION] ([KEY], [VALUE]) VALUES ('DB', '1');
+INSERT OR IGNORE INTO [VERSION] ([KEY], [VALUE]) VALUES ('Database_Version', '0');
+INSERT OR IGNORE INTO [VERSION] ([KEY], [VALUE]) VALUES ('APP', '1.0.0');
+INSERT OR IGNORE INTO [VERSION] ([KEY], [VALUE]) VALUES ('DB', '1');
 
 -- Дата и время создания БД.
-INSERT INTO [AUTHENTICATION] ([KEY], [VALUE]) VALUES ('DatabaseCreated', strftime('%Y-%m-%d %H:%M:%S', 'now', 'localtime'));
+INSERT OR IGNORE INTO [AUTHENTICATION] ([KEY], [VALUE]) VALUES ('DatabaseCreated', strftime('%Y-%m-%d %H:%M:%S', 'now', 'localtime'));
 
 -- Права пользователя: ID - значение PermissionTypes (индекс символа в строке прав).
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (0, 'Настройка пользователей', 'Настройки');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (1, 'Сведения об организации', 'Настройки');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (2, 'Настройка нумерации', 'Настройки');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (3, 'Просмотр сотрудников', 'Справочники');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (4, 'Просмотр клиентов', 'Справочники');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (5, 'Добавление клиентов', 'Справочники');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (6, 'Редактирование клиентов', 'Справочники');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (7, 'Удаление клиентов', 'Справочники');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (8, 'Просмотр автомобилей', 'Справочники');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (9, 'Просмотр услуг', 'Справочники');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (10, 'Добавление сотрудников, автомобилей и услуг', 'Справочники');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (11, 'Редактирование сотрудников, автомобилей и услуг', 'Справочники');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (12, 'Удаление сотрудников, автомобилей и услуг', 'Справочники');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (13, 'Просмотр заказов', 'Заказы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (14, 'Добавление заказов', 'Заказы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (15, 'Редактирование заказов', 'Заказы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (16, 'Удаление заказов', 'Заказы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (17, 'Начало работ по заказу', 'Заказы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (18, 'Завершение работ по заказу', 'Заказы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (19, 'Оплата заказов', 'Заказы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (20, 'Добавление платежей в карточке заказа', 'Заказы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (21, 'Редактирование платежей в карточке заказа', 'Заказы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (22, 'Удаление платежей в карточке заказа', 'Заказы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (23, 'Просмотр зарплат', 'Зарплаты');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (24, 'Добавление зарплатных ведомостей', 'Зарплаты');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (25, 'Редактирование зарплатных ведомостей', 'Зарплаты');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (26, 'Удаление зарплатных ведомостей', 'Зарплаты');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (27, 'Просмотр касс', 'Кассы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (28, 'Редактирование кассовых документов', 'Кассы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (29, 'Удаление кассовых документов', 'Кассы');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (30, 'Отчёты по заказам', 'Отчёты');
-INSERT INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (31, 'Отчёты по зарплатам', 'Отчёты');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (0, 'Настройка пользователей', 'Настройки');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (1, 'Сведения об организации', 'Настройки');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (2, 'Настройка нумерации', 'Настройки');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (3, 'Просмотр сотрудников', 'Справочники');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (4, 'Просмотр клиентов', 'Справочники');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (5, 'Добавление клиентов', 'Справочники');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (6, 'Редактирование клиентов', 'Справочники');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (7, 'Удаление клиентов', 'Справочники');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (8, 'Просмотр автомобилей', 'Справочники');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (9, 'Просмотр услуг', 'Справочники');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (10, 'Добавление сотрудников, автомобилей и услуг', 'Справочники');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (11, 'Редактирование сотрудников, автомобилей и услуг', 'Справочники');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (12, 'Удаление сотрудников, автомобилей и услуг', 'Справочники');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (13, 'Просмотр заказов', 'Заказы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (14, 'Добавление заказов', 'Заказы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (15, 'Редактирование заказов', 'Заказы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (16, 'Удаление заказов', 'Заказы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (17, 'Начало работ по заказу', 'Заказы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (18, 'Завершение работ по заказу', 'Заказы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (19, 'Оплата заказов', 'Заказы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (20, 'Добавление платежей в карточке заказа', 'Заказы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (21, 'Редактирование платежей в карточке заказа', 'Заказы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (22, 'Удаление платежей в карточке заказа', 'Заказы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (23, 'Просмотр зарплат', 'Зарплаты');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (24, 'Добавление зарплатных ведомостей', 'Зарплаты');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (25, 'Редактирование зарплатных ведомостей', 'Зарплаты');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (26, 'Удаление зарплатных ведомостей', 'Зарплаты');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (27, 'Просмотр касс', 'Кассы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (28, 'Редактирование кассовых документов', 'Кассы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (29, 'Удаление кассовых документов', 'Кассы');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (30, 'Отчёты по заказам', 'Отчёты');
+INSERT OR IGNORE INTO [PERMISSIONS] ([ID], [NAME], [CATEGORY]) VALUES (31, 'Отчёты по зарплатам', 'Отчёты');
 
 -- Настройки нумерации: одна строка с ID = 1.
-INSERT INTO [NUMBERSSETTINGS] ([ID], [ORDERPREFIX], [STARTORDERID], [STARTSALARYID], [STARTINCOMEID], [STARTEXPENSESID]) VALUES (1, '', 1, 1, 1, 1);
+INSERT OR IGNORE INTO [NUMBERSSETTINGS] ([ID], [ORDERPREFIX], [STARTORDERID], [STARTSALARYID], [STARTINCOMEID], [STARTEXPENSESID]) VALUES (1, '', 1, 1, 1, 1);

@@ -217,10 +217,6 @@ namespace BP.Visual.Forms.Components
             }
             if (_closeButton != null)
             {
-                // The close glyph follows the host form's arrow colour so it stays readable on
-                // the form's frame colours.
-                RibbonForm ribbonForm = _form as RibbonForm;
-                _closeButton.ForeColor = ribbonForm != null ? ribbonForm.ArrowColor : _palette.Fore;
                 Rectangle captionBounds = new Rectangle(_captionLeft, 0, Math.Max(_closeButton.Left - _captionLeft, 0), _tabsMargin.Top);
                 TextRenderer.DrawText(e.Graphics, _form?.Text ?? string.Empty, Font, captionBounds, _palette.Fore,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
@@ -243,6 +239,15 @@ namespace BP.Visual.Forms.Components
                 _form.TextChanged += Form_TextChanged;
             }
             Invalidate();
+        }
+
+        /// <summary>
+        /// Keeps the close button at the right edge.
+        /// </summary>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            PlaceCloseButton();
         }
 
         /// <summary>
@@ -320,15 +325,14 @@ namespace BP.Visual.Forms.Components
             {
                 _closeButton = new Button();
                 _closeButton.Name = "close";
-                _closeButton.Text = "X";
                 _closeButton.TabStop = false;
                 _closeButton.FlatStyle = FlatStyle.Flat;
                 _closeButton.FlatAppearance.BorderSize = 0;
                 _closeButton.BackColor = _palette.Back;
-                _closeButton.ForeColor = _palette.Fore;
-                _closeButton.Bounds = new Rectangle(Math.Max(Width - CloseWidth - 2, _captionLeft), 2, CloseWidth, captionHeight);
-                _closeButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+                _closeButton.Size = new Size(CloseWidth, captionHeight);
+                PlaceCloseButton();
                 _closeButton.Click += CloseButton_Click;
+                _closeButton.Paint += CloseButton_Paint;
                 Controls.Add(_closeButton);
             }
 
@@ -522,9 +526,39 @@ namespace BP.Visual.Forms.Components
             OrbDropDown.ShowItems(this, _orbButton.Left, _orbButton.Bottom);
         }
 
+        private void PlaceCloseButton()
+        {
+            // Placed here rather than anchored, because the ribbon may still be at its default
+            // width when the button is created.
+            if (_closeButton != null)
+            {
+                _closeButton.Location = new Point(Math.Max(Width - CloseWidth - 2, _captionLeft), 2);
+            }
+        }
+
         private void CloseButton_Click(object sender, EventArgs e)
         {
             FindForm()?.Close();
+        }
+
+        /// <summary>
+        /// Draws the close cross; a RibbonForm host gives its colour through ArrowColor.
+        /// </summary>
+        private void CloseButton_Paint(object sender, PaintEventArgs e)
+        {
+            // The cross is drawn rather than set as button text, so it shows even when the
+            // caption row is lower than a line of text.
+            Control button = (Control)sender;
+            RibbonForm ribbonForm = _form as RibbonForm;
+            Color color = ribbonForm != null ? ribbonForm.ArrowColor : _palette.Fore;
+            int size = Math.Min(8, Math.Min(button.Width, button.Height) - 4);
+            int left = (button.Width - size) / 2;
+            int top = (button.Height - size) / 2;
+            using (Pen pen = new Pen(color, 2))
+            {
+                e.Graphics.DrawLine(pen, left, top, left + size, top + size);
+                e.Graphics.DrawLine(pen, left, top + size, left + size, top);
+            }
         }
     }
 }

@@ -7,7 +7,7 @@ namespace BP.Visual.Forms.Components
     /// <summary>
     /// Drop-down opened by the orb; lists MenuItems, then RecentItems after a separator.
     /// </summary>
-    public class RibbonOrbDropDown : ToolStripDropDown
+    public class RibbonOrbDropDown : ToolStripDropDownMenu
     {
         /// <summary>
         /// Initializes a new instance of the RibbonOrbDropDown class.
