@@ -11,6 +11,7 @@ using OfficeOpenXml.Style.XmlAccess;
 using System.Globalization;
 using System.Diagnostics;
 using DORTATIA.Common.Interfaces;
+using DORTATIA.Services.Base.Enums;
 
 namespace DORTATIA.Services.Catalogs.Customers.Reports
 {

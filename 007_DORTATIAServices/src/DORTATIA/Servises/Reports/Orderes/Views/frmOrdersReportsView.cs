@@ -12,6 +12,7 @@ using DORTATIA.DataLayer.Databases.SQLite;
 using DORTATIA.DataLayer.Base.Types;
 using DORTATIA.Services.Reports.Orders.Reports;
 using DORTATIA.Common.Utils.UI;
+using DORTATIA.Services.Base.Enums;
 
 namespace DORTATIA.Servises.Reports.Orderes.Views
 {

@@ -12,6 +12,7 @@ using DORTATIA.DataLayer.Model;
 using DORTATIA.Services.Base.Delegates;
 using DORTATIA.Services.Interfaces;
 using DORTATIA.Services.Reports.Salaries.Reports;
+using DORTATIA.Services.Base.Enums;
 
 namespace DORTATIA.Servises.Reports.Salaries.Views
 {
@@ -146,11 +147,11 @@ namespace DORTATIA.Servises.Reports.Salaries.Views
 							// other order add nothing.
 							if (orderQueryManager.Execute() != null)
 							{
-								foreach (Job row in item)
+								foreach (Job job in item)
 								{
 									using (IQueryManager<Service> serviceQueryManager = new QueryManager<Service>(_core, new Service()))
 									{
-										serviceQueryManager.AddCondition("ID", row.ServiceID);
+										serviceQueryManager.AddCondition("ID", job.ServiceID);
 										Service service = serviceQueryManager.Execute();
 										if (service != null)
 										{
