@@ -63,7 +63,9 @@ namespace DORTATIA.Tests
                 _seen.Add(form);
                 Captions.Add(form.Text);
                 var handler = _handlers.Count > 0 ? _handlers.Dequeue() : Cancel;
-                handler(form);
+                // Run outside Tick: under Mono the timer does not tick again while its own handler
+                // runs, so a modal that the handler opens would never be answered.
+                form.BeginInvoke(handler, form);
             }
         }
 
