@@ -44,7 +44,7 @@ namespace DORTATIA.Tests
     public sealed class Dialogs : IDisposable
     {
         private readonly Queue<Action<Form>> _handlers = new Queue<Action<Form>>();
-        private readonly HashSet<Form> _seen = new HashSet<Form>();
+        private readonly Dictionary<Form, DateTime> _seen = new Dictionary<Form, DateTime>();
         private readonly Timer _timer = new Timer { Interval = 50 };
         public List<string> Captions { get; } = new List<string>();
 
@@ -59,8 +59,14 @@ namespace DORTATIA.Tests
         {
             foreach (var form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!form.Modal || !form.Visible || _seen.Contains(form)) continue;
-                _seen.Add(form);
+                if (!form.Modal || !form.Visible) continue;
+                if (_seen.ContainsKey(form))
+                {
+                    // A modal still open long after its handler ran would hang the run: cancel it.
+                    if (DateTime.Now - _seen[form] > TimeSpan.FromSeconds(15)) Cancel(form);
+                    continue;
+                }
+                _seen[form] = DateTime.Now;
                 Captions.Add(form.Text);
                 var handler = _handlers.Count > 0 ? _handlers.Dequeue() : Cancel;
                 // Run outside Tick: under Mono the timer does not tick again while its own handler
@@ -71,6 +77,7 @@ namespace DORTATIA.Tests
 
         public static void Ok(Form form) { Close(form, DialogResult.OK); }
         public static void Cancel(Form form) { Close(form, DialogResult.Cancel); }
+        public static void Yes(Form form) { Close(form, DialogResult.Yes); }
 
         public static void Close(Form form, DialogResult result)
         {
