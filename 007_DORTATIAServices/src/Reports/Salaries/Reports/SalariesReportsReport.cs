@@ -84,7 +84,11 @@ namespace DORTATIA.Services.Reports.Salaries.Reports
         {
             try
             {
-                Process.Start(reportFilePath);
+                // Mono cannot shell-open a document on Linux, so xdg-open is started there.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", $"\"{reportFilePath}\"");
+                else
+                    Process.Start(reportFilePath);
             }
             catch (Exception)
             {
