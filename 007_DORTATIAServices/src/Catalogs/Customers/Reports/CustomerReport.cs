@@ -128,7 +128,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
             try
             {
                 // The path is opened with the application associated with the .xlsx extension.
-                System.Diagnostics.Process.Start(reportFilePath);
+                DORTATIA.Common.Utils.FileOpener.Open(reportFilePath);
             }
             catch (System.Exception ex)
             {

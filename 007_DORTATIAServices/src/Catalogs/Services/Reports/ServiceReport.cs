@@ -78,7 +78,7 @@ namespace DORTATIA.Services.Catalogs.Services.Reports
         {
             try
             {
-                Process.Start(reportFilePath);
+                DORTATIA.Common.Utils.FileOpener.Open(reportFilePath);
             }
             catch (Exception)
             {

@@ -74,7 +74,7 @@ namespace DORTATIA.Services.Journals.Orders.Reports
         {
             try
             {
-                Process.Start(reportFilePath);
+                DORTATIA.Common.Utils.FileOpener.Open(reportFilePath);
             }
             catch (Exception)
             {

@@ -122,7 +122,7 @@ namespace DORTATIA.Services.Journals.Orders.Reports
             try
             {
                 // Открываем файл
-                Process.Start(reportFilePath);
+                DORTATIA.Common.Utils.FileOpener.Open(reportFilePath);
             }
             catch (Exception)
             {

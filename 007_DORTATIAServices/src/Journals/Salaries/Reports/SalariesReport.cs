@@ -130,7 +130,7 @@ namespace DORTATIA.Services.Journals.Salaries.Reports
             {
                 // The document is opened through the shell with the file path, so it opens in
                 // whatever program is registered for .xlsx files.
-                System.Diagnostics.Process.Start(reportFilePath);
+                DORTATIA.Common.Utils.FileOpener.Open(reportFilePath);
             }
             catch (Exception)
             {

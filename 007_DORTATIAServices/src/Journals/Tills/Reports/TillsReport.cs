@@ -84,7 +84,7 @@ namespace DORTATIA.Services.Journals.Tills.Reports
         {
             try
             {
-                Process.Start(reportFilePath);
+                DORTATIA.Common.Utils.FileOpener.Open(reportFilePath);
             }
             catch (Exception)
             {

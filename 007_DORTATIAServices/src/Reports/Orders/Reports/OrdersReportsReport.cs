@@ -89,11 +89,7 @@ namespace DORTATIA.Services.Reports.Orders.Reports
         {
             try
             {
-                // Mono cannot shell-open a document on Linux, so xdg-open is started there.
-                if (Environment.OSVersion.Platform == PlatformID.Unix)
-                    Process.Start("xdg-open", $"\"{reportFilePath}\"");
-                else
-                    Process.Start(reportFilePath);
+                DORTATIA.Common.Utils.FileOpener.Open(reportFilePath);
             }
             catch (Exception)
             {
