@@ -392,7 +392,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                             range.Style.Border.BorderAround(ExcelBorderStyle.Thin);
                         }
 
-                        worksheet.Cells["BO9"].Value = customer.FaxNumber;
+                        worksheet.Cells["BO9"].Value = customer.BookKeeperName;
                         using (ExcelRange range = worksheet.Cells["BO9:CX9"])
                         {
                             range.Merge = true;
@@ -786,7 +786,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                         Order order = null;
                         using (IQueryManager<Order> orderManager = new QueryManager<Order>(_core, new Order()))
                         {
-                            // Orders that are not in Agreement status, or whose ID does not match,
+                            // Orders that are not in Finished status, or whose ID does not match,
                             // come back as null. They are skipped without a row and stay out of
                             // both totals.
                             orderManager.AddCondition("STATUS", (int)OrderStatuses.Finished); //проверяем только проведённые заказы и по айди
@@ -989,7 +989,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
         }
 
         /// <summary>
-        /// Writes one row per payment that is not deleted, for the customer's orders in Agreement
+        /// Writes one row per payment that is not deleted, for the customer's orders in Finished
         /// status, then a totals row. It returns the number of payment rows written.
         /// </summary>
         private int AddPaymentRows(ExcelWorksheet worksheet, int rowID, Customer customer)
@@ -1012,7 +1012,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                         using (IQueryManager<Order> orderManager = new QueryManager<Order>(_core, new Order()))
                         {
                             // The same order filter as in AddOrderRows, so payments are listed
-                            // only for orders that are in Agreement status.
+                            // only for orders that are in Finished status.
                             orderManager.AddCondition("STATUS", (int)OrderStatuses.Finished); //проверяем только проведённые заказы и по айди
                             orderManager.AddCondition("ID", custOrder.OrderID);
 

@@ -380,8 +380,8 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
                 customer.Name,
                 customer.ActualAddress,
                 customer.PhoneNumber,
-                customer.INNNumber,
                 customer.FaxNumber,
+                customer.INNNumber,
                 customer.ContactName,
                 debt.ToString()
             });
@@ -486,7 +486,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
                                             {
                                                 using (IQueryManager<Customer> qCustomerManager = new QueryManager<Customer>(_core, new Customer()))
                                                 {
-                                                    qCustomerManager.AddCondition("ID", c.ID);
+                                                    qCustomerManager.AddCondition("ID", c.OwnerID);
                                                     Customer customer = qCustomerManager.Execute();
                                                     if (customer != null)
                                                     {
