@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -100,16 +99,6 @@ namespace DORTATIA.Tests
             Dialogs.Find<ComboBox>(app.View, combo).SelectedIndex = type;
             Dialogs.Find<TextBox>(app.View, "tbSearchValue").Text = value;
             Dialogs.Find<Button>(app.View, "btnSearch").PerformClick();
-        }
-
-        /// <summary>
-        /// Clicks Report. Mono 6.8 throws Win32Exception from Process.Start(file) even with
-        /// xdg-open installed (its opener fallback is never reached), after the workbook is saved.
-        /// </summary>
-        private static void ClickReport(AppHost app)
-        {
-            var error = Record.Exception(() => app.Click("Report"));
-            Assert.True(error == null || error is Win32Exception, error?.ToString());
         }
 
         /// <summary>
@@ -408,7 +397,7 @@ namespace DORTATIA.Tests
                 File.Delete(file);
 
                 Select(List(app.View, "lvCustomers"), "Альфа");
-                ClickReport(app);
+                app.Click("Report");
 
                 using (var package = new ExcelPackage(new FileInfo(file)))
                 {
@@ -437,7 +426,7 @@ namespace DORTATIA.Tests
                 var file = ReportFile("ServiceReport.xlsx");
                 File.Delete(file);
 
-                ClickReport(app);
+                app.Click("Report");
 
                 using (var package = new ExcelPackage(new FileInfo(file)))
                 {
