@@ -499,7 +499,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             Decimal num2 = 0M;
             Decimal num3 = 0M;
             Decimal num4 = 0M;
-            foreach (ListViewItem viewItemStaff in this.lvUsersSalaries.Items)
+            foreach (ListViewItem viewItemStaff in this.lvUsersSalaries.Items.Cast<ListViewItem>().ToList())
             {
                 Staff tag = (Staff)viewItemStaff.Tag;
                 Decimal stringToDecimal1 = GetDecimalFromString(viewItemStaff.SubItems[2].Text);
@@ -514,9 +514,8 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 Decimal num8 = Math.Round(stringToDecimal3, 2, MidpointRounding.ToEven);
                 Decimal num9 = Math.Round(stringToDecimal4, 2, MidpointRounding.ToEven);
                 // Removing the row and re-adding it moves it to the end of the list, so after one
-                // full pass the rows come back in their original order. If the list is changed
-                // while this foreach is running, the enumerator may throw or skip rows, so the
-                // loop depends on Items allowing removal during enumeration.
+                // full pass the rows come back in their original order. The loop runs over a copy
+                // of Items, since the list changes while it runs.
                 this.lvUsersSalaries.Items.Remove(viewItemStaff);
                 this.AddStaffSalaryRowItem(tag, num6, num7, num8, num9, viewItemStaff.Checked);
                 num1 += num6;

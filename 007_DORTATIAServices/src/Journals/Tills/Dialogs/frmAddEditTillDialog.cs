@@ -99,6 +99,8 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 			tbDocument.Text = payment.PrimaryDocument;
 			tbDescription.Text = payment.Description;
 			tbAmount.Text = payment.Amount.ToString(CultureInfo.InvariantCulture);
+			tbNumber.Text = payment.Number.ToString();
+			dtpDate.Value = payment.Date;
 		}
 
 		/// <summary>

@@ -167,7 +167,7 @@ namespace DORTATIA.Services.Journals.Tills.Reports
                         workSheet.Cells[3, 6].Value = $"Примечание";
                         workSheet.Cells[3, 6].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-                        workSheet.Cells[3, 7].Value = $"Назначение";
+                        workSheet.Cells[3, 7].Value = $"Клиент";
                         workSheet.Cells[3, 7].Style.Border.BorderAround(ExcelBorderStyle.Thin);
                     
                         // Data starts right below the header in row 3. Changing this means moving
