@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -152,20 +151,13 @@ namespace DORTATIA.Tests
         private static string Text(ExcelWorksheet sheet, string cell) { return Convert.ToString(sheet.Cells[cell].Value); }
 
         /// <summary>
-        /// Clicks a report button and returns the file it wrote. Mono here fails to hand the file to xdg-open
-        /// ("Access denied") after the file is written; that failure of the opener is let pass.
+        /// Clicks a report button and returns the file it wrote.
         /// </summary>
         private static string Report(AppHost app, string button, string name)
         {
             var file = Path.Combine(ReportsDir, name);
             if (File.Exists(file)) File.Delete(file);
-            try
-            {
-                app.Click(button);
-            }
-            catch (Win32Exception)
-            {
-            }
+            app.Click(button);
             Assert.True(File.Exists(file), file);
             return file;
         }
