@@ -47,11 +47,14 @@ namespace DORTATIA.Tests
         private readonly Dictionary<Form, DateTime> _seen = new Dictionary<Form, DateTime>();
         private readonly Timer _timer = new Timer { Interval = 50 };
         public List<string> Captions { get; } = new List<string>();
+        /// <summary>Only the newest undisposed instance answers, so one may be nested in another's handler.</summary>
+        private static readonly List<Dialogs> _active = new List<Dialogs>();
 
         public Dialogs(params Action<Form>[] handlers)
         {
             foreach (var handler in handlers) _handlers.Enqueue(handler);
-            _timer.Tick += (s, e) => Tick();
+            _timer.Tick += (s, e) => { if (_active[_active.Count - 1] == this) Tick(); };
+            _active.Add(this);
             _timer.Start();
         }
 
@@ -104,6 +107,7 @@ namespace DORTATIA.Tests
         {
             _timer.Stop();
             _timer.Dispose();
+            _active.Remove(this);
         }
     }
 }
