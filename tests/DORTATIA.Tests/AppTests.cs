@@ -82,6 +82,7 @@ namespace DORTATIA.Tests
                     Assert.Equal(RibbonThemeTypes.Green, app.Ribbon.ThemeColor);
                     Assert.Equal(RibbonOrbStyleTypes.Office2007, app.Ribbon.OrbStyle);
                     Assert.Equal(DORTATIA.Services.VisualForms.ThemeColors.Green, app.Field<StatusStrip>("statusStrip1").BackColor);
+                    Assert.Equal(DORTATIA.Services.VisualForms.ThemeColors.GreenBackOutline, app.Main.BackOutlineColor);
                 }
                 using (var app = new AppHost())
                 {
