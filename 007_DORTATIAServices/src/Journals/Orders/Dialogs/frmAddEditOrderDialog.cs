@@ -952,7 +952,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
 
                 var discountPercent = !string.IsNullOrEmpty(this.tbDiscountPercent.Text) ? decimal.Parse(this.tbDiscountPercent.Text, CultureInfo.InvariantCulture) : decimal.Zero;
 
-                foreach (ListViewItem item in this.lvChosenServices.Items)
+                // A copy is walked, because the loop removes and re-adds rows of the list itself.
+                foreach (ListViewItem item in this.lvChosenServices.Items.Cast<ListViewItem>().ToList())
                 {
                     var service = (Service)item.Tag;
 

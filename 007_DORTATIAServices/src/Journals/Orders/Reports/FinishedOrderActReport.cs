@@ -74,7 +74,12 @@ namespace DORTATIA.Services.Journals.Orders.Reports
         {
             try
             {
-                Process.Start(reportFilePath);
+                // Mono on Linux does not pass a document to its opener, so xdg-open is started
+                // with it there.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + reportFilePath + "\"");
+                else
+                    Process.Start(reportFilePath);
             }
             catch (Exception)
             {

@@ -121,8 +121,12 @@ namespace DORTATIA.Services.Journals.Orders.Reports
         {
             try
             {
-                // Открываем файл
-                Process.Start(reportFilePath);
+                // Открываем файл. Mono on Linux does not pass a document to its opener, so xdg-open
+                // is started with it there.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + reportFilePath + "\"");
+                else
+                    Process.Start(reportFilePath);
             }
             catch (Exception)
             {
