@@ -249,6 +249,8 @@ namespace DORTATIA.Tests
                 var order = Assert.Single(All<Order>(app.Core));
                 Assert.Equal(5m, order.Discount);
                 Assert.Equal(1L, Assert.Single(All<OrderService>(app.Core)).ServiceID);
+                // the dropped service's staff rows are gone, the kept one's stay
+                Assert.Equal(new long[] { 1 }, All<Job>(app.Core).Where(j => j.OrderID == order.ID).Select(j => j.ServiceID).Distinct());
                 Assert.Equal(1140m, Assert.Single(All<CustomerOrder>(app.Core)).CostAmount);
                 Assert.Equal(1140.00m.ToString(), Assert.Single(Rows(app))[8]);
             }

@@ -744,6 +744,15 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     query.Delete();
                 }                
 
+                // The order's jobs are deleted once before the staff rows are written, so a
+                // service taken off the order or a worker removed in the check dialog loses them.
+                using (var query = new QueryManager<Job>(this._core, new Job()))
+                {
+                    query.AddKey("ORDERID", order.ID);
+                    query.AddCondition("ORDERID", order.ID);
+                    query.Delete();
+                }
+
                 decimal subAmount = decimal.Zero;
                 foreach (var keyValue in this._services)
                 {
@@ -776,17 +785,6 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         query.AddField("DELETED", 0);
                         query.ExecuteNonQuery();
                     }                    
-
-                    // This service's jobs are deleted before its staff rows are written, so
-                    // removing a worker in the check dialog also removes the worker here.
-                    using (var query = new QueryManager<Job>(this._core, new Job()))
-                    {
-                        query.AddKey("ORDERID", order.ID);
-                        query.AddCondition("ORDERID", order.ID);
-                        query.AddKey("SERVICEID", keyValue.Key.ID);
-                        query.AddCondition("SERVICEID", keyValue.Key.ID);
-                        query.Delete();
-                    }
 
                     foreach (var staff in keyValue.Value)
                     {
