@@ -106,7 +106,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                 return false;
             }
 
-            return false;
+            return true;
         }
 
         /// <summary>
@@ -184,6 +184,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
             }
             catch (Exception)
             {
+                CloseConnection();
                 throw;
             }
         }
@@ -323,6 +324,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
             }
             catch (Exception)
             {
+                CloseConnection();
                 throw;
             }
         }
@@ -354,7 +356,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
         {
             try
             {
-                var cmd = new SQLiteCommand(_sqLiteConnection)
+                using var cmd = new SQLiteCommand(_sqLiteConnection)
                 {
                     CommandText = sql,
                     CommandType = cmdType,
@@ -383,7 +385,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
         {
             try
             {
-                var command = new SQLiteCommand(_sqLiteConnection)
+                using var command = new SQLiteCommand(_sqLiteConnection)
                 {
                     CommandText = sql,
                     CommandType = cmdType,
@@ -414,7 +416,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
         {
             try
             {
-                var cmd = new SQLiteCommand(_sqLiteConnection)
+                using var cmd = new SQLiteCommand(_sqLiteConnection)
                 {
                     CommandText = sql,
                     CommandType = cmdType,
@@ -503,7 +505,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
             var list = new List<T>();
             try
             {
-                var cmd = new SQLiteCommand(_sqLiteConnection)
+                using var cmd = new SQLiteCommand(_sqLiteConnection)
                 {
                     CommandText = sql,
                     CommandType = cmdType,

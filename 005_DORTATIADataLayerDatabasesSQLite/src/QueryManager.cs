@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using DORTATIA.DataLayer.Base.Attributes;
 using DORTATIA.DataLayer.Interfaces;
@@ -351,8 +352,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                     //Проверка необходимости изменения имени параметра запроса
                     if (buildQueryParameters.Exists(x => x.ParameterName == initParameterName))
                     {
-                        var rand = new Random(123);
-                        buildParameterName = initParameterName + rand.Next(0, 1000000);
+                        buildParameterName = initParameterName + "_" + buildQueryParameters.Count;
                     }
 
                     _queryString += item.Key + "] " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND [";
@@ -374,7 +374,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
         /// </summary>
         private void BuildUpdateCommand()
         {
-            if(_fields.Count < 1 && _conditions.Count < 1)
+            if(_fields.Count < 1 || _conditions.Count < 1 && _keys.Count < 1)
             {
                 throw new Exception("There are no Fields or Conditions in the QueryManager object for Build UPDATE command!");
             }
@@ -393,7 +393,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
             _queryString = _queryString.Remove(_queryString.Length - 3);
 
             _queryString += " " + WHERE + " [";
-            foreach (var item in _conditions)
+            foreach (var item in _keys.Select(k => new Condition(k.Key, k.Value, ConditionTypes.Equal)).Concat(_conditions))
             {
                 //Начальная инициализация имени параметра запроса
                 var initParameterName = "@" + item.Key;
@@ -402,8 +402,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                 //Проверка необходимости изменения имени параметра запроса
                 if (buildQueryParameters.Exists(x => x.ParameterName == initParameterName))
                 {
-                    var rand = new Random(123);
-                    buildParameterName = initParameterName + rand.Next(0, 1000000);
+                    buildParameterName = initParameterName + "_" + buildQueryParameters.Count;
                 }
 
                 _queryString += item.Key + "] " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND [";
@@ -488,8 +487,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                     //Проверка необходимости изменения имени параметра запроса
                     if (buildQueryParameters.Exists(x => x.ParameterName == initParameterName))
                     {
-                        var rand = new Random(123);
-                        buildParameterName = initParameterName + rand.Next(0, 1000000);
+                        buildParameterName = initParameterName + "_" + buildQueryParameters.Count;
                     }
 
                     _queryString += item.Key + " " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND ";

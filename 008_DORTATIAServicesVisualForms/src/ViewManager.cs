@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 using BP.Visual.Forms.Components;
 using BP.Visual.Forms.Enums;
@@ -111,8 +112,9 @@ namespace DORTATIA.Services.VisualForms
         {
             // Closing each form before disposing it lets the form's closing events run first. The
             // operation buttons panel is cleared afterwards even when no form was found, so
-            // buttons from a previous view never remain.
-            foreach (object control in parentPanel.Controls)
+            // buttons from a previous view never remain. A copy of the collection is walked, since
+            // disposing a form removes it from the panel.
+            foreach (object control in new ArrayList(parentPanel.Controls))
             {
                 Form form = control as Form;
                 if (form != null)

@@ -1,3 +1,4 @@
+using System.Linq;
 using DORTATIA.DataLayer.Base.Types;
 using DORTATIA.DataLayer.Databases.SQLite;
 using DORTATIA.DataLayer.Model;
@@ -66,6 +67,29 @@ namespace DORTATIA.Tests
                 using (var query = new QueryManager<Staff>(env.Core, new Staff()))
                 {
                     Assert.Equal("Иванов И.", Assert.Single(query.ExecuteList()).FullName);
+                }
+            }
+        }
+
+        [Fact]
+        public void UpdatesRowChosenByKeysWithoutConditions()
+        {
+            using (var env = new TestEnv())
+            {
+                using (new Dialogs()) new Database(env.Core);
+                foreach (var name in new[] { "A", "B", "C" })
+                    Save(env, null, name, false, 100m, "2020-01-02 00:00:00");
+
+                using (var query = new QueryManager<Staff>(env.Core, new Staff()))
+                {
+                    query.AddKey("ID", 2);
+                    query.AddField("FULLNAME", "B2");
+                    Assert.Equal(1, query.ExecuteNonQuery());
+                }
+
+                using (var query = new QueryManager<Staff>(env.Core, new Staff()))
+                {
+                    Assert.Equal(new[] { "A", "B2", "C" }, query.ExecuteList().Select(s => s.FullName));
                 }
             }
         }
