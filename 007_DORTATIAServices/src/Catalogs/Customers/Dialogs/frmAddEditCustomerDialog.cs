@@ -497,9 +497,12 @@ namespace DORTATIA.Services.Catalogs.Customers.Dialogs
             }
 
             // Any comma already in the text becomes a dot, so the value holds one separator form.
+            // Setting Text moves the caret to the start, so it is put back where the key goes.
             if (textBox.Text.Contains(','))
             {
+                int caret = textBox.SelectionStart;
                 textBox.Text = textBox.Text.Replace(',', '.');
+                textBox.SelectionStart = caret;
             }
         }
         #endregion

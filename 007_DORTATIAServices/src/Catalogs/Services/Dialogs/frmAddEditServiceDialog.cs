@@ -489,9 +489,12 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 			// This runs before the pressed character is inserted, so only commas already in the
 			// text are converted. The typed one is handled on the next key or by TextChanged.
+			// Setting Text moves the caret to the start, so it is put back where the key goes.
 			if (input.Text.Contains(','))
 			{
+				int caret = input.SelectionStart;
 				input.Text = input.Text.Replace(',', '.');
+				input.SelectionStart = caret;
 			}
 		}
 
@@ -541,7 +544,9 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 			if (input.Text.Contains(','))
 			{
+				int caret = input.SelectionStart;
 				input.Text = input.Text.Replace(',', '.');
+				input.SelectionStart = caret;
 			}
 		}
 
@@ -591,7 +596,9 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 			if (input.Text.Contains(','))
 			{
+				int caret = input.SelectionStart;
 				input.Text = input.Text.Replace(',', '.');
+				input.SelectionStart = caret;
 			}
 		}
 
