@@ -520,6 +520,34 @@ namespace DORTATIA.Tests
         }
 
         [Fact]
+        public void UntickedStaffDatesAreClearedOnEdit()
+        {
+            using (var app = Start("Staffs"))
+            {
+                app.Click("Add", Dialog("btnSave", ("tbPersonnelNumber", "T1"), ("tbFullName", "Иванов"),
+                    ("dtpAcceptedDate", new DateTime(2020, 1, 2)), ("dtpFiredDate", new DateTime(2021, 3, 4))));
+                var list = List(app.View, "lvStaffs");
+                Select(list, "T1");
+                app.Click("Edit", form => form.BeginInvoke((Action)(() =>
+                {
+                    Dialogs.Find<DateTimePicker>(form, "dtpAcceptedDate").Checked = false;
+                    Dialogs.Find<DateTimePicker>(form, "dtpFiredDate").Checked = false;
+                    Dialogs.Find<Button>(form, "btnSave").PerformClick();
+                })));
+                Assert.Equal(new[] { "", "" }, Rows(list).Single().Skip(4));
+
+                bool[] ticked = null;
+                Select(list, "T1");
+                app.Click("Edit", form =>
+                {
+                    ticked = new[] { "dtpAcceptedDate", "dtpFiredDate" }.Select(n => Dialogs.Find<DateTimePicker>(form, n).Checked).ToArray();
+                    Dialogs.Find<Button>(form, "btnCancel").PerformClick();
+                });
+                Assert.Equal(new[] { false, false }, ticked);
+            }
+        }
+
+        [Fact]
         public void SalaryTypedWithACommaKeepsItsDigitsInOrder()
         {
             using (var app = Start("Services"))

@@ -149,17 +149,16 @@ namespace DORTATIA.Services.Catalogs.Staffs.Dialogs
         {
             try
             {
-                // The dates are taken from Value even when their box is unchecked, so an empty
-                // date is saved as the picker's current value. Only Fired follows the dismissal
-                // check box.
+                // An unchecked date box saves the picker's MinDate, which InitEditStaffData reads
+                // back as an unchecked box. Fired follows the dismissal check box.
                 Staff staff = new Staff
                 {
                     PersonnelNumber = tbPersonnelNumber.Text,
                     FullName = tbFullName.Text,
                     Address = tbAddress.Text,
                     PhoneNumber = tbPhoneNumber.Text,
-                    AcceptedDate = dtpAcceptedDate.Value, 
-                    FiredDate = dtpFiredDate.Value,
+                    AcceptedDate = dtpAcceptedDate.Checked ? dtpAcceptedDate.Value : dtpAcceptedDate.MinDate,
+                    FiredDate = dtpFiredDate.Checked ? dtpFiredDate.Value : dtpAcceptedDate.MinDate,
                     Fired = dtpFiredDate.Checked,
                     Deleted = false
                 };
