@@ -548,6 +548,31 @@ namespace DORTATIA.Tests
         }
 
         [Fact]
+        public void OwnerNameSearchListsCarsOfEveryNamesakeThroughLiveLinksOnly()
+        {
+            using (var app = Start("Cars"))
+            {
+                foreach (var name in new[] { "Альфа", "Бета", "Альфа" })
+                {
+                    Insert<Customer>(app.Core, ("NAME", name));
+                }
+                foreach (var (number, owner) in new[] { ("А001АА", 1), ("В002ВВ", 3), ("С003СС", 2) })
+                {
+                    Insert<Car>(app.Core, ("NUMBER", number));
+                    Insert<CarOwner>(app.Core, ("CARID", Read<Car>(app.Core, ("NUMBER", number)).Single().ID), ("OWNERID", owner), ("DELETED", 0));
+                }
+                // The first Альфа no longer owns С003СС.
+                Insert<CarOwner>(app.Core, ("CARID", 3), ("OWNERID", 1), ("DELETED", 1));
+                var list = List(app.View, "lvCars");
+
+                Search(app, "cbSearchItems", 3, "Альфа");
+                Assert.Equal(new[] { "А001АА", "В002ВВ" }, Rows(list).Select(r => r[0]).OrderBy(n => n));
+                Search(app, "cbSearchItems", 3, "");
+                Assert.Equal(new[] { "А001АА", "В002ВВ", "С003СС" }, Rows(list).Select(r => r[0]).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
         public void SalaryTypedWithACommaKeepsItsDigitsInOrder()
         {
             using (var app = Start("Services"))

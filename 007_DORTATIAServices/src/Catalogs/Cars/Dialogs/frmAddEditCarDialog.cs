@@ -111,6 +111,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
                 {
                     queryManager.AddKey("CARID", _car.ID);
                     queryManager.AddCondition("CARID", _car.ID);
+                    queryManager.AddCondition("DELETED", 0);
                     carOwners = queryManager.ExecuteList();
                 }
 

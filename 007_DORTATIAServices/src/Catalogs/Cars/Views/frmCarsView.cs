@@ -419,9 +419,9 @@ namespace DORTATIA.Services.Catalogs.Cars.Views
                         }
                         break;
 
-                    // An empty search text adds no condition, so this takes whichever single
-                    // customer Execute returns first; only that one customer's cars are listed,
-                    // even if several customers share the name.
+                    // An empty search text adds no condition, so the cars of every customer are
+                    // listed; several customers sharing the name all have their cars listed, each
+                    // car once.
                     case 3:
                         using (IQueryManager<Customer> queryManager = new QueryManager<Customer>(_core, new Customer()))
                         {
@@ -429,14 +429,13 @@ namespace DORTATIA.Services.Catalogs.Cars.Views
                             {
                                 queryManager.AddCondition("NAME", tbSearchValue.Text);
                             }
-                            Customer customer = queryManager.Execute();
-                            if (customer != null)
+                            foreach (Customer customer in queryManager.ExecuteList() ?? new List<Customer>())
                             {
                                 using (IQueryManager<CarOwner> queryManagerCarOwner = new QueryManager<CarOwner>(_core, new CarOwner()))
                                 {
-                                    // Unlike AddRowItem, this lookup does not filter on DELETED,
-                                    // so cars from owner links marked deleted still show up here.
+                                    // As in AddRowItem, owner links marked deleted are skipped.
                                     queryManagerCarOwner.AddCondition("OWNERID", customer.ID);
+                                    queryManagerCarOwner.AddCondition("DELETED", 0);
 
                                     List<CarOwner> carOwners = queryManagerCarOwner.ExecuteList();
                                     if (carOwners != null)
@@ -448,7 +447,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Views
                                                 queryManagerCar.AddCondition("ID", owner.CarID);
 
                                                 Car car = queryManagerCar.Execute();
-                                                if (car != null)
+                                                if (car != null && !cars.Exists(c => c.ID == car.ID))
                                                 {
                                                     cars.Add(car);
                                                 }

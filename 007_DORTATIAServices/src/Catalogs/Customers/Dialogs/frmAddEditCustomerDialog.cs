@@ -264,6 +264,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Dialogs
                 using (var carOwnerQueryManager = new QueryManager<CarOwner>(_core, new CarOwner()))
                 {
                     carOwnerQueryManager.AddCondition("OWNERID", _customer.ID);
+                    carOwnerQueryManager.AddCondition("DELETED", 0);
 
                     carOwners = carOwnerQueryManager.ExecuteList();
                 }

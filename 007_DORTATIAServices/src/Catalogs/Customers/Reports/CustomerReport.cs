@@ -708,6 +708,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
             using (IQueryManager<CarOwner> carOwnerManager = new QueryManager<CarOwner>(_core, new CarOwner()))
             {
                 carOwnerManager.AddCondition("OWNERID", customer.ID);
+                carOwnerManager.AddCondition("DELETED", 0);
 
                 var carOwnerList = carOwnerManager.ExecuteList();
 

@@ -477,6 +477,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
                                     using (IQueryManager<CarOwner> qCarOwnerManager = new QueryManager<CarOwner>(_core, new CarOwner()))
                                     {
                                         qCarOwnerManager.AddCondition("CARID", car.ID);
+                                        qCarOwnerManager.AddCondition("DELETED", 0);
                                         List<CarOwner> carOwners = qCarOwnerManager.ExecuteList();
                                         // A null owner list is skipped, and the search then shows
                                         // no rows.
