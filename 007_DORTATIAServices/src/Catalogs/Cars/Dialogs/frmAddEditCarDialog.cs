@@ -367,6 +367,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
             // The picker is shown modally over the panel, and its result decides whether the owner
             // list is replaced.
             var result = frmSelectCustomer.ShowDialog(parentPanel);
+            frmSelectCustomer.Dispose();
             GC.Collect();
             return result;
         }

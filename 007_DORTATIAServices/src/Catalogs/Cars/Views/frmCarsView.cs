@@ -306,6 +306,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Views
             // Shown modally over the cars panel; the caller reloads the list only when the dialog
             // returns OK.
             DialogResult dialogResult = dialog.ShowDialog(parentPanel);
+            dialog.Dispose();
             GC.Collect();
             return dialogResult;
         }

@@ -349,6 +349,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
 
             // ShowDialog blocks until the dialog closes, so the result is final when returned.
             DialogResult result = frmData.ShowDialog(parentPanel);
+            frmData.Dispose();
             GC.Collect();
             return result;
         }

@@ -365,6 +365,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			// ShowDialog blocks until the child closes, and the result comes from the child's
 			// DialogResult.
 			DialogResult result = child.ShowDialog(parentPanel);
+			child.Dispose();
 
 			// принудительно запускаем сборщик мусора для освобождения неиспользуемых ресурсов
 			GC.Collect();

@@ -353,6 +353,7 @@ namespace DORTATIA.Services.Catalogs.Services.Views
             // The call blocks until the dialog closes. It is owned by parentPanel and centred over
             // it.
             DialogResult result = form.ShowDialog(parentPanel);
+            form.Dispose();
             GC.Collect();
 
             return result;

@@ -272,6 +272,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
             // Showing the dialog blocks until it closes. The result decides whether the caller
             // reloads the list.
             DialogResult res = openForm.ShowDialog(parentPanel);
+            openForm.Dispose();
             GC.Collect();
 
             return res;
