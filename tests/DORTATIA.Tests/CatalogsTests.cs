@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DORTATIA.Common.Interfaces;
 using DORTATIA.DataLayer.Databases.SQLite;
@@ -170,6 +171,21 @@ namespace DORTATIA.Tests
             Insert<CustomerOrder>(core, ("ORDERID", orderId), ("CUSTOMERID", customerId), ("COSTAMOUNT", 1200m));
             Insert<Payment>(core, ("ORDERID", orderId), ("CUSTOMERID", customerId), ("TYPE", 0), ("NUMBER", 3),
                 ("DATE", "2021-05-07 00:00:00"), ("AMOUNT", 500m), ("PURPOSE", "Оплата"), ("DELETED", 0));
+        }
+
+        /// <summary>Types keys as a key press does: the box's handler first, then, unless handled, the key at the caret.</summary>
+        private static void TypeKeys(TextBox box, string keys)
+        {
+            var onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (var key in keys)
+            {
+                var args = new KeyPressEventArgs(key);
+                onKeyPress.Invoke(box, new object[] { args });
+                if (args.Handled) continue;
+                var at = box.SelectionStart;
+                box.Text = box.Text.Insert(at, key.ToString());
+                box.SelectionStart = at + 1;
+            }
         }
 
         #endregion
@@ -500,6 +516,76 @@ namespace DORTATIA.Tests
                 Assert.False(Read<Service>(app.Core).Single().Deleted);
                 Assert.Single(Read<Customer>(app.Core));
                 Assert.Single(Read<Car>(app.Core));
+            }
+        }
+
+        [Fact]
+        public void UntickedStaffDatesAreClearedOnEdit()
+        {
+            using (var app = Start("Staffs"))
+            {
+                app.Click("Add", Dialog("btnSave", ("tbPersonnelNumber", "T1"), ("tbFullName", "Иванов"),
+                    ("dtpAcceptedDate", new DateTime(2020, 1, 2)), ("dtpFiredDate", new DateTime(2021, 3, 4))));
+                var list = List(app.View, "lvStaffs");
+                Select(list, "T1");
+                app.Click("Edit", form => form.BeginInvoke((Action)(() =>
+                {
+                    Dialogs.Find<DateTimePicker>(form, "dtpAcceptedDate").Checked = false;
+                    Dialogs.Find<DateTimePicker>(form, "dtpFiredDate").Checked = false;
+                    Dialogs.Find<Button>(form, "btnSave").PerformClick();
+                })));
+                Assert.Equal(new[] { "", "" }, Rows(list).Single().Skip(4));
+
+                bool[] ticked = null;
+                Select(list, "T1");
+                app.Click("Edit", form =>
+                {
+                    ticked = new[] { "dtpAcceptedDate", "dtpFiredDate" }.Select(n => Dialogs.Find<DateTimePicker>(form, n).Checked).ToArray();
+                    Dialogs.Find<Button>(form, "btnCancel").PerformClick();
+                });
+                Assert.Equal(new[] { false, false }, ticked);
+            }
+        }
+
+        [Fact]
+        public void OwnerNameSearchListsCarsOfEveryNamesakeThroughLiveLinksOnly()
+        {
+            using (var app = Start("Cars"))
+            {
+                foreach (var name in new[] { "Альфа", "Бета", "Альфа" })
+                {
+                    Insert<Customer>(app.Core, ("NAME", name));
+                }
+                foreach (var (number, owner) in new[] { ("А001АА", 1), ("В002ВВ", 3), ("С003СС", 2) })
+                {
+                    Insert<Car>(app.Core, ("NUMBER", number));
+                    Insert<CarOwner>(app.Core, ("CARID", Read<Car>(app.Core, ("NUMBER", number)).Single().ID), ("OWNERID", owner), ("DELETED", 0));
+                }
+                // The first Альфа no longer owns С003СС.
+                Insert<CarOwner>(app.Core, ("CARID", 3), ("OWNERID", 1), ("DELETED", 1));
+                var list = List(app.View, "lvCars");
+
+                Search(app, "cbSearchItems", 3, "Альфа");
+                Assert.Equal(new[] { "А001АА", "В002ВВ" }, Rows(list).Select(r => r[0]).OrderBy(n => n));
+                Search(app, "cbSearchItems", 3, "");
+                Assert.Equal(new[] { "А001АА", "В002ВВ", "С003СС" }, Rows(list).Select(r => r[0]).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void SalaryTypedWithACommaKeepsItsDigitsInOrder()
+        {
+            using (var app = Start("Services"))
+            {
+                string salary = null;
+                app.Click("Add", form =>
+                {
+                    var box = Dialogs.Find<TextBox>(form, "tbDiscountAmout");
+                    TypeKeys(box, "12,5");
+                    salary = box.Text;
+                    Dialogs.Find<Button>(form, "btnCancel").PerformClick();
+                });
+                Assert.Equal("12.5", salary);
             }
         }
     }

@@ -365,6 +365,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			// ShowDialog blocks until the child closes, and the result comes from the child's
 			// DialogResult.
 			DialogResult result = child.ShowDialog(parentPanel);
+			child.Dispose();
 
 			// принудительно запускаем сборщик мусора для освобождения неиспользуемых ресурсов
 			GC.Collect();
@@ -489,9 +490,12 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 			// This runs before the pressed character is inserted, so only commas already in the
 			// text are converted. The typed one is handled on the next key or by TextChanged.
+			// Setting Text moves the caret to the start, so it is put back where the key goes.
 			if (input.Text.Contains(','))
 			{
+				int caret = input.SelectionStart;
 				input.Text = input.Text.Replace(',', '.');
+				input.SelectionStart = caret;
 			}
 		}
 
@@ -541,7 +545,9 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 			if (input.Text.Contains(','))
 			{
+				int caret = input.SelectionStart;
 				input.Text = input.Text.Replace(',', '.');
+				input.SelectionStart = caret;
 			}
 		}
 
@@ -591,7 +597,9 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 			if (input.Text.Contains(','))
 			{
+				int caret = input.SelectionStart;
 				input.Text = input.Text.Replace(',', '.');
+				input.SelectionStart = caret;
 			}
 		}
 
