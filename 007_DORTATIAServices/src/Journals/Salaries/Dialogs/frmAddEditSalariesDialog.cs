@@ -218,7 +218,9 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                             if (staff != null)
                                 this.AddStaffSalaryRowItem(staff, num1, 0M, 0M, 0M, true);
                             else
-                                this.AddStaffSalaryRowItem(new Staff(), num1, 0M, 0M, 0M, true);
+                                // An employee deleted since keeps the stored staff ID, so saving updates or
+                                // deletes this row.
+                                this.AddStaffSalaryRowItem(new Staff() { ID = staffSalaryPayment.StaffID }, num1, 0M, 0M, 0M, true);
                         }
                     }
                 }
@@ -478,7 +480,9 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         /// </summary>
         private decimal GetParsedPercentValue(TextBox textBox, char symbol)
         {
+            int start = this.tbFinishedJobsPercent.SelectionStart, length = this.tbFinishedJobsPercent.SelectionLength;
             this.tbFinishedJobsPercent.Text = tbFinishedJobsPercent.Text.Replace(',', '.');
+            this.tbFinishedJobsPercent.Select(start, length);
             string s = this.tbFinishedJobsPercent.Text;
             if (!char.IsControl(symbol) && symbol != 'd')
             {
@@ -562,9 +566,13 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                     return true;
             }
             // A comma already in the text is turned into a dot so later invariant-culture parsing
-            // works.
+            // works; the caret and selection are put back, as setting Text moves the caret to 0.
             if (textBox.Text.Contains<char>(','))
+            {
+                int start = textBox.SelectionStart, length = textBox.SelectionLength;
                 textBox.Text = textBox.Text.Replace(',', '.');
+                textBox.Select(start, length);
+            }
             return false;
         }
 

@@ -75,12 +75,17 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         {
             try
             {
-                // InvariantCulture accepts only a dot as the decimal separator, which is why every
-                // comma is turned into a dot on input and init.
-                NewAmount = decimal.Parse(tbAmount.Text, System.Globalization.CultureInfo.InvariantCulture);
+                // InvariantCulture accepts only a dot as the decimal separator (a comma would be read
+                // as a thousands separator), which is why every comma is turned into a dot on input,
+                // init and here, for a pasted amount or a comma typed last.
+                NewAmount = decimal.Parse(tbAmount.Text.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                 // DialogResult is set before closing so the caller sees OK.
                 DialogResult = DialogResult.OK;
                 CloseDialog();
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Некорректные данные. Введите сумму.", "Некорректные данные", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception)
             {
@@ -170,10 +175,13 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 }
             }
             // Comma is rewritten to a dot so the text always stays in the form the
-            // invariant-culture parse on save expects.
+            // invariant-culture parse on save expects; the caret and selection are put back, as
+            // setting Text moves the caret to 0.
             if (textBox.Text.Contains(','))
             {
+                int start = textBox.SelectionStart, length = textBox.SelectionLength;
                 textBox.Text = textBox.Text.Replace(',', '.');
+                textBox.Select(start, length);
             }
         }
 

@@ -467,6 +467,7 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             form.StartPosition = FormStartPosition.CenterParent;
 
             var result = form.ShowDialog(parentPanel);
+            form.Dispose();
             GC.Collect();
             return result;
         }
@@ -531,9 +532,8 @@ namespace DORTATIA.Services.Journals.Salaries.Views
                         case 1:
                             if (!string.IsNullOrEmpty(tbSearchValue.Text))
                             {
-                                // int.Parse throws on non-numeric text such as "12a", and the
-                                // exception is rethrown to the caller. Empty text means no number
-                                // filter.
+                                // int.Parse throws on non-numeric text such as "12a", and the user
+                                // is told the number is invalid. Empty text means no number filter.
                                 int number = int.Parse(tbSearchValue.Text);
                                 qmSP.AddCondition("NUMBER", number);
                             }
@@ -546,14 +546,14 @@ namespace DORTATIA.Services.Journals.Salaries.Views
                             break;
                     }
 
-                    // The range runs from 00:00:01 of the first day to 23:59:59 of the last, so a
-                    // payment stamped exactly at midnight on the start day is left out.
+                    // The range runs from 00:00:00 of the first day to 23:59:59 of the last, so a
+                    // payment stamped exactly at midnight on the start day is included.
                     DateTime from = new DateTime(dtpDateFrom.Value.Year, dtpDateFrom.Value.Month, dtpDateFrom.Value.Day,
-                        0, 0, 1);
+                        0, 0, 0);
                     DateTime to = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day, 23, 59,
                         59);
                     // Dates are sent as invariant "yyyy-MM-dd HH:mm:ss" text so that string
-                    // comparison keeps date order, e.g. "2020-03-05 00:00:01".
+                    // comparison keeps date order, e.g. "2020-03-05 00:00:00".
                     qmSP.AddCondition("DATE", from.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.MoreThanOrEqual);
                     qmSP.AddCondition("DATE", to.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.LessThanOrEqual);
 
@@ -580,6 +580,11 @@ namespace DORTATIA.Services.Journals.Salaries.Views
                 // instead of plain text order, which would put "10.01" before "2.01".
                 lvSalaries.ListViewItemSorter = new ListViewItemDateTimeComparer(1, SortOrder.Ascending);
                 lvSalaries.Sort();
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Некорректные данные. Номер должен состоять из цифр.", "Некорректные данные",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception)
             {
@@ -634,8 +639,9 @@ namespace DORTATIA.Services.Journals.Salaries.Views
         /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
         private void LvSalaries_DoubleClick(object sender, EventArgs e)
         {
-            // An empty click does nothing here, unlike the edit button, which warns the user.
-            if (lvSalaries.SelectedItems.Count < 1)
+            // An empty click does nothing here, unlike the edit button, which warns the user; nor
+            // does a user without the edit permission, for whom the button and menu item are off.
+            if (lvSalaries.SelectedItems.Count < 1 || !_permissionService.Validate(PermissionTypes.SalaryListEdit))
                 return;
 
             EditSalary();
