@@ -104,9 +104,10 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 		}
 
 		/// <summary>
-		/// Shows the number for the chosen type. An edited payment keeps its own number. Otherwise
-		/// the number is one past the highest existing number of that type, e.g. 41 when the
-		/// maximum is 40. With no rows it is the start number from NumbersSettings.
+		/// Shows the number for the chosen type. An edited payment keeps its own number while its
+		/// type is unchanged. Otherwise the number is one past the highest existing number of that
+		/// type, e.g. 41 when the maximum is 40. With no rows it is the start number from
+		/// NumbersSettings.
 		/// </summary>
 		private void SetPaymentNumber()
 		{
@@ -123,7 +124,7 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 					qm.AddCondition("TYPE", 1);
 				}
 
-				if (_payment != null)
+				if (_payment != null && _payment.Type == (rbReceipt.Checked ? 0 : 1))
 				{
 					tbNumber.Text = _payment.Number.ToString();
 				}
@@ -205,17 +206,23 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 					OrderID = _payment != null ? _payment.OrderID : -1,
 					CustomerID = _payment != null ? _payment.CustomerID : -1,
 					Type = rbReceipt.Checked ? (byte)0 : (byte)1,
-					Amount = decimal.Parse(tbAmount.Text, CultureInfo.InvariantCulture),
+					Amount = decimal.Parse(tbAmount.Text.Replace(',', '.'), CultureInfo.InvariantCulture),
 					Deleted = false
 				};
-				// NUMBER and TYPE together identify the row. The other columns are written as
-				// fields.
+				// NUMBER and TYPE together identify the row; for an edited payment its stored ones,
+				// and the new ones are written as fields, so switching the type moves the row to its
+				// new number. The other columns are written as fields.
 				using (IQueryManager<Payment> qm = new QueryManager<Payment>(_core, new Payment()))
 				{
-					qm.AddKey("NUMBER", payment.Number);
-					qm.AddCondition("NUMBER", payment.Number);
-					qm.AddKey("TYPE", payment.Type);
-					qm.AddCondition("TYPE", payment.Type);
+					qm.AddKey("NUMBER", (_payment ?? payment).Number);
+					qm.AddCondition("NUMBER", (_payment ?? payment).Number);
+					qm.AddKey("TYPE", (_payment ?? payment).Type);
+					qm.AddCondition("TYPE", (_payment ?? payment).Type);
+					if (_payment != null)
+					{
+						qm.AddField("NUMBER", payment.Number);
+						qm.AddField("TYPE", payment.Type);
+					}
 					qm.AddField("ORDERID", payment.OrderID);
 					qm.AddField("CUSTOMERID", payment.CustomerID);
 					qm.AddField("PURPOSE", payment.Purpose);
@@ -231,6 +238,10 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 
 				DialogResult = DialogResult.OK;
 				CloseDialog();
+			}
+			catch (FormatException)
+			{
+				MessageBox.Show("Некорректные данные. Введите сумму.", "Некорректные данные", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			catch (Exception)
 			{
@@ -287,10 +298,13 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 			}
 
 			// A comma already in the text becomes a dot, so the invariant-culture decimal.Parse in
-			// btnSave_Click reads it.
+			// btnSave_Click reads it; the caret and selection are put back, as setting Text moves
+			// the caret to 0.
 			if (control.Text.Contains(','))
 			{
+				int start = control.SelectionStart, length = control.SelectionLength;
 				control.Text = control.Text.Replace(',', '.');
+				control.Select(start, length);
 			}
 		}
 

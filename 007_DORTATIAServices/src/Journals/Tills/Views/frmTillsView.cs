@@ -540,6 +540,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
             // Opened modally over the panel without a border; the caller reloads the list only on
             // OK.
             var result = form.ShowDialog(parentPanel);
+            form.Dispose();
             
             GC.Collect();
             
@@ -564,6 +565,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
             form.StartPosition = FormStartPosition.CenterParent;
 
             var result = form.ShowDialog(parentPanel);
+            form.Dispose();
             
             GC.Collect();
 
@@ -715,18 +717,18 @@ namespace DORTATIA.Services.Journals.Tills.Views
                         queryManager.AddCondition("NUMBER", number);
                     }
 
-                    // The strict GreaterThan/LessThan conditions below make the range run from
-                    // 00:00:01 on the start day to 23:59:59 on the end day, taking only the date
-                    // part of each picker.
+                    // The MoreThanOrEqual/LessThan conditions below make the range run from
+                    // 00:00:00 on the start day to before 23:59:59 on the end day, taking only the
+                    // date part of each picker.
                     DateTime dateFrom = new DateTime(dtpDateFrom.Value.Year, dtpDateFrom.Value.Month,
-                        dtpDateFrom.Value.Day, 0, 0, 1);
+                        dtpDateFrom.Value.Day, 0, 0, 0);
                     DateTime dateTo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month,
                         dtpDateTo.Value.Day, 23, 59, 59);
                     // The bounds go to the query as "yyyy-MM-dd HH:mm:ss" text with the invariant
                     // culture, so their text order matches date order.
                     queryManager.AddCondition("DATE",
                         dateFrom.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
-                        ConditionTypes.MoreThan);
+                        ConditionTypes.MoreThanOrEqual);
                     queryManager.AddCondition("DATE",
                         dateTo.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                         ConditionTypes.LessThan);
@@ -750,6 +752,9 @@ namespace DORTATIA.Services.Journals.Tills.Views
                             Customer customer = queryManagerCustomer.Execute();
                             if (customer != null)
                                 queryManager.AddCondition("CUSTOMERID", customer.ID);
+                            else
+                                // A name that matches no customer matches no payment (NULL equals nothing).
+                                queryManager.AddCondition("CUSTOMERID", null);
                         }
                     }
   
@@ -789,12 +794,12 @@ namespace DORTATIA.Services.Journals.Tills.Views
                         // This repeats the number, date and purpose filters of the Payment query,
                         // so both sources obey the same search criteria.
                         DateTime dateFrom = new DateTime(dtpDateFrom.Value.Year, dtpDateFrom.Value.Month,
-                            dtpDateFrom.Value.Day, 0, 0, 1);
+                            dtpDateFrom.Value.Day, 0, 0, 0);
                         DateTime dateTo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month,
                             dtpDateTo.Value.Day, 23, 59, 59);
                         queryManager.AddCondition("DATE",
                             dateFrom.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
-                            ConditionTypes.MoreThan);
+                            ConditionTypes.MoreThanOrEqual);
                         queryManager.AddCondition("DATE",
                             dateTo.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                             ConditionTypes.LessThan);
@@ -832,6 +837,11 @@ namespace DORTATIA.Services.Journals.Tills.Views
                 // methods.
                 lvTills.ListViewItemSorter = new ListViewItemDateTimeComparer(1, SortOrder.Ascending);
                 lvTills.Sort();
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Некорректные данные. Номер должен состоять из цифр.", "Некорректные данные",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception)
             {
@@ -885,10 +895,11 @@ namespace DORTATIA.Services.Journals.Tills.Views
         private void LvTills_DoubleClick(object sender, EventArgs e)
         {
             //Проверяем выбран ли какой-либо пункт вообще
-            if (lvTills.SelectedItems.Count < 1)
+            if (lvTills.SelectedItems.Count < 1 || !_permissionService.Validate(PermissionTypes.EditTills))
                 return;
 
-            // Double-click edits only when a row is selected, so an empty-area click does nothing.
+            // Double-click edits only when a row is selected, so an empty-area click does nothing,
+            // and only for a user with the edit permission, like the button and menu item.
             EditPayment();
         }
         #endregion
