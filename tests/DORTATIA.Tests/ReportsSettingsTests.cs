@@ -264,9 +264,13 @@ namespace DORTATIA.Tests
                 onKeyPress.Invoke(Dialogs.Find<TextBox>(view, "tbOrderPrefix"), new object[] { prefix });
                 Assert.False(prefix.Handled);
 
+                // An emptied box or pasted letters: an error message, and nothing is saved.
                 Dialogs.Find<TextBox>(view, "tbOrderPrefix").Text = "X";
-                Dialogs.Find<TextBox>(view, "tbStartSalaryID").Text = "";
-                Assert.Throws<FormatException>(() => app.Click("Save"));
+                foreach (var text in new[] { "", "12a" })
+                {
+                    Dialogs.Find<TextBox>(view, "tbStartSalaryID").Text = text;
+                    Assert.Equal(new[] { "Некорректные данные" }, app.Click("Save", Dialogs.Ok).Captions);
+                }
                 var stored = All<NumbersSettings>(app.Core).Single();
                 Assert.Equal("", stored.OrderPrefix);
                 Assert.Equal(1, stored.StartSalaryID);

@@ -27,8 +27,8 @@ namespace DORTATIA.Services.Settings.Numbers.Views
             {
                 // Only the single settings row with ID 1 is written. An empty number field makes
                 // Int64.Parse throw FormatException, and a value above Int64.MaxValue throws
-                // OverflowException. In either case nothing is saved and the exception reaches the
-                // caller.
+                // OverflowException. In either case nothing is saved and the user is told the data
+                // are invalid.
                 NumbersSettings numbersSettings = new NumbersSettings
                 {
                     ID = 1,
@@ -54,6 +54,16 @@ namespace DORTATIA.Services.Settings.Numbers.Views
                 }
 
                 MessageBox.Show("Сохранено!", "Настройка чисел", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Некорректные данные. Начальные номера должны состоять из цифр.", "Некорректные данные",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("Некорректные данные. Начальный номер слишком велик.", "Некорректные данные",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception)
             {
