@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DORTATIA.Common.Interfaces;
 using DORTATIA.DataLayer.Databases.SQLite;
 using DORTATIA.DataLayer.Model;
+using DORTATIA.Services.Base.Enums;
 using OfficeOpenXml;
 using Xunit;
 
@@ -160,6 +162,31 @@ namespace DORTATIA.Tests
             app.Click(button);
             Assert.True(File.Exists(file), file);
             return file;
+        }
+
+        private static readonly MethodInfo OnKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>Empties a box and types keys into it as a user does: its KeyPress handlers first, then, unless handled, the char at the caret.</summary>
+        private static string Type(TextBox box, string keys)
+        {
+            box.Text = "";
+            foreach (var key in keys)
+            {
+                var args = new KeyPressEventArgs(key);
+                OnKeyPress.Invoke(box, new object[] { args });
+                if (args.Handled) continue;
+                int at = box.SelectionStart;
+                box.Text = box.Text.Insert(at, key.ToString());
+                box.SelectionStart = at + 1;
+            }
+            return box.Text;
+        }
+
+        /// <summary>Clicks a button that should answer with an error message; the handlers pass over the modals already open.</summary>
+        private static void ClickForError(Form form, string button, List<string> errors, int open)
+        {
+            var handlers = Enumerable.Repeat<Action<Form>>(f => { }, open).Concat(new Action<Form>[] { f => { errors.Add(f.Text); Dialogs.Ok(f); } });
+            using (new Dialogs(handlers.ToArray())) Dialogs.Find<Button>(form, button).PerformClick();
         }
 
         #endregion
@@ -411,6 +438,174 @@ namespace DORTATIA.Tests
 
                 Assert.Single(Rows<SalaryPayment>(core));
                 Assert.Single(Rows<StaffSalaryPayment>(core));
+            }
+        }
+
+        [Fact]
+        public void DoubleClickingARowOpensNoEditorForAUserWithoutTheEditPermission()
+        {
+            using (var app = Start())
+            {
+                SeedJobs(app.Core);
+                SeedClientAndSalary(app.Core);
+                app.Open("Users");
+                app.Click("Add", form =>
+                {
+                    Dialogs.Find<TextBox>(form, "tbLogin").Text = "buh";
+                    Dialogs.Find<TextBox>(form, "tbPassword").Text = "pw";
+                    Dialogs.Find<TextBox>(form, "tbName").Text = "Бухгалтер";
+                    var rights = Dialogs.Find<CheckedListBox>(form, "clbPermissions");
+                    for (int i = 0; i < rights.Items.Count; i++)
+                        rights.SetItemChecked(i, new[] { PermissionTypes.SalariesRead, PermissionTypes.TillsRead }.Contains((PermissionTypes)((Permission)rights.Items[i]).ID));
+                    Dialogs.Find<Button>(form, "btnSave").PerformClick();
+                });
+                app.Open("LogOut");
+                app.Login("buh", "pw");
+
+                var doubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (var (journal, name) in new[] { ("Salaries", "lvSalaries"), ("Tills", "lvTills") })
+                {
+                    var list = Dialogs.Find<ListView>(app.Open(journal), name);
+                    Assert.Null(app.Operations.Controls.Find("Edit", true).FirstOrDefault());
+                    list.Items[0].Selected = true;
+                    var opened = new Dialogs();
+                    using (opened) doubleClick.Invoke(list, new object[] { EventArgs.Empty });
+                    Assert.Empty(opened.Captions);
+                    app.Click("Close");
+                }
+            }
+        }
+
+        [Fact]
+        public void TypingACommaThenMoreDigitsKeepsTheCaretInThePercentAndAmountBoxes()
+        {
+            using (var app = Start())
+            {
+                SeedJobs(app.Core);
+                var typed = new List<string>();
+                app.Open("Salaries");
+                app.Click("Add", form =>
+                {
+                    typed.Add(Type(Dialogs.Find<TextBox>(form, "tbFinishedJobsPercent"), "50,5"));
+                    var lv = Dialogs.Find<ListView>(form, "lvUsersSalaries");
+                    StaffRow(lv, "Петров").Selected = true;
+                    Nested(() => lv.ContextMenuStrip.Items["tstbEdit"].PerformClick(), pay =>
+                    {
+                        typed.Add(Type(Dialogs.Find<TextBox>(pay, "tbAmount"), "12,5"));
+                        Dialogs.Find<Button>(pay, "btnCancel").PerformClick();
+                    });
+                    Dialogs.Find<Button>(form, "btnCancel").PerformClick();
+                });
+                app.Click("Close");
+                app.Open("Tills");
+                app.Click("Add", form =>
+                {
+                    typed.Add(Type(Dialogs.Find<TextBox>(form, "tbAmount"), "12,5"));
+                    Dialogs.Find<Button>(form, "btnSave").PerformClick();
+                });
+
+                Assert.Equal(new[] { "50.5", "12.5", "12.5" }, typed);
+                Assert.Equal(12.5m, Assert.Single(Rows<Payment>(app.Core)).Amount);
+            }
+        }
+
+        [Fact]
+        public void AmountDialogsRejectAnEmptyAmountAndReadACommaAsTheDecimalPoint()
+        {
+            using (var app = Start())
+            {
+                SeedJobs(app.Core);
+                var errors = new List<string>();
+                app.Open("Salaries");
+                app.Click("Add", Payout("100", (form, lv) =>
+                {
+                    StaffRow(lv, "Петров").Selected = true;
+                    Nested(() => lv.ContextMenuStrip.Items["tstbEdit"].PerformClick(), pay =>
+                    {
+                        Dialogs.Find<TextBox>(pay, "tbAmount").Text = "";
+                        ClickForError(pay, "btnCheck", errors, 2);
+                        Dialogs.Fill("tbAmount", "175,5", "btnCheck")(pay);
+                    });
+                    StaffRow(lv, "Петров").Checked = true;
+                }));
+                app.Click("Close");
+                app.Open("Tills");
+                app.Click("Add", form =>
+                {
+                    Dialogs.Find<TextBox>(form, "tbAmount").Text = "";
+                    ClickForError(form, "btnSave", errors, 1);
+                    Till(false, null, "Прочее", "1,5")(form);
+                });
+
+                Assert.Equal(new[] { "Некорректные данные", "Некорректные данные" }, errors);
+                Assert.Equal(175.5m, Assert.Single(Rows<StaffSalaryPayment>(app.Core)).PaymentAmount);
+                Assert.Equal(1.5m, Assert.Single(Rows<Payment>(app.Core)).Amount);
+            }
+        }
+
+        [Fact]
+        public void ANonNumericSearchNumberIsRejectedWithAMessage()
+        {
+            using (var app = Start())
+            {
+                SeedJobs(app.Core);
+                SeedClientAndSalary(app.Core);
+                var errors = new List<string>();
+                var salaries = app.Open("Salaries");
+                Dialogs.Find<ComboBox>(salaries, "cbSearchType").SelectedIndex = 1;
+                Dialogs.Find<TextBox>(salaries, "tbSearchValue").Text = "12a";
+                ClickForError(salaries, "btnSearch", errors, 0);
+                app.Click("Close");
+                var tills = app.Open("Tills");
+                Dialogs.Find<TextBox>(tills, "tbNumber").Text = "12a";
+                ClickForError(tills, "btnSearch", errors, 0);
+
+                Assert.Equal(new[] { "Некорректные данные", "Некорректные данные" }, errors);
+            }
+        }
+
+        [Fact]
+        public void EditingAPayoutOfASinceDeletedEmployeeUpdatesTheirStoredRow()
+        {
+            using (var app = Start())
+            {
+                var core = app.Core;
+                SeedJobs(core);
+                Save<SalaryPayment>(core, null, null, ("NUMBER", 5), ("DATE", "2021-03-12 12:00:00"), ("PURPOSE", "Зарплата"),
+                    ("TOTALPAYMENTAMOUNT", 300m), ("DELETED", 0));
+                Save<StaffSalaryPayment>(core, null, null, ("NUMBER", 5), ("STAFFID", 1), ("PAYMENTAMOUNT", 200m), ("DELETED", 0));
+                Save<StaffSalaryPayment>(core, null, null, ("NUMBER", 5), ("STAFFID", 2), ("PAYMENTAMOUNT", 100m), ("DELETED", 0));
+                Save<Staff>(core, "ID", 2, ("DELETED", 1));
+                var view = app.Open("Salaries");
+                Dialogs.Find<ListView>(view, "lvSalaries").Items[0].Selected = true;
+
+                // The deleted employee's row shows no name.
+                app.Click("Edit", Payout(null, (form, lv) => ChangeAmount(lv, "", "150")));
+
+                Assert.Equal(new[] { (1L, 200m), (2L, 150m) },
+                    Rows<StaffSalaryPayment>(core).Select(s => (s.StaffID, s.PaymentAmount)).OrderBy(s => s.StaffID));
+                Assert.Equal(350m, Assert.Single(Rows<SalaryPayment>(core)).TotalPaymentAmount);
+            }
+        }
+
+        [Fact]
+        public void SwitchingAnEditedOperationToTheOtherTypeRenumbersItInPlace()
+        {
+            using (var app = Start())
+            {
+                var core = app.Core;
+                SeedJobs(core);
+                Save<NumbersSettings>(core, "ID", 1, ("STARTINCOMEID", 1), ("STARTEXPENSESID", 1));
+                var list = Dialogs.Find<ListView>(app.Open("Tills"), "lvTills");
+                app.Click("Add", Till(false, new DateTime(2021, 3, 5, 10, 0, 0), "Оплата услуг", "1500"));
+                app.Click("Add", Till(true, new DateTime(2021, 3, 6, 10, 0, 0), "Аренда", "200"));
+
+                // Income 1 becomes an expense: expense 1 stays as it was, and the operation takes the next expense number.
+                Row(list, i => i.Tag is Payment p && p.Type == 0).Selected = true;
+                app.Click("Edit", Till(true, null, null, "1500"));
+
+                Assert.Equal(new[] { (1, 1L, 200m, "Аренда"), (1, 2L, 1500m, "Оплата услуг") },
+                    Rows<Payment>(core).Select(p => ((int)p.Type, p.Number, p.Amount, p.Purpose)).OrderBy(p => p.Item2));
             }
         }
     }
