@@ -353,6 +353,13 @@ namespace DORTATIA.Tests
                 Assert.Equal(new[] { "5", "500", "77" }, Numbers(list));
                 Assert.Equal(("1000", "-550", "450"), (Dialogs.Find<TextBox>(view, "tbIncoming").Text,
                     Dialogs.Find<TextBox>(view, "tbExpenses").Text, Dialogs.Find<TextBox>(view, "tbTotal").Text));
+
+                // Removing the salary payout here removes its staff rows too.
+                Save<StaffSalaryPayment>(core, null, null, ("NUMBER", 5), ("STAFFID", 1), ("PAYMENTAMOUNT", 300m), ("DELETED", 0));
+                Row(list, i => i.Tag is SalaryPayment).Selected = true;
+                app.Click("Remove", Yes);
+                Assert.Empty(Rows<SalaryPayment>(core));
+                Assert.Empty(Rows<StaffSalaryPayment>(core));
             }
         }
 

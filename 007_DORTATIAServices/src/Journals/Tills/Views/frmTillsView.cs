@@ -394,6 +394,14 @@ namespace DORTATIA.Services.Journals.Tills.Views
                 {
                     SalaryPayment removingItem = (SalaryPayment)lvTills.SelectedItems[0].Tag;
 
+                    // Its staff rows go first, by payment number, as the salaries journal removes them.
+                    using (IQueryManager<StaffSalaryPayment> svQM = new QueryManager<StaffSalaryPayment>(_core, new StaffSalaryPayment()))
+                    {
+                        svQM.AddKey("NUMBER", removingItem.Number);
+                        svQM.AddCondition("NUMBER", removingItem.Number);
+                        svQM.Delete();
+                    }
+
                     // Same removal for a salary payment, on its own table.
                     using (IQueryManager<SalaryPayment> queryManager = new QueryManager<SalaryPayment>(_core, new SalaryPayment()))
                     {
