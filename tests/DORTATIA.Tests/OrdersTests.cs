@@ -401,12 +401,12 @@ namespace DORTATIA.Tests
                 }));
 
                 Assert.Single(driver.Captions);
-                Assert.Equal(new[] { "Bill.rtf", "FinishedOrderActReport.xlsx", "Invoice.rtf", "Order_ACT.rtf", "Request.rtf", "WorkOrder.rtf" },
+                Assert.Equal(new[] { "Bill.docx", "FinishedOrderActReport.xlsx", "Invoice.docx", "Order_ACT.docx", "Request.docx", "WorkOrder.docx" },
                     opened.Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
                 var total = 1620.00m.ToString();
                 foreach (var paper in new[] { "Request", "WorkOrder", "Bill", "Invoice", "Order_ACT" })
                 {
-                    var text = Text(Path.Combine(docs, paper + ".rtf"));
+                    var text = Text(Path.Combine(docs, paper + ".docx"));
                     Assert.DoesNotMatch("%[A-Z]+%", text);
                     foreach (var value in new[] { "Иванов", "Мойка", "Полировка", total, DateTime.Today.ToString("dd-MM-yyyy") })
                         Assert.True(text.Contains(value), paper + ": " + value);
@@ -417,7 +417,7 @@ namespace DORTATIA.Tests
                     if (paper != "Bill")
                         Assert.True(text.Contains("ООО Чистота") && text.Contains("7701"), paper);
                 }
-                Assert.Contains("Руководитель: Кузнецов", Text(Path.Combine(docs, "Bill.rtf")));
+                Assert.Contains("Руководитель: Кузнецов", Text(Path.Combine(docs, "Bill.docx")));
 
                 using (var package = new ExcelPackage(new FileInfo(act2)))
                 {
@@ -490,6 +490,104 @@ namespace DORTATIA.Tests
                 Assert.Equal((byte)1, OrderNo(app, 1).Status);
                 Assert.False(OrderNo(app, 1).Deleted);
                 Assert.Empty(All<Payment>(app.Core));
+            }
+        }
+
+        [Fact]
+        public void PreOrderTakesTheLargestNumberPlusOneWhateverTheListOrder()
+        {
+            using (var app = Start())
+            {
+                AddOrder(app);
+                AddOrder(app, 1, 1);
+                // The first row now holds number 2 and the second number 1.
+                foreach (var (id, number) in new[] { (1L, 2L), (2L, 1L) })
+                    using (var query = new QueryManager<Order>(app.Core, new Order()))
+                    {
+                        query.AddKey("ID", id);
+                        query.AddCondition("ID", id);
+                        query.AddField("NUMBER", number);
+                        query.ExecuteNonQuery();
+                    }
+                var menu = Orders(app).ContextMenuStrip.Items.Find("tsmiPreAdd", false).Single();
+                using (new Dialogs(FillOrder(1, 1, "", null), ChooseServices("Мойка"))) menu.PerformClick();
+
+                Assert.Equal(new long[] { 2, 1, 3 }, All<Order>(app.Core).OrderBy(o => o.ID).Select(o => o.Number));
+                var services = All<OrderService>(app.Core);
+                Assert.Equal(new long[] { 1, 2 }, services.Where(s => s.OrderID == 1).Select(s => s.ServiceID));
+                Assert.Equal(new long[] { 1 }, services.Where(s => s.OrderID == 3).Select(s => s.ServiceID));
+            }
+        }
+
+        [Fact]
+        public void ADeletedStaffRecordIsSkippedWhenPrintingAndEditing()
+        {
+            using (var app = Start())
+            {
+                AddOrder(app);
+                using (var query = new QueryManager<Staff>(app.Core, new Staff()))
+                {
+                    query.AddKey("ID", 1L);
+                    query.AddCondition("ID", 1L);
+                    query.Delete();
+                }
+                var docs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DocsTemp");
+                if (Directory.Exists(docs)) Directory.Delete(docs, true);
+
+                Select(app, "ЗН1");
+                Dialogs driver = null;
+                AsStartedProgram(app, () => driver = app.Click("Print", form =>
+                {
+                    foreach (var box in new[] { "cbOrder", "cbWorkOrder", "cbBill", "cbInvoice", "cbAct", "cbAct2" })
+                        Find<CheckBox>(form, box).Checked = true;
+                    Click(form, "btnCheck");
+                }));
+
+                Assert.Single(driver.Captions);
+                foreach (var paper in new[] { "Request", "WorkOrder", "Order_ACT" })
+                {
+                    var text = Text(Path.Combine(docs, paper + ".docx"));
+                    Assert.True(text.Contains("Мойка") && !text.Contains("Петров"), paper);
+                }
+
+                // Editing and saving the order drops the missing worker's rows and keeps its services.
+                Select(app, "ЗН1");
+                app.Click("Edit", Later(form => Click(form, "btnSave")));
+                Assert.Empty(All<Job>(app.Core));
+                Assert.Equal(new long[] { 1, 2 }, All<OrderService>(app.Core).Select(s => s.ServiceID));
+            }
+        }
+
+        [Fact]
+        public void PaymentWithAnEmptyAmountWarnsAndSavesNothing()
+        {
+            using (var app = Start())
+            {
+                AddOrder(app);
+                Select(app, "ЗН1");
+                var driver = app.Click("Payment", form =>
+                {
+                    Find<TextBox>(form, "tbPaymentAmount").Text = "";
+                    Click(form, "btnCheck");
+                    Click(form, "btnCancel");
+                }, Dialogs.Ok);
+
+                Assert.Equal("Некорректные данные", driver.Captions.Last());
+                Assert.Empty(All<Payment>(app.Core));
+            }
+        }
+
+        [Fact]
+        public void SearchByTheShownPrefixedNumberAsksForDigits()
+        {
+            using (var app = Start())
+            {
+                AddOrder(app);
+                Find<TextBox>(app.View, "tbOrderNumber").Text = "ЗН1";
+                var driver = new Dialogs(Dialogs.Ok);
+                using (driver) Click(app.View, "btnSearch");
+
+                Assert.Equal(new[] { "Некорректные данные" }, driver.Captions);
             }
         }
     }

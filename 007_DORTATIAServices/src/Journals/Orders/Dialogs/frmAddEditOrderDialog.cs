@@ -170,9 +170,9 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 var orders = query.ExecuteList();
                 if (orders.Count > 0)
                 {
-                    // The next number is one more than the last order in the returned list. For
-                    // example, if the last order has Number 41, this order gets 42.
-                    this._orderNumber = orders[orders.Count - 1].Number + 1;
+                    // The next number is the largest existing Number plus one, whatever the order
+                    // of the returned list. For example, numbers 41, 7 and 12 give 42.
+                    this._orderNumber = orders.Select(x => x.Number).Max() + 1;
                 }
                 else
                 {
@@ -455,14 +455,14 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                     var jobs = query3.ExecuteList();
                                     var staffList = new List<Staff>();
                                     // Rebuilds the staff assigned to this service from its Job
-                                    // rows, one Staff lookup per job.
+                                    // rows, one Staff lookup per job; a deleted staff record is skipped.
                                     foreach (var job in jobs)
                                     {
                                         using (var query4 = new QueryManager<Staff>(this._core, new Staff()))
                                         {
                                             query4.AddCondition("ID", job.StaffID);
                                             var staff = query4.Execute();
-                                            staffList.Add(staff);
+                                            if (staff != null) staffList.Add(staff);
                                         }
                                     }
                                     // Keys are newly loaded Service objects. That is why

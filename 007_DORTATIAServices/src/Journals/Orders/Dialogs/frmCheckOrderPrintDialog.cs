@@ -234,13 +234,13 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                             workQuery.AddCondition("SERVICEID", item.ServiceID);
                                             List<Job> jobs = workQuery.ExecuteList();
                                             var mechanicNames = string.Empty;
-                                            foreach (var job in jobs)
+                                            foreach (var job in jobs ?? new List<Job>())
                                             {
                                                 using (IQueryManager<Staff> query2 = new QueryManager<Staff>(_core, new Staff()))
                                                 {
                                                     query2.AddCondition("ID", job.StaffID);
                                                     Staff staff = query2.Execute();
-                                                    mechanicNames += staff.FullName + ", ";
+                                                    if (staff != null) mechanicNames += staff.FullName + ", ";
                                                 }
                                             }
 
@@ -341,13 +341,13 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                             workQuery.AddCondition("SERVICEID", item.ServiceID);
                                             List<Job> jobs = workQuery.ExecuteList();
                                             var mechanicNames = string.Empty;
-                                            foreach (var job in jobs)
+                                            foreach (var job in jobs ?? new List<Job>())
                                             {
                                                 using (IQueryManager<Staff> query2 = new QueryManager<Staff>(_core, new Staff()))
                                                 {
                                                     query2.AddCondition("ID", job.StaffID);
                                                     Staff staff = query2.Execute();
-                                                    mechanicNames += staff.FullName + ", ";
+                                                    if (staff != null) mechanicNames += staff.FullName + ", ";
                                                 }
                                             }
 
@@ -584,13 +584,13 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                             workQuery.AddCondition("SERVICEID", item.ServiceID);
                                             List<Job> jobs = workQuery.ExecuteList();
                                             var mechanicNames = string.Empty;
-                                            foreach (var job in jobs)
+                                            foreach (var job in jobs ?? new List<Job>())
                                             {
                                                 using (IQueryManager<Staff> query2 = new QueryManager<Staff>(_core, new Staff()))
                                                 {
                                                     query2.AddCondition("ID", job.StaffID);
                                                     Staff staff = query2.Execute();
-                                                    mechanicNames += staff.FullName + ", ";
+                                                    if (staff != null) mechanicNames += staff.FullName + ", ";
                                                 }
                                             }
 

@@ -282,6 +282,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         DialogResult = DialogResult.OK;
         CloseDialog();
       }
+      catch (FormatException)
+      {
+        MessageBox.Show("Некорректные данные. Введите сумму оплаты.", "Некорректные данные", MessageBoxButtons.OK, MessageBoxIcon.Error);
+      }
       catch (Exception)
       {
         throw;

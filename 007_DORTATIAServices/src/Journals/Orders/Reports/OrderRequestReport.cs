@@ -184,7 +184,7 @@ namespace DORTATIA.Services.Journals.Orders.Reports
             var inFile = GetInputFileInfo($"{fileName}.docx");
             // Any earlier report with the same name is deleted first. If that file is still open
             // in another program, Delete throws and no report is produced.
-            var outFile = GetOutputFileInfo($"{fileName}.rtf");
+            var outFile = GetOutputFileInfo($"{fileName}.docx");
 
             using (var document = DocX.Load(inFile.FullName))
             {
@@ -240,8 +240,8 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                     patternRow.Remove();
                 }
 
-                // The output is written under the .rtf name, but the content is whatever
-                // DocX.SaveAs writes.
+                // DocX.SaveAs writes a Word package, so the output carries the .docx extension
+                // that matches its content.
                 document.SaveAs(outFile.FullName);
 
                 // The report is opened only after SaveAs, so the program that opens it sees the
@@ -284,7 +284,7 @@ namespace DORTATIA.Services.Journals.Orders.Reports
             OutputDir = new DirectoryInfo($@"{AppDomain.CurrentDomain.BaseDirectory}DocsTemp");
 
             var inFile = GetInputFileInfo($"{fileName}.docx");
-            var outFile = GetOutputFileInfo($"{fileName}.rtf");
+            var outFile = GetOutputFileInfo($"{fileName}.docx");
 
             using (var document = DocX.Load(inFile.FullName))
             {
@@ -364,7 +364,7 @@ namespace DORTATIA.Services.Journals.Orders.Reports
             OutputDir = new DirectoryInfo($@"{AppDomain.CurrentDomain.BaseDirectory}DocsTemp");
 
             var inFile = GetInputFileInfo($"{fileName}.docx");
-            var outFile = GetOutputFileInfo($"{fileName}.rtf");
+            var outFile = GetOutputFileInfo($"{fileName}.docx");
 
             using (var document = DocX.Load(inFile.FullName))
             {
@@ -481,7 +481,7 @@ namespace DORTATIA.Services.Journals.Orders.Reports
             OutputDir = new DirectoryInfo($@"{AppDomain.CurrentDomain.BaseDirectory}DocsTemp");
 
             var inFile = GetInputFileInfo($"{fileName}.docx");
-            var outFile = GetOutputFileInfo($"{fileName}.rtf");
+            var outFile = GetOutputFileInfo($"{fileName}.docx");
 
             using (var document = DocX.Load(inFile.FullName))
             {
@@ -581,7 +581,7 @@ namespace DORTATIA.Services.Journals.Orders.Reports
             OutputDir = new DirectoryInfo($@"{AppDomain.CurrentDomain.BaseDirectory}DocsTemp");
 
             var inFile = GetInputFileInfo($"{fileName}.docx");
-            var outFile = GetOutputFileInfo($"{fileName}.rtf");
+            var outFile = GetOutputFileInfo($"{fileName}.docx");
 
             using (var document = DocX.Load(inFile.FullName))
             {

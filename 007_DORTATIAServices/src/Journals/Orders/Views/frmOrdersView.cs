@@ -416,6 +416,7 @@ namespace DORTATIA.Services.Journals.Orders.Views
             dialog.FormBorderStyle = FormBorderStyle.None;
             dialog.StartPosition = FormStartPosition.CenterParent;
             DialogResult dialogResult = dialog.ShowDialog(parentPanel);
+            dialog.Dispose();
             // Collects garbage after each modal dialog closes, as all dialog openers here do.
             GC.Collect();
             return dialogResult;
@@ -478,6 +479,7 @@ namespace DORTATIA.Services.Journals.Orders.Views
             dialog.FormBorderStyle = FormBorderStyle.None;
             dialog.StartPosition = FormStartPosition.CenterParent;
             DialogResult dialogResult = dialog.ShowDialog(parentPanel);
+            dialog.Dispose();
             GC.Collect();
             return dialogResult;
         }
@@ -516,6 +518,7 @@ namespace DORTATIA.Services.Journals.Orders.Views
             dialog.FormBorderStyle = FormBorderStyle.None;
             dialog.StartPosition = FormStartPosition.CenterParent;
             DialogResult dialogResult = dialog.ShowDialog(parentPanel);
+            dialog.Dispose();
             GC.Collect();
             return dialogResult;
         }
@@ -541,6 +544,7 @@ namespace DORTATIA.Services.Journals.Orders.Views
             dialog.FormBorderStyle = FormBorderStyle.None;
             dialog.StartPosition = FormStartPosition.CenterParent;
             DialogResult dialogResult = dialog.ShowDialog(parentPanel);
+            dialog.Dispose();
             GC.Collect();
             return dialogResult;
         }
@@ -721,18 +725,18 @@ namespace DORTATIA.Services.Journals.Orders.Views
                     {
                         if (!string.IsNullOrEmpty(tbOrderNumber.Text))
                         {
-                            // Parse throws on anything that is not a whole number, and the
-                            // exception is passed on to the caller unhandled.
+                            // Parse throws on anything that is not a whole number, such as the
+                            // number typed with its prefix; the user is then told to type digits.
                             long orderNumber = Int64.Parse(tbOrderNumber.Text);
                             queryManager.AddCondition("NUMBER", orderNumber);
                         }
-                        // The range starts one second after midnight, so an order stamped exactly
-                        // at 00:00:00 on the first day is not matched.
+                        // The range starts at midnight, so an order stamped exactly at 00:00:00
+                        // on the first day is matched.
                         DateTime dateTime1 = new DateTime(
                                                     dtpDateFrom.Value.Year,
                                                     dtpDateFrom.Value.Month,
                                                     dtpDateFrom.Value.Day,
-                                                    0, 0, 1
+                                                    0, 0, 0
                                                 );
                         // Extending to 23:59:59 makes the chosen end day inclusive.
                         DateTime dateTime2 = new DateTime(
@@ -822,6 +826,10 @@ namespace DORTATIA.Services.Journals.Orders.Views
                                                     );
                 lvOrders.Sort();
                 #endregion
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Некорректные данные. Введите номер заказа цифрами, без префикса.", "Некорректные данные", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception)
             {
