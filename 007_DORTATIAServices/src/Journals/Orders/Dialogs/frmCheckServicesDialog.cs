@@ -22,6 +22,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         private Dictionary<long, Dictionary<Staff, bool>> _servicesStaffs;
         private bool _isStaffChecking;
         private bool _isItemsLoading;
+        private long _staffsServiceID;
         /// <summary>
         /// Событие проброса действия с интерфеса
         /// </summary>
@@ -173,6 +174,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this._isItemsLoading = true;
 
             this.lvStaffs.Items.Clear();
+            this._staffsServiceID = serviceID;
 
             // This throws KeyNotFoundException for a service whose staff query returned null,
             // because no entry was added for it in InitServicesData.
@@ -312,9 +314,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
 
             try
             {
-                // This assumes a service row is selected. With none selected the indexer throws,
-                // the empty catch swallows it, and the click is not stored.
-                Service service = (Service)this.lvServices.SelectedItems[0].Tag;
+                // The tick belongs to the service whose staff the list shows, even when no service
+                // row is selected any more.
+                Service service = this.lvServices.Items.Cast<ListViewItem>()
+                    .Select(i => (Service)i.Tag).FirstOrDefault(s => s.ID == this._staffsServiceID);
                 if (service == null)
                 {
                     return;

@@ -147,6 +147,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
       // 
       // tbStayedDebt
       // 
+      this.tbStayedDebt.Enabled = false;
       this.tbStayedDebt.Location = new Point(165, 176);
       this.tbStayedDebt.Name = "tbStayedDebt";
       this.tbStayedDebt.Size = new Size(244, 20);
@@ -154,7 +155,6 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
       // 
       // lblStayedDebt
       // 
-      this.lblStayedDebt.Enabled = false;
       this.lblStayedDebt.Location = new Point(16, 174);
       this.lblStayedDebt.Name = "lblStayedDebt";
       this.lblStayedDebt.Size = new Size(143, 23);

@@ -286,11 +286,11 @@ namespace DORTATIA.Servises.Reports.Orderes.Views
                 {
                     if (!isFull)
                     {
-                        // The start is taken one second past midnight and the end at 23:59:59, so
+                        // The start is taken at midnight and the end at 23:59:59, so
                         // both picked days count in full; the start bound applies to STARTDATE and
                         // the end bound to FINISHDATE, so an order must both start and finish
                         // inside the range.
-                        DateTime dateFrom = new DateTime(dtpDateFrom.Value.Year, dtpDateFrom.Value.Month, dtpDateFrom.Value.Day, 0, 0, 1);
+                        DateTime dateFrom = new DateTime(dtpDateFrom.Value.Year, dtpDateFrom.Value.Month, dtpDateFrom.Value.Day, 0, 0, 0);
                         DateTime dateTo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month, dtpDateTo.Value.Day, 23, 59, 59);
 
                         manager.AddCondition("STARTDATE", dateFrom.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.MoreThanOrEqual);
