@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DORTATIA.Common.Interfaces;
 using DORTATIA.DataLayer.Databases.SQLite;
@@ -171,21 +170,6 @@ namespace DORTATIA.Tests
             Insert<CustomerOrder>(core, ("ORDERID", orderId), ("CUSTOMERID", customerId), ("COSTAMOUNT", 1200m));
             Insert<Payment>(core, ("ORDERID", orderId), ("CUSTOMERID", customerId), ("TYPE", 0), ("NUMBER", 3),
                 ("DATE", "2021-05-07 00:00:00"), ("AMOUNT", 500m), ("PURPOSE", "Оплата"), ("DELETED", 0));
-        }
-
-        /// <summary>Types keys as a key press does: the box's handler first, then, unless handled, the key at the caret.</summary>
-        private static void TypeKeys(TextBox box, string keys)
-        {
-            var onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
-            foreach (var key in keys)
-            {
-                var args = new KeyPressEventArgs(key);
-                onKeyPress.Invoke(box, new object[] { args });
-                if (args.Handled) continue;
-                var at = box.SelectionStart;
-                box.Text = box.Text.Insert(at, key.ToString());
-                box.SelectionStart = at + 1;
-            }
         }
 
         #endregion
@@ -581,8 +565,7 @@ namespace DORTATIA.Tests
                 app.Click("Add", form =>
                 {
                     var box = Dialogs.Find<TextBox>(form, "tbDiscountAmout");
-                    TypeKeys(box, "12,5");
-                    salary = box.Text;
+                    salary = Dialogs.Type(box, "12,5");
                     Dialogs.Find<Button>(form, "btnCancel").PerformClick();
                 });
                 Assert.Equal("12.5", salary);

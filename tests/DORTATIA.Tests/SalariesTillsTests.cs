@@ -164,24 +164,6 @@ namespace DORTATIA.Tests
             return file;
         }
 
-        private static readonly MethodInfo OnKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
-
-        /// <summary>Empties a box and types keys into it as a user does: its KeyPress handlers first, then, unless handled, the char at the caret.</summary>
-        private static string Type(TextBox box, string keys)
-        {
-            box.Text = "";
-            foreach (var key in keys)
-            {
-                var args = new KeyPressEventArgs(key);
-                OnKeyPress.Invoke(box, new object[] { args });
-                if (args.Handled) continue;
-                int at = box.SelectionStart;
-                box.Text = box.Text.Insert(at, key.ToString());
-                box.SelectionStart = at + 1;
-            }
-            return box.Text;
-        }
-
         /// <summary>Clicks a button that should answer with an error message; the handlers pass over the modals already open.</summary>
         private static void ClickForError(Form form, string button, List<string> errors, int open)
         {
@@ -493,12 +475,12 @@ namespace DORTATIA.Tests
                 app.Open("Salaries");
                 app.Click("Add", form =>
                 {
-                    typed.Add(Type(Dialogs.Find<TextBox>(form, "tbFinishedJobsPercent"), "50,5"));
+                    typed.Add(Dialogs.Type(Dialogs.Find<TextBox>(form, "tbFinishedJobsPercent"), "50,5"));
                     var lv = Dialogs.Find<ListView>(form, "lvUsersSalaries");
                     StaffRow(lv, "Петров").Selected = true;
                     Nested(() => lv.ContextMenuStrip.Items["tstbEdit"].PerformClick(), pay =>
                     {
-                        typed.Add(Type(Dialogs.Find<TextBox>(pay, "tbAmount"), "12,5"));
+                        typed.Add(Dialogs.Type(Dialogs.Find<TextBox>(pay, "tbAmount"), "12,5"));
                         Dialogs.Find<Button>(pay, "btnCancel").PerformClick();
                     });
                     Dialogs.Find<Button>(form, "btnCancel").PerformClick();
@@ -507,7 +489,7 @@ namespace DORTATIA.Tests
                 app.Open("Tills");
                 app.Click("Add", form =>
                 {
-                    typed.Add(Type(Dialogs.Find<TextBox>(form, "tbAmount"), "12,5"));
+                    typed.Add(Dialogs.Type(Dialogs.Find<TextBox>(form, "tbAmount"), "12,5"));
                     Dialogs.Find<Button>(form, "btnSave").PerformClick();
                 });
 

@@ -103,6 +103,25 @@ namespace DORTATIA.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        private static readonly System.Reflection.MethodInfo OnKeyPress =
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        /// <summary>Empties a box and types keys into it as a user does: its KeyPress handlers first, then, unless handled, the char at the caret.</summary>
+        public static string Type(TextBox box, string keys)
+        {
+            box.Text = "";
+            foreach (var key in keys)
+            {
+                var args = new KeyPressEventArgs(key);
+                OnKeyPress.Invoke(box, new object[] { args });
+                if (args.Handled) continue;
+                int at = box.SelectionStart;
+                box.Text = box.Text.Insert(at, key.ToString());
+                box.SelectionStart = at + 1;
+            }
+            return box.Text;
+        }
+
         public void Dispose()
         {
             _timer.Stop();
