@@ -725,9 +725,9 @@ namespace DORTATIA.Services.Journals.Tills.Views
                         queryManager.AddCondition("NUMBER", number);
                     }
 
-                    // The MoreThanOrEqual/LessThan conditions below make the range run from
-                    // 00:00:00 on the start day to before 23:59:59 on the end day, taking only the
-                    // date part of each picker.
+                    // The MoreThanOrEqual/LessThanOrEqual conditions below make the range run from
+                    // 00:00:00 on the start day to 23:59:59 on the end day, taking only the date
+                    // part of each picker.
                     DateTime dateFrom = new DateTime(dtpDateFrom.Value.Year, dtpDateFrom.Value.Month,
                         dtpDateFrom.Value.Day, 0, 0, 0);
                     DateTime dateTo = new DateTime(dtpDateTo.Value.Year, dtpDateTo.Value.Month,
@@ -739,7 +739,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
                         ConditionTypes.MoreThanOrEqual);
                     queryManager.AddCondition("DATE",
                         dateTo.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
-                        ConditionTypes.LessThan);
+                        ConditionTypes.LessThanOrEqual);
 
                     // The purpose list holds a single-space item, and the whitespace check makes
                     // it mean "no purpose filter".
@@ -810,7 +810,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
                             ConditionTypes.MoreThanOrEqual);
                         queryManager.AddCondition("DATE",
                             dateTo.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
-                            ConditionTypes.LessThan);
+                            ConditionTypes.LessThanOrEqual);
 
                         if (!string.IsNullOrEmpty(cbPurpose.Text) && !string.IsNullOrWhiteSpace(cbPurpose.Text))
                             queryManager.AddCondition("PURPOSE", cbPurpose.Text);
