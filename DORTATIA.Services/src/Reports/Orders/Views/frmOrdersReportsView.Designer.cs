@@ -1,4 +1,4 @@
-namespace DORTATIA.Servises.Reports.Orderes.Views
+namespace DORTATIA.Services.Reports.Orders.Views
 {
     partial class frmOrdersReportsView
     {

@@ -14,7 +14,7 @@ using DORTATIA.Services.Interfaces;
 using DORTATIA.Services.Reports.Salaries.Reports;
 using DORTATIA.Services.Base.Enums;
 
-namespace DORTATIA.Servises.Reports.Salaries.Views
+namespace DORTATIA.Services.Reports.Salaries.Views
 {
 	public partial class frmSalariesReportsView : Form, IView
 	{

@@ -14,7 +14,7 @@ using DORTATIA.Services.Reports.Orders.Reports;
 using DORTATIA.Common.Utils.UI;
 using DORTATIA.Services.Base.Enums;
 
-namespace DORTATIA.Servises.Reports.Orderes.Views
+namespace DORTATIA.Services.Reports.Orders.Views
 {
     public partial class frmOrdersReportsView : Form, IView
     {

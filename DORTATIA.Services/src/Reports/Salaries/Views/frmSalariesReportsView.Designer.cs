@@ -1,4 +1,4 @@
-namespace DORTATIA.Servises.Reports.Salaries.Views
+namespace DORTATIA.Services.Reports.Salaries.Views
 {
 	partial class frmSalariesReportsView
 	{
