@@ -30,9 +30,6 @@ namespace DORTATIA.DataLayer.Model
         [Parameters("OKPONUMBER", SqlDbType.NVarChar)] public string OKPONumber { get; set; }
         [Parameters("BANKNUMBER", SqlDbType.NVarChar)] public string BankNumber { get; set; }
         [Parameters("CHECKINGACCOUNT", SqlDbType.NVarChar)] public string CheckingAccount { get; set; }
-        /// <summary>
-        /// The property and column names share this spelling, so renaming one breaks the mapping.
-        /// </summary>
         [Parameters("CORRESPONDENDACCOUNT", SqlDbType.NVarChar)] public string CorrespondendAccount { get; set; }
         [Parameters("BIKNUMBER", SqlDbType.NVarChar)] public string BIKNumber { get; set; }
         [Parameters("DIRECTORNAME", SqlDbType.NVarChar)] public string DirectorName { get; set; }

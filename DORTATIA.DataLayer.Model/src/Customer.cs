@@ -33,11 +33,7 @@ namespace DORTATIA.DataLayer.Model
         [Parameters("BOOKKEEPERNAME", SqlDbType.NVarChar)] public string BookKeeperName { get; set; }
         [Parameters("CONTACTNAME", SqlDbType.NVarChar)] public string ContactName { get; set; }
         [Parameters("DESCRIPTION", SqlDbType.NVarChar)] public string Description { get; set; }
-        /// <summary>
-        /// The property name differs from the column name; the attribute, not the property name,
-        /// sets the mapping.
-        /// </summary>
-        [Parameters("MODIFIEDDATETIME", SqlDbType.DateTime)] public DateTime ModifiedDataTime { get; set; }
+        [Parameters("MODIFIEDDATETIME", SqlDbType.DateTime)] public DateTime ModifiedDateTime { get; set; }
 
         /// <summary>
         /// Displays the short name and returns null if Name is unset.

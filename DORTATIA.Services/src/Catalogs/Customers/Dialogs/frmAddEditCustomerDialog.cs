@@ -397,7 +397,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Dialogs
                     BookKeeperName       = tbBookKeeperName.Text,
                     ContactName          = tbContactName.Text,
                     Description          = tbDescription.Text,
-                    ModifiedDataTime     = DateTime.Now,
+                    ModifiedDateTime     = DateTime.Now,
                 };
 
                 // The loaded customer's ID is carried over, and the ID key and condition are added
@@ -435,7 +435,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Dialogs
                     customerQueryManager.AddField("DESCRIPTION", customer.Description);
                     // The timestamp is written in a fixed invariant format, so the stored text
                     // does not depend on the user's regional settings.
-                    customerQueryManager.AddField("MODIFIEDDATETIME", customer.ModifiedDataTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                    customerQueryManager.AddField("MODIFIEDDATETIME", customer.ModifiedDateTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
 
                     customerQueryManager.ExecuteNonQuery();
                 }

@@ -622,7 +622,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         Name = this.cbClientNames.Text,
                         ActualAddress = this.tbClientAddress.Text,
                         PhoneNumber = this.tbClientPhone.Text,
-                        ModifiedDataTime = DateTime.Now,
+                        ModifiedDateTime = DateTime.Now,
                     };
                     using (var query = new QueryManager<Customer>(this._core, customer))
                     {
@@ -630,7 +630,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         query.AddField("ACTUALADDRESS", customer.ActualAddress);
                         query.AddField("PHONENUMBER", customer.PhoneNumber);
                         query.AddField("MODIFIEDDATETIME",
-                            customer.ModifiedDataTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                            customer.ModifiedDateTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
                         query.ExecuteNonQuery();
                     }
                     // The insert gives back no ID. The new row is read back by name, address and
