@@ -29,7 +29,7 @@ namespace DORTATIA.Common
         public ConnectionSettings ConnectionSettings { get; private set; }
 
         /// <summary>
-        /// 当前登录用户。
+        /// Current logged-in user.
         /// </summary>
         public User CurrentUser
         {
@@ -47,28 +47,28 @@ namespace DORTATIA.Common
         }
 
         /// <summary>
-        /// 当前应用程序版本。
+        /// Current application version.
         /// </summary>
         public string CurrentAppVersion { get; set; }
 
         /// <summary>
-        /// 当前数据库版本。
+        /// Current database version.
         /// </summary>
         public string CurrentDatabaseVersion { get; set; }
         /// <summary>
-        /// 授权。
+        /// Permissions.
         /// </summary>
         public Permission[] Permissions { get; set; }
         /// <summary>
-        /// 应用程序授权。
+        /// Whether the application is authorized.
         /// </summary>
         public bool ApplicationAuthorized { get; set; }
         /// <summary>
-        /// 应用程序限制。
+        /// Whether the application is limited.
         /// </summary>
         public bool ApplicationLimited { get; set; } = true;
         /// <summary>
-        /// 数据库创建时间。
+        /// When the database was created.
         /// </summary>
         public DateTime DatabaseCreated { get; set; }
     }
