@@ -91,18 +91,18 @@ namespace DORTATIA.App
                 LoadThemeOrbStyleSettings();
 
                 string DBName = _dbConfig[Resources.DBNameConfigTag];
-                string dateBaseFileName = DBName + _dbConfig[Resources.DBExtensionConfigTag];
+                string databaseFileName = DBName + _dbConfig[Resources.DBExtensionConfigTag];
                 // The name and extension are joined as read. For example, "wash" and ".db" give
                 // "Data Source=wash.db;Version=3;", a path relative to the current directory that
                 // is also stored as DatabasePath.
-                string connectionString = "Data Source=" + dateBaseFileName + ";Version=3;";
+                string connectionString = "Data Source=" + databaseFileName + ";Version=3;";
 
                 ConnectionSettings connectionSettings = new ConnectionSettings
                 {
                     ConnectionString = connectionString,
                     DatabasePath = Directory.GetCurrentDirectory(),
                     DatabaseName = DBName,
-                    DatabaseFileName = dateBaseFileName
+                    DatabaseFileName = databaseFileName
                 };
 
                 _core = new Core(connectionSettings);
