@@ -42,7 +42,7 @@ namespace DORTATIA.App.Views
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmCommonInfoView_Click(object? sender, EventArgs e)
+        private void FrmThemeOrbStyleView_Click(object? sender, EventArgs e)
         {
             SaveData();
         }
@@ -228,7 +228,7 @@ namespace DORTATIA.App.Views
                 Size = new Size(width: 100, height: 23),
                 Text = "Сохранить"
             };
-            saveButton.Click += FrmCommonInfoView_Click;
+            saveButton.Click += FrmThemeOrbStyleView_Click;
             // The button is placed in column 1, row 1 of the given panel, so that panel must have
             // at least two columns and two rows.
             operationPanel.Controls.Add(saveButton, 1, 1);
