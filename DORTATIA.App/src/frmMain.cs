@@ -164,9 +164,7 @@ namespace DORTATIA.App
 
         private void SetCurrentVersions()
         {
-            var version = new Version();
-
-            using (IQueryManager<Version> versionManager = new QueryManager<Version>(_core, version))
+            using (IQueryManager<Version> versionManager = new QueryManager<Version>(_core, new Version()))
             {
                 var list = versionManager.ExecuteList();
 

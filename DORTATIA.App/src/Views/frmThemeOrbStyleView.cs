@@ -70,8 +70,7 @@ namespace DORTATIA.App.Views
             _statusStrip = statusStrip;
             // The configuration is opened for this assembly's own location, so the settings read
             // and written here belong to that executable's .config file.
-            Configuration? appConfig = ConfigurationManager.OpenExeConfiguration(Assembly.GetExecutingAssembly().Location);
-            _appConfig = appConfig;
+            _appConfig = ConfigurationManager.OpenExeConfiguration(Assembly.GetExecutingAssembly().Location);
             if (_appConfig == null)
             {
                 _ = MessageBox.Show(string.Format(Resources.NoAppSettingsSection),
