@@ -578,7 +578,6 @@ namespace DORTATIA.App
 
         private Form OpenThemeOrbStyleForm(Type type, bool isSetBackColor)
         {
-            frmThemeOrbStyleView frmThemeOrbStyleView1 = new frmThemeOrbStyleView();
             var control = isSetBackColor ? _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons, ribbon.ThemeColor) : _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons);
             _currentForm = control;
             // The view receives the ribbon, this window and the status strip so it can apply a
