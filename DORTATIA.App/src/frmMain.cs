@@ -91,18 +91,18 @@ namespace DORTATIA.App
                 LoadThemeOrbStyleSettings();
 
                 string DBName = _dbConfig[Resources.DBNameConfigTag];
-                string dateBaseFileName = DBName + _dbConfig[Resources.DBExtensionConfigTag];
+                string databaseFileName = DBName + _dbConfig[Resources.DBExtensionConfigTag];
                 // The name and extension are joined as read. For example, "wash" and ".db" give
                 // "Data Source=wash.db;Version=3;", a path relative to the current directory that
                 // is also stored as DatabasePath.
-                string connectionString = "Data Source=" + dateBaseFileName + ";Version=3;";
+                string connectionString = "Data Source=" + databaseFileName + ";Version=3;";
 
                 ConnectionSettings connectionSettings = new ConnectionSettings
                 {
                     ConnectionString = connectionString,
                     DatabasePath = Directory.GetCurrentDirectory(),
                     DatabaseName = DBName,
-                    DatabaseFileName = dateBaseFileName
+                    DatabaseFileName = databaseFileName
                 };
 
                 _core = new Core(connectionSettings);
@@ -164,9 +164,7 @@ namespace DORTATIA.App
 
         private void SetCurrentVersions()
         {
-            var version = new Version();
-
-            using (IQueryManager<Version> versionManager = new QueryManager<Version>(_core, version))
+            using (IQueryManager<Version> versionManager = new QueryManager<Version>(_core, new Version()))
             {
                 var list = versionManager.ExecuteList();
 
@@ -580,7 +578,6 @@ namespace DORTATIA.App
 
         private Form OpenThemeOrbStyleForm(Type type, bool isSetBackColor)
         {
-            frmThemeOrbStyleView frmThemeOrbStyleView1 = new frmThemeOrbStyleView();
             var control = isSetBackColor ? _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons, ribbon.ThemeColor) : _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons);
             _currentForm = control;
             // The view receives the ribbon, this window and the status strip so it can apply a

@@ -42,7 +42,7 @@ namespace DORTATIA.App.Views
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmCommonInfoView_Click(object? sender, EventArgs e)
+        private void FrmThemeOrbStyleView_Click(object? sender, EventArgs e)
         {
             SaveData();
         }
@@ -70,8 +70,7 @@ namespace DORTATIA.App.Views
             _statusStrip = statusStrip;
             // The configuration is opened for this assembly's own location, so the settings read
             // and written here belong to that executable's .config file.
-            Configuration? appConfig = ConfigurationManager.OpenExeConfiguration(Assembly.GetExecutingAssembly().Location);
-            _appConfig = appConfig;
+            _appConfig = ConfigurationManager.OpenExeConfiguration(Assembly.GetExecutingAssembly().Location);
             if (_appConfig == null)
             {
                 _ = MessageBox.Show(string.Format(Resources.NoAppSettingsSection),
@@ -228,7 +227,7 @@ namespace DORTATIA.App.Views
                 Size = new Size(width: 100, height: 23),
                 Text = "Сохранить"
             };
-            saveButton.Click += FrmCommonInfoView_Click;
+            saveButton.Click += FrmThemeOrbStyleView_Click;
             // The button is placed in column 1, row 1 of the given panel, so that panel must have
             // at least two columns and two rows.
             operationPanel.Controls.Add(saveButton, 1, 1);
