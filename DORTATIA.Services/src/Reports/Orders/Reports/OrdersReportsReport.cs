@@ -47,12 +47,12 @@ namespace DORTATIA.Services.Reports.Orders.Reports
         }
         #endregion Public Properties
 
-        #region Contructors
+        #region Constructors
         public OrdersReportsReport(ICore core)
         {
             _core = core;
         }
-        #endregion Contructors
+        #endregion Constructors
 
         #region Private Methods
         /// <summary>
@@ -211,7 +211,7 @@ namespace DORTATIA.Services.Reports.Orders.Reports
         }
         #endregion Public Methods
    
-        #region Private Methdods
+        #region Private Methods
         /// <summary>
         /// With five jobs from row 4, data fills rows 4-8 and totals sit on row 9. The label spans
         /// A-D; totals go in E, F, G and I, leaving performer column H empty. Returns the data row
@@ -302,7 +302,7 @@ namespace DORTATIA.Services.Reports.Orders.Reports
             worksheet.Cells[$"I{rowID}"].Style.HorizontalAlignment = OfficeOpenXml.Style.ExcelHorizontalAlignment.Right;
             worksheet.Cells[$"I{rowID}"].Style.Border.BorderAround(OfficeOpenXml.Style.ExcelBorderStyle.Thin);
         }
-        #endregion Private Methdods    
+        #endregion Private Methods    
 
     }
 }

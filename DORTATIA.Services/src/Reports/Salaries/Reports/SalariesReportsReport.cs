@@ -46,12 +46,12 @@ namespace DORTATIA.Services.Reports.Salaries.Reports
         }
         #endregion Public Properties
 
-        #region Contructors
+        #region Constructors
         public SalariesReportsReport(ICore core)
         {
             _core = core;
         }
-        #endregion Contructors
+        #endregion Constructors
 
         #region Private Methods
         /// <summary>
@@ -185,7 +185,7 @@ namespace DORTATIA.Services.Reports.Salaries.Reports
         }
         #endregion Public Methods
    
-        #region Private Methdods
+        #region Private Methods
         /// <summary>
         /// With three employees starting at row 4, data fills rows 4-6 and totals go to row 7.
         /// Returns the number of data rows, not counting the totals row.
@@ -246,6 +246,6 @@ namespace DORTATIA.Services.Reports.Salaries.Reports
             worksheet.Cells[$"D{rowID}"].Style.HorizontalAlignment = OfficeOpenXml.Style.ExcelHorizontalAlignment.Right;
             worksheet.Cells[$"D{rowID}"].Style.Border.BorderAround(OfficeOpenXml.Style.ExcelBorderStyle.Thin);
         }
-        #endregion Private Methdods     
+        #endregion Private Methods     
     }
 }
