@@ -98,12 +98,12 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 				}
 
 				// The order is earned, paid, balance, the same as the list columns.
-				string[] t= { totalStaffSalary.ToString(), totalStaffSalaryPaid.ToString(), totalDebt.ToString() };
+				string[] totals = { totalStaffSalary.ToString(), totalStaffSalaryPaid.ToString(), totalDebt.ToString() };
 
 				// No report is produced when the list is empty.
 				if (reportLines.Count > 0)
 				{
-					_reportService.PrepareReport(_reportFileName, dtpDate.Value.Date, reportLines,t, true);
+					_reportService.PrepareReport(_reportFileName, dtpDate.Value.Date, reportLines, totals, true);
 				}
 			}
 			catch (Exception)
@@ -123,7 +123,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 			// These locals shadow the form's running totals; the fields are reached only through
 			// "this." further down.
 			decimal totalStaffSalary = 0;
-			decimal totalStaffSalaryPaif = 0;
+			decimal totalStaffSalaryPaid = 0;
 
 			using (IQueryManager<Job> jobQueryManager = new QueryManager<Job>(_core, new Job()))
 			{
@@ -196,41 +196,41 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 				{
 					foreach (SalaryPayment salaryPayment in salaryPayments)
 					{
-						using (IQueryManager<StaffSalaryPayment> staffSalaryPaymenQueryManager = new QueryManager<StaffSalaryPayment>(_core, new StaffSalaryPayment()))
+						using (IQueryManager<StaffSalaryPayment> staffSalaryPaymentQueryManager = new QueryManager<StaffSalaryPayment>(_core, new StaffSalaryPayment()))
 						{
-							staffSalaryPaymenQueryManager.AddCondition("STAFFID", staff.ID);
+							staffSalaryPaymentQueryManager.AddCondition("STAFFID", staff.ID);
 							// A payment batch is linked to this employee's share through its
 							// Number.
-							staffSalaryPaymenQueryManager.AddCondition("NUMBER", salaryPayment.Number);
-							staffSalaryPaymenQueryManager.AddCondition("DELETED", (int)0);
-							StaffSalaryPayment staffSalaryPayment = staffSalaryPaymenQueryManager.Execute();
+							staffSalaryPaymentQueryManager.AddCondition("NUMBER", salaryPayment.Number);
+							staffSalaryPaymentQueryManager.AddCondition("DELETED", (int)0);
+							StaffSalaryPayment staffSalaryPayment = staffSalaryPaymentQueryManager.Execute();
 							if (staffSalaryPayment != null)
 							{
-								totalStaffSalaryPaif = totalStaffSalaryPaif + staffSalaryPayment.PaymentAmount;
+								totalStaffSalaryPaid = totalStaffSalaryPaid + staffSalaryPayment.PaymentAmount;
 							}
 						}
 					}
 					// Rounding is banker's: 2.345 becomes 2.34 and 2.355 becomes 2.36.
-					totalStaffSalaryPaif = Math.Round(totalStaffSalaryPaif, 2, MidpointRounding.ToEven);
+					totalStaffSalaryPaid = Math.Round(totalStaffSalaryPaid, 2, MidpointRounding.ToEven);
 				}
 			}
 
 			// The balance is earned minus paid, e.g. 1000 - 600.50 = 399.50; it is negative when
 			// more was paid than earned.
-			debt = totalStaffSalary - totalStaffSalaryPaif;
+			debt = totalStaffSalary - totalStaffSalaryPaid;
 			debt = Math.Round(debt, 2, MidpointRounding.ToEven);
 
 			// The form-level totals accumulate across every employee row and are zeroed only in
 			// Search, so AddRowItem must run only inside a fresh Search pass.
 			this.totalDebt = this.totalDebt + debt;
 			this.totalStaffSalary = this.totalStaffSalary + totalStaffSalary;
-			this.totalStaffSalaryPaid = this.totalStaffSalaryPaid + totalStaffSalaryPaif;
+			this.totalStaffSalaryPaid = this.totalStaffSalaryPaid + totalStaffSalaryPaid;
 
 			ListViewItem row = new ListViewItem(new string[] 
 			{
 				staff.FullName,
 				totalStaffSalary.ToString(), 
-				totalStaffSalaryPaif.ToString(),
+				totalStaffSalaryPaid.ToString(),
 				debt.ToString()
 			});
 			row.Tag = staff;
