@@ -128,7 +128,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 			using (IQueryManager<Job> jobQueryManager = new QueryManager<Job>(_core, new Job()))
 			{
 				jobQueryManager.AddCondition("STAFFID", staff.ID);
-				jobQueryManager.AddCondition("DELETED", (int)0);
+				jobQueryManager.AddCondition("DELETED", 0);
 				List<Job> jobs = jobQueryManager.ExecuteList();
 
 				if (jobs != null)
@@ -142,7 +142,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 						{
 							orderQueryManager.AddCondition("ID", item.Key);
 							orderQueryManager.AddCondition("STATUS", (int)OrderStatuses.Finished);
-							orderQueryManager.AddCondition("DELETED", (int)0);
+							orderQueryManager.AddCondition("DELETED", 0);
 							// Only jobs on completed, non-deleted orders earn pay; jobs on any
 							// other order add nothing.
 							if (orderQueryManager.Execute() != null)
@@ -190,7 +190,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 				// The invariant culture keeps the "yyyy-MM-dd HH:mm:ss" text the same on every
 				// locale, so the less-or-equal test orders dates correctly.
 				salaryPaymentQueryManager.AddCondition("DATE", searchEndDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.LessThanOrEqual);
-				salaryPaymentQueryManager.AddCondition("DELETED", (int)0);
+				salaryPaymentQueryManager.AddCondition("DELETED", 0);
 				List<SalaryPayment> salaryPayments = salaryPaymentQueryManager.ExecuteList();
 				if (salaryPayments != null)
 				{
@@ -202,7 +202,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 							// A payment batch is linked to this employee's share through its
 							// Number.
 							staffSalaryPaymentQueryManager.AddCondition("NUMBER", salaryPayment.Number);
-							staffSalaryPaymentQueryManager.AddCondition("DELETED", (int)0);
+							staffSalaryPaymentQueryManager.AddCondition("DELETED", 0);
 							StaffSalaryPayment staffSalaryPayment = staffSalaryPaymentQueryManager.Execute();
 							if (staffSalaryPayment != null)
 							{
@@ -255,7 +255,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 
 				using (IQueryManager<Staff> staffQueryManager = new QueryManager<Staff>(_core, new Staff()))
 				{
-					staffQueryManager.AddCondition("DELETED", (int)0);
+					staffQueryManager.AddCondition("DELETED", 0);
 					List<Staff> staffs = staffQueryManager.ExecuteList();
 					if (staffs != null)
 					{
