@@ -18,7 +18,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 			this.components = new System.ComponentModel.Container();
 			this.tlpSalariesReports = new System.Windows.Forms.TableLayoutPanel();
 			this.pnlSalariesReports = new System.Windows.Forms.Panel();
-			this.gbSalariesRports = new System.Windows.Forms.GroupBox();
+			this.gbSalariesReports = new System.Windows.Forms.GroupBox();
 			this.gbSearch = new System.Windows.Forms.GroupBox();
 			this.dtpDate = new System.Windows.Forms.DateTimePicker();
 			this.lblDate = new System.Windows.Forms.Label();
@@ -32,7 +32,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 			this.tsmiReport = new System.Windows.Forms.ToolStripMenuItem();
 			this.tlpSalariesReports.SuspendLayout();
 			this.pnlSalariesReports.SuspendLayout();
-			this.gbSalariesRports.SuspendLayout();
+			this.gbSalariesReports.SuspendLayout();
 			this.gbSearch.SuspendLayout();
 			this.contextMenuStrip1.SuspendLayout();
 			this.SuspendLayout();
@@ -61,27 +61,27 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 			| System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
 			this.pnlSalariesReports.BackColor = System.Drawing.Color.White;
-			this.pnlSalariesReports.Controls.Add(this.gbSalariesRports);
+			this.pnlSalariesReports.Controls.Add(this.gbSalariesReports);
 			this.pnlSalariesReports.Location = new System.Drawing.Point(3, 3);
 			this.pnlSalariesReports.Name = "pnlSalariesReports";
 			this.pnlSalariesReports.Size = new System.Drawing.Size(401, 241);
 			this.pnlSalariesReports.TabIndex = 0;
 			// 
-			// gbSalariesRports
+			// gbSalariesReports
 			// 
-			this.gbSalariesRports.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.gbSalariesReports.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 			| System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
-			this.gbSalariesRports.Controls.Add(this.gbSearch);
-			this.gbSalariesRports.Controls.Add(this.lvSalariesReports);
-			this.gbSalariesRports.Location = new System.Drawing.Point(6, 6);
-			this.gbSalariesRports.Margin = new System.Windows.Forms.Padding(2);
-			this.gbSalariesRports.Name = "gbSalariesRports";
-			this.gbSalariesRports.Padding = new System.Windows.Forms.Padding(2);
-			this.gbSalariesRports.Size = new System.Drawing.Size(389, 227);
-			this.gbSalariesRports.TabIndex = 2;
-			this.gbSalariesRports.TabStop = false;
-			this.gbSalariesRports.Text = "Отчеты о расчетах сотрудников:";
+			this.gbSalariesReports.Controls.Add(this.gbSearch);
+			this.gbSalariesReports.Controls.Add(this.lvSalariesReports);
+			this.gbSalariesReports.Location = new System.Drawing.Point(6, 6);
+			this.gbSalariesReports.Margin = new System.Windows.Forms.Padding(2);
+			this.gbSalariesReports.Name = "gbSalariesReports";
+			this.gbSalariesReports.Padding = new System.Windows.Forms.Padding(2);
+			this.gbSalariesReports.Size = new System.Drawing.Size(389, 227);
+			this.gbSalariesReports.TabIndex = 2;
+			this.gbSalariesReports.TabStop = false;
+			this.gbSalariesReports.Text = "Отчеты о расчетах сотрудников:";
 			// 
 			// gbSearch
 			// 
@@ -193,7 +193,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 			this.Text = "frmSalariesReportsView";
 			this.tlpSalariesReports.ResumeLayout(false);
 			this.pnlSalariesReports.ResumeLayout(false);
-			this.gbSalariesRports.ResumeLayout(false);
+			this.gbSalariesReports.ResumeLayout(false);
 			this.gbSearch.ResumeLayout(false);
 			this.contextMenuStrip1.ResumeLayout(false);
 			this.ResumeLayout(false);
@@ -209,7 +209,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 		private System.Windows.Forms.ColumnHeader chBalance;
 		private System.Windows.Forms.GroupBox gbSearch;
 		private System.Windows.Forms.Button btnSearch;
-		private System.Windows.Forms.GroupBox gbSalariesRports;
+		private System.Windows.Forms.GroupBox gbSalariesReports;
 		private System.Windows.Forms.DateTimePicker dtpDate;
 		private System.Windows.Forms.Label lblDate;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
