@@ -170,58 +170,58 @@ namespace DORTATIA.Services.Reports.Orders.Views
 
         private void AddRowItem(Order order, Job job)
         {
-            NumbersSettings ns = new NumbersSettings();
+            NumbersSettings numbersSettings = new NumbersSettings();
 
-            using (IQueryManager<NumbersSettings> manager = new QueryManager<NumbersSettings>(_core, ns))
+            using (IQueryManager<NumbersSettings> manager = new QueryManager<NumbersSettings>(_core, numbersSettings))
             {
-                ns = manager.Execute();
+                numbersSettings = manager.Execute();
 
                 // If the number settings, the service or the staff member cannot be found (or is
                 // marked deleted), the job is skipped with no row and no effect on the totals.
-                if (ns == null)
+                if (numbersSettings == null)
                 {
                     return;
                 }
             }
 
-            Service sItem;
+            Service service;
 
             using (IQueryManager<Service> manager = new QueryManager<Service>(_core, new Service()))
             {
                 manager.AddCondition("ID", job.ServiceID);
                 manager.AddCondition("DELETED", 0);
 
-                sItem = manager.Execute();
+                service = manager.Execute();
 
-                if (sItem == null)
+                if (service == null)
                 {
                     return;
                 }
             }
 
-            Staff sfItem;
+            Staff staff;
 
             using (IQueryManager<Staff> manager = new QueryManager<Staff>(_core, new Staff()))
             {
                 manager.AddCondition("ID", job.StaffID);
                 manager.AddCondition("DELETED", 0);
 
-                sfItem = manager.Execute();
+                staff = manager.Execute();
 
-                if (sfItem == null)
+                if (staff == null)
                 {
                     return;
                 }
             }
 
-            string number = ns.OrderPrefix + order.Number.ToString();
+            string number = numbersSettings.OrderPrefix + order.Number.ToString();
             // The price is rounded to two places before VAT and pay are worked out, so every later
             // figure derives from the rounded amount. Example: price 1000.00 at 20% gives VAT
             // 200.00 and total 1200.00.
-            decimal amount = Math.Round(sItem.Price, 2, MidpointRounding.ToEven);
+            decimal amount = Math.Round(service.Price, 2, MidpointRounding.ToEven);
             // NDSPercent is a percentage, so it is divided by 100 first; rounding is banker's
             // rounding, so 0.125 becomes 0.12, not 0.13.
-            decimal ndsAmount = amount * (sItem.NDSPercent / 100);
+            decimal ndsAmount = amount * (service.NDSPercent / 100);
             ndsAmount = Math.Round(ndsAmount, 2, MidpointRounding.ToEven);
             decimal totalAmount = amount + ndsAmount;
             totalAmount = Math.Round(totalAmount, 2, MidpointRounding.ToEven);
@@ -229,13 +229,13 @@ namespace DORTATIA.Services.Reports.Orders.Views
             decimal staffAmount = new decimal();
             // PercentSalary picks how StaffSalary is read: as a percent of the amount (10 on
             // 1000.00 gives 100.00) or as a fixed sum per job.
-            if (sItem.PercentSalary)
+            if (service.PercentSalary)
             {
-                staffAmount = amount * (sItem.StaffSalary / 100);
+                staffAmount = amount * (service.StaffSalary / 100);
             }
             else
             {
-                staffAmount = sItem.StaffSalary;
+                staffAmount = service.StaffSalary;
             }
 
             staffAmount = Math.Round(staffAmount, 2, MidpointRounding.ToEven);
@@ -245,11 +245,11 @@ namespace DORTATIA.Services.Reports.Orders.Views
                 order.FinishDate.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture),
                 number,
                 order.Date.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture),
-                sItem.Name,
+                service.Name,
                 amount.ToString(),
                 ndsAmount.ToString(),
                 totalAmount.ToString(),
-                sfItem.FullName,
+                staff.FullName,
                 staffAmount.ToString()
             });
             // The job is kept on the row so it can be found from a selected line.
