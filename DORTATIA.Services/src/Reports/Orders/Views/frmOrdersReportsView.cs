@@ -65,13 +65,13 @@ namespace DORTATIA.Services.Reports.Orders.Views
         public void InitOperationButtons(TableLayoutPanel operationPanel)
         {
            
-            var ReportImage = Services.Properties.Resources.iconfinder___Upload_1904676; ;
+            var reportImage = Services.Properties.Resources.iconfinder___Upload_1904676;
             
             var btnReport = new Button
             {
                 BackColor = Color.White,
                 FlatStyle = FlatStyle.Flat,
-                Image = ReportImage,
+                Image = reportImage,
                 ImageAlign = ContentAlignment.TopCenter,
                 Name = "Report",
                 Size = new Size(100, 60),
@@ -132,7 +132,7 @@ namespace DORTATIA.Services.Reports.Orders.Views
 
                     // Only date parts are passed, so the report shows the picked days, not the
                     // times used in the query.
-                    _reportService.PrepareReport(_reportFileName, dtpDateFrom.Value.Date, dtpDateTo.Value.Date, items, footer, true, staff != null ? staff : null);
+                    _reportService.PrepareReport(_reportFileName, dtpDateFrom.Value.Date, dtpDateTo.Value.Date, items, footer, true, staff);
                 }
             }
             catch (Exception)
@@ -226,7 +226,7 @@ namespace DORTATIA.Services.Reports.Orders.Views
             decimal totalAmount = amount + ndsAmount;
             totalAmount = Math.Round(totalAmount, 2, MidpointRounding.ToEven);
 
-            decimal staffAmount = new decimal();
+            decimal staffAmount = 0;
             // PercentSalary picks how StaffSalary is read: as a percent of the amount (10 on
             // 1000.00 gives 100.00) or as a fixed sum per job.
             if (service.PercentSalary)
