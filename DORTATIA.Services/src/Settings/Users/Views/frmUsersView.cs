@@ -86,7 +86,7 @@ namespace DORTATIA.Services.Settings.Users.Views
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)addIcon,
+                    Image = addIcon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Add",
                     Size = new System.Drawing.Size(100, 60),
@@ -105,7 +105,7 @@ namespace DORTATIA.Services.Settings.Users.Views
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)editIcon,
+                    Image = editIcon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Edit",
                     Size = new System.Drawing.Size(100, 60),
@@ -124,7 +124,7 @@ namespace DORTATIA.Services.Settings.Users.Views
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)removeIcon,
+                    Image = removeIcon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Remove",
                     Size = new System.Drawing.Size(100, 60),
