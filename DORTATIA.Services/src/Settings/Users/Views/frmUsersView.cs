@@ -250,15 +250,15 @@ namespace DORTATIA.Services.Settings.Users.Views
                 view.Init(core);
                 view.FormBackColor = _backColor;
 
-                frmAddEditUserDialog frmAddEditUserDialog = dialog as frmAddEditUserDialog;
+                frmAddEditUserDialog userDialog = dialog as frmAddEditUserDialog;
 
                 if (!isEdit)
                 {
-                    frmAddEditUserDialog?.InitNewUserData();
+                    userDialog?.InitNewUserData();
                 }
                 else
                 {
-                    frmAddEditUserDialog?.InitEditUserData((User)lvUsers.SelectedItems[0].Tag);
+                    userDialog?.InitEditUserData((User)lvUsers.SelectedItems[0].Tag);
                 }
 
                 dialog.FormBorderStyle = FormBorderStyle.None;
