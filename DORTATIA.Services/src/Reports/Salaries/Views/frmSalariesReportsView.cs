@@ -98,12 +98,12 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 				}
 
 				// The order is earned, paid, balance, the same as the list columns.
-				string[] t= { totalStaffSalary.ToString(), totalStaffSalaryPaid.ToString(), totalDebt.ToString() };
+				string[] totals = { totalStaffSalary.ToString(), totalStaffSalaryPaid.ToString(), totalDebt.ToString() };
 
 				// No report is produced when the list is empty.
 				if (reportLines.Count > 0)
 				{
-					_reportService.PrepareReport(_reportFileName, dtpDate.Value.Date, reportLines,t, true);
+					_reportService.PrepareReport(_reportFileName, dtpDate.Value.Date, reportLines, totals, true);
 				}
 			}
 			catch (Exception)
@@ -123,12 +123,12 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 			// These locals shadow the form's running totals; the fields are reached only through
 			// "this." further down.
 			decimal totalStaffSalary = 0;
-			decimal totalStaffSalaryPaif = 0;
+			decimal totalStaffSalaryPaid = 0;
 
 			using (IQueryManager<Job> jobQueryManager = new QueryManager<Job>(_core, new Job()))
 			{
 				jobQueryManager.AddCondition("STAFFID", staff.ID);
-				jobQueryManager.AddCondition("DELETED", (int)0);
+				jobQueryManager.AddCondition("DELETED", 0);
 				List<Job> jobs = jobQueryManager.ExecuteList();
 
 				if (jobs != null)
@@ -142,7 +142,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 						{
 							orderQueryManager.AddCondition("ID", item.Key);
 							orderQueryManager.AddCondition("STATUS", (int)OrderStatuses.Finished);
-							orderQueryManager.AddCondition("DELETED", (int)0);
+							orderQueryManager.AddCondition("DELETED", 0);
 							// Only jobs on completed, non-deleted orders earn pay; jobs on any
 							// other order add nothing.
 							if (orderQueryManager.Execute() != null)
@@ -190,47 +190,47 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 				// The invariant culture keeps the "yyyy-MM-dd HH:mm:ss" text the same on every
 				// locale, so the less-or-equal test orders dates correctly.
 				salaryPaymentQueryManager.AddCondition("DATE", searchEndDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), ConditionTypes.LessThanOrEqual);
-				salaryPaymentQueryManager.AddCondition("DELETED", (int)0);
+				salaryPaymentQueryManager.AddCondition("DELETED", 0);
 				List<SalaryPayment> salaryPayments = salaryPaymentQueryManager.ExecuteList();
 				if (salaryPayments != null)
 				{
 					foreach (SalaryPayment salaryPayment in salaryPayments)
 					{
-						using (IQueryManager<StaffSalaryPayment> staffSalaryPaymenQueryManager = new QueryManager<StaffSalaryPayment>(_core, new StaffSalaryPayment()))
+						using (IQueryManager<StaffSalaryPayment> staffSalaryPaymentQueryManager = new QueryManager<StaffSalaryPayment>(_core, new StaffSalaryPayment()))
 						{
-							staffSalaryPaymenQueryManager.AddCondition("STAFFID", staff.ID);
+							staffSalaryPaymentQueryManager.AddCondition("STAFFID", staff.ID);
 							// A payment batch is linked to this employee's share through its
 							// Number.
-							staffSalaryPaymenQueryManager.AddCondition("NUMBER", salaryPayment.Number);
-							staffSalaryPaymenQueryManager.AddCondition("DELETED", (int)0);
-							StaffSalaryPayment staffSalaryPayment = staffSalaryPaymenQueryManager.Execute();
+							staffSalaryPaymentQueryManager.AddCondition("NUMBER", salaryPayment.Number);
+							staffSalaryPaymentQueryManager.AddCondition("DELETED", 0);
+							StaffSalaryPayment staffSalaryPayment = staffSalaryPaymentQueryManager.Execute();
 							if (staffSalaryPayment != null)
 							{
-								totalStaffSalaryPaif = totalStaffSalaryPaif + staffSalaryPayment.PaymentAmount;
+								totalStaffSalaryPaid = totalStaffSalaryPaid + staffSalaryPayment.PaymentAmount;
 							}
 						}
 					}
 					// Rounding is banker's: 2.345 becomes 2.34 and 2.355 becomes 2.36.
-					totalStaffSalaryPaif = Math.Round(totalStaffSalaryPaif, 2, MidpointRounding.ToEven);
+					totalStaffSalaryPaid = Math.Round(totalStaffSalaryPaid, 2, MidpointRounding.ToEven);
 				}
 			}
 
 			// The balance is earned minus paid, e.g. 1000 - 600.50 = 399.50; it is negative when
 			// more was paid than earned.
-			debt = totalStaffSalary - totalStaffSalaryPaif;
+			debt = totalStaffSalary - totalStaffSalaryPaid;
 			debt = Math.Round(debt, 2, MidpointRounding.ToEven);
 
 			// The form-level totals accumulate across every employee row and are zeroed only in
 			// Search, so AddRowItem must run only inside a fresh Search pass.
 			this.totalDebt = this.totalDebt + debt;
 			this.totalStaffSalary = this.totalStaffSalary + totalStaffSalary;
-			this.totalStaffSalaryPaid = this.totalStaffSalaryPaid + totalStaffSalaryPaif;
+			this.totalStaffSalaryPaid = this.totalStaffSalaryPaid + totalStaffSalaryPaid;
 
 			ListViewItem row = new ListViewItem(new string[] 
 			{
 				staff.FullName,
 				totalStaffSalary.ToString(), 
-				totalStaffSalaryPaif.ToString(),
+				totalStaffSalaryPaid.ToString(),
 				debt.ToString()
 			});
 			row.Tag = staff;
@@ -255,7 +255,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 
 				using (IQueryManager<Staff> staffQueryManager = new QueryManager<Staff>(_core, new Staff()))
 				{
-					staffQueryManager.AddCondition("DELETED", (int)0);
+					staffQueryManager.AddCondition("DELETED", 0);
 					List<Staff> staffs = staffQueryManager.ExecuteList();
 					if (staffs != null)
 					{

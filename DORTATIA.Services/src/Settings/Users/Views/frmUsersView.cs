@@ -86,7 +86,7 @@ namespace DORTATIA.Services.Settings.Users.Views
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)addIcon,
+                    Image = addIcon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Add",
                     Size = new System.Drawing.Size(100, 60),
@@ -105,7 +105,7 @@ namespace DORTATIA.Services.Settings.Users.Views
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)editIcon,
+                    Image = editIcon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Edit",
                     Size = new System.Drawing.Size(100, 60),
@@ -124,7 +124,7 @@ namespace DORTATIA.Services.Settings.Users.Views
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)removeIcon,
+                    Image = removeIcon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Remove",
                     Size = new System.Drawing.Size(100, 60),
@@ -250,15 +250,15 @@ namespace DORTATIA.Services.Settings.Users.Views
                 view.Init(core);
                 view.FormBackColor = _backColor;
 
-                frmAddEditUserDialog frmAddEditUserDialog = dialog as frmAddEditUserDialog;
+                frmAddEditUserDialog userDialog = dialog as frmAddEditUserDialog;
 
                 if (!isEdit)
                 {
-                    frmAddEditUserDialog?.InitNewUserData();
+                    userDialog?.InitNewUserData();
                 }
                 else
                 {
-                    frmAddEditUserDialog?.InitEditUserData((User)lvUsers.SelectedItems[0].Tag);
+                    userDialog?.InitEditUserData((User)lvUsers.SelectedItems[0].Tag);
                 }
 
                 dialog.FormBorderStyle = FormBorderStyle.None;
