@@ -88,7 +88,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Views
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)addIcon,
+                    Image = addIcon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Add",
                     Size = new System.Drawing.Size(100, 60),
@@ -107,7 +107,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Views
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)editIcon,
+                    Image = editIcon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Edit",
                     Size = new System.Drawing.Size(100, 60),
@@ -126,7 +126,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Views
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)removeIcon,
+                    Image = removeIcon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Remove",
                     Size = new System.Drawing.Size(100, 60),
