@@ -330,7 +330,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
 
                     // Get all selected customers and add them to listView
                     if (null != frmCheckCustomers)
-                        this.LoadItems(frmCheckCustomers.SelectedIDs);
+                        this.LoadItems(frmCheckCustomers.SelectedCustomers);
                 }
                 #endregion
             }

@@ -41,14 +41,14 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
         /// <summary>
         /// Выбранные клиенты
         /// </summary>
-        public List<Customer> SelectedIDs { get; private set; }
+        public List<Customer> SelectedCustomers { get; private set; }
         /// <summary>
         /// Конструктор класса frmCheckCustomersDialog
         /// </summary>
         public frmCheckCustomersDialog()
         {
             this.InitializeComponent();
-            this.SelectedIDs = new List<Customer>();
+            this.SelectedCustomers = new List<Customer>();
         }
         /// <summary>
         /// Инициализирует диалоговое окно передавая ему необходимые сервисы
@@ -65,7 +65,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
         public void InitCustomersData(List<long> checkedIds)
         {
             this.ClearDialogData();
-            this.SelectedIDs.Clear();
+            this.SelectedCustomers.Clear();
 
             // The CUSTOMERS table has no DELETED column, so every customer row is listed.
             using (IQueryManager<Customer> manager = new QueryManager<Customer>(this._core, new Customer()))
@@ -107,7 +107,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
         /// </summary>
         private void CloseDialog()
         {
-            // Callers read SelectedIDs, which survives disposal, and not the list items.
+            // Callers read SelectedCustomers, which survives disposal, and not the list items.
             this.ClearDialogData();
             this.Close();
             this.Dispose();
@@ -124,12 +124,12 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            this.SelectedIDs.Clear();
+            this.SelectedCustomers.Clear();
             foreach (ListViewItem item in this.lvCustomers.Items)
             {
                 if (item.Checked)
                 {
-                    this.SelectedIDs.Add((Customer)item.Tag);
+                    this.SelectedCustomers.Add((Customer)item.Tag);
                 }
             }
 
@@ -142,7 +142,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
         private void btnCancel_Click(object sender, EventArgs e)
         {
             // On cancel the caller gets an empty selection, not the pre-checked input.
-            this.SelectedIDs.Clear();
+            this.SelectedCustomers.Clear();
 
             this.DialogResult = DialogResult.Cancel;
             this.CloseDialog();

@@ -330,7 +330,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 					if (dialog != null)
 					{
-						LoadItems(dialog.SelectedIDs);
+						LoadItems(dialog.SelectedStaffs);
 					}
 
 					lvServiceOwners.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);

@@ -41,14 +41,14 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
         /// <summary>
         /// Выбранные исполнители
         /// </summary>
-        public List<Staff> SelectedIDs { get; private set; }
+        public List<Staff> SelectedStaffs { get; private set; }
         /// <summary>
         /// Конструктор класса frmCheckStaffsDialog
         /// </summary>
         public frmCheckStaffsDialog()
         {
             this.InitializeComponent();
-            this.SelectedIDs = new List<Staff>();
+            this.SelectedStaffs = new List<Staff>();
         }
         /// <summary>
         /// Инициализирует диалоговое окно передавая ему необходимые сервисы
@@ -65,7 +65,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
         public void InitStaffsData(List<long> checkedIds)
         {
             this.ClearDialogData();
-            this.SelectedIDs.Clear();
+            this.SelectedStaffs.Clear();
 
             using (IQueryManager<Staff> manager = new QueryManager<Staff>(this._core, new Staff()))
             {
@@ -109,7 +109,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
         /// </summary>
         private void CloseDialog()
         {
-            // Callers read SelectedIDs, which survives disposal, and not the list items.
+            // Callers read SelectedStaffs, which survives disposal, and not the list items.
             this.ClearDialogData();
             this.Close();
             this.Dispose();
@@ -126,12 +126,12 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            this.SelectedIDs.Clear();
+            this.SelectedStaffs.Clear();
             foreach (ListViewItem item in this.lvStaffs.Items)
             {
                 if (item.Checked)
                 {
-                    this.SelectedIDs.Add((Staff)item.Tag);
+                    this.SelectedStaffs.Add((Staff)item.Tag);
                 }
             }
 
@@ -144,7 +144,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
         private void btnCancel_Click(object sender, EventArgs e)
         {
             // On cancel the caller gets an empty selection, not the pre-checked input.
-            this.SelectedIDs.Clear();
+            this.SelectedStaffs.Clear();
 
             this.DialogResult = DialogResult.Cancel;
             this.CloseDialog();
