@@ -332,15 +332,15 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
 
             // Customer data is set only when the dialog is frmAddEditCustomerDialog. For other
             // types this reference is null and the data setup is skipped.
-            frmAddEditCustomerDialog frmCompanies = frmData as frmAddEditCustomerDialog;
+            frmAddEditCustomerDialog customerDialog = frmData as frmAddEditCustomerDialog;
             if (!isEdit)
             {
-                frmCompanies?.InitNewCustomerData();
+                customerDialog?.InitNewCustomerData();
             }
             else
             {
                 // Callers must have confirmed a selection first, or this index throws.
-                frmCompanies?.InitEditCustomerData((Customer)lvCustomers.SelectedItems[0].Tag);
+                customerDialog?.InitEditCustomerData((Customer)lvCustomers.SelectedItems[0].Tag);
             }
 
             // The dialog opens borderless and is centered over its owner.
