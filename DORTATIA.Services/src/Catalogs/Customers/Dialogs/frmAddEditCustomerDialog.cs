@@ -109,11 +109,11 @@ namespace DORTATIA.Services.Catalogs.Customers.Dialogs
                         foreach (var customerOrder in customerOrders)
                         {
                             Order orderData;
-                            using (var orderQueruManager = new QueryManager<Order>(_core, new Order()))
+                            using (var orderQueryManager = new QueryManager<Order>(_core, new Order()))
                             {
-                                orderQueruManager.AddCondition("ID", customerOrder.OrderID);
+                                orderQueryManager.AddCondition("ID", customerOrder.OrderID);
 
-                                orderData = orderQueruManager.Execute();
+                                orderData = orderQueryManager.Execute();
                                 // If any lookup for this order returns null (the order, the number
                                 // settings or the car), the order is skipped entirely. Its
                                 // payments are then neither listed nor counted in the totals.
@@ -459,7 +459,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Dialogs
         /// <summary>
         /// This accepts digits, control keys and a single decimal separator, either '.' or ','.
         /// </summary>
-        private void TbDiscountAmout_KeyPress(object sender, KeyPressEventArgs e)
+        private void TbDiscountAmount_KeyPress(object sender, KeyPressEventArgs e)
         {
             var         keyChar   = e.KeyChar;
             TextBox textBox = (TextBox)sender;
@@ -478,22 +478,22 @@ namespace DORTATIA.Services.Catalogs.Customers.Dialogs
             }
 
             // Key 8 is Backspace, which is always let through by this check.
-            if (keyChar != 8)
+            if (keyChar != (char)Keys.Back)
             {
-                int  num1      = -1;
+                int separatorIndex = -1;
                 if (textBox.Text.Contains('.'))
                 {
-                    num1 = textBox.Text.IndexOf('.');
+                    separatorIndex = textBox.Text.IndexOf('.');
                 }
                 else if (textBox.Text.Contains(','))
                 {
-                    num1 = textBox.Text.IndexOf(',');
+                    separatorIndex = textBox.Text.IndexOf(',');
                 }
 
                 // With no selection and the caret after the separator, a key is refused once two
                 // decimals exist. For "12.34" the separator is at index 2, the length minus that
                 // index is 3, which is more than 2, so the key is blocked.
-                if (num1 > -1 && textBox.SelectionLength < 1 && textBox.SelectionStart > num1 && textBox.Text.Length - num1 > 2)
+                if (separatorIndex > -1 && textBox.SelectionLength < 1 && textBox.SelectionStart > separatorIndex && textBox.Text.Length - separatorIndex > 2)
                     e.Handled = true;
             }
 
