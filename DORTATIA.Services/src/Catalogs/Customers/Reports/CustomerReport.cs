@@ -85,14 +85,14 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
         {
             // The file name is appended to the output folder with the platform separator.
             // OutputDir must be set before this is called.
-            var file_ = new FileInfo(OutputDir.FullName + Path.DirectorySeparatorChar + file);
+            var fileInfo = new FileInfo(OutputDir.FullName + Path.DirectorySeparatorChar + file);
 
-            if (deleteIfExists && file_.Exists)
+            if (deleteIfExists && fileInfo.Exists)
             {
-                file_.Delete();
+                fileInfo.Delete();
             }
 
-            return file_;
+            return fileInfo;
         }
 
         /// <summary>        
@@ -105,14 +105,14 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
         {
             // Same as the other overload, but builds the path in the given folder instead of
             // OutputDir.
-            var file_ = new FileInfo(altOutputDir.FullName + Path.DirectorySeparatorChar + file);
+            var fileInfo = new FileInfo(altOutputDir.FullName + Path.DirectorySeparatorChar + file);
 
-            if (deleteIfExists && file_.Exists)
+            if (deleteIfExists && fileInfo.Exists)
             {
-                file_.Delete();
+                fileInfo.Delete();
             }
 
-            return file_;
+            return fileInfo;
         }
 
         #endregion
@@ -130,7 +130,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                 // The path is opened with the application associated with the .xlsx extension.
                 DORTATIA.Common.Utils.FileOpener.Open(reportFilePath);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 // A bare throw passes the exception on with its original stack trace.
                 throw;
@@ -687,7 +687,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
@@ -771,7 +771,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
         {
             int currentRowID = rowID;
             int orderCount = 0;
-            decimal summ = 0;
+            decimal sum = 0;
             decimal debt = 0;
 
             using (IQueryManager<CustomerOrder> custOrderManager = new QueryManager<CustomerOrder>(_core, new CustomerOrder()))
@@ -800,7 +800,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                                 continue;
                             }
                         }
-                        Decimal orderSumm = 0;
+                        Decimal orderSum = 0;
                         Decimal orderDebt = 0;
 
                         NumbersSettings orderNumSettings = new NumbersSettings();
@@ -846,7 +846,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                                             // For example, a price of 1000 at 20 percent adds 200,
                                             // so 1200 goes into the sum.
                                             decimal servNDSSum = (serv.Price * (serv.NDSPercent / 100));
-                                            orderSumm += serv.Price + servNDSSum;
+                                            orderSum += serv.Price + servNDSSum;
                                         }
                                     }
                                 }
@@ -855,36 +855,36 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
 
                         // Расчёт Долга по заказу
 
-                        using (IQueryManager<DataLayer.Model.Payment> paymnet = new QueryManager<Payment>(_core, new Payment()))
+                        using (IQueryManager<DataLayer.Model.Payment> paymentManager = new QueryManager<Payment>(_core, new Payment()))
                         {
                             // The order filter is passed both as a key and as a condition, and
                             // only payments with DELETED = 0 are read.
-                            paymnet.AddKey("ORDERID", order.ID);
-                            paymnet.AddCondition("ORDERID", order.ID);
-                            paymnet.AddKey("DELETED", 0);
-                            paymnet.AddCondition("DELETED", 0);
+                            paymentManager.AddKey("ORDERID", order.ID);
+                            paymentManager.AddCondition("ORDERID", order.ID);
+                            paymentManager.AddKey("DELETED", 0);
+                            paymentManager.AddCondition("DELETED", 0);
 
-                            var customerPays = paymnet.ExecuteList();
+                            var customerPayments = paymentManager.ExecuteList();
 
-                            if (customerPays != null)
+                            if (customerPayments != null)
                             {
-                                foreach (var pays in customerPays)
+                                foreach (var payment in customerPayments)
                                 {
                                     // The debt starts at zero and goes down by every payment, so
                                     // after the loop it holds minus the total paid.
-                                    orderDebt = orderDebt - pays.Amount;
+                                    orderDebt = orderDebt - payment.Amount;
                                 }
                             }
                         }
 
                         // The discount is a percentage of the VAT-inclusive total. For example,
                         // 1200 with a 10 percent discount becomes 1080.
-                        orderSumm = orderSumm - (orderSumm * (order.Discount / 100));
+                        orderSum = orderSum - (orderSum * (order.Discount / 100));
                         // The debt uses the discounted sum before it is rounded, and it is rounded
                         // to 2 decimals only afterwards. For example, a sum of 1080 with payments
                         // of 500 gives a debt of 580. An overpaid order gives a negative debt.
-                        orderDebt = Math.Round(orderSumm + orderDebt, 2);
-                        orderSumm = Math.Round(orderSumm, 2);
+                        orderDebt = Math.Round(orderSum + orderDebt, 2);
+                        orderSum = Math.Round(orderSum, 2);
                         //Запись в файл
                         worksheet.Cells[String.Format("A{0}", currentRowID)].Value = orderNumber;
                         using (ExcelRange range = worksheet.Cells[String.Format("A{0}:M{0}", currentRowID)])
@@ -922,7 +922,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
 
                         // The amounts are written as text produced with the current culture's
                         // decimal separator. Excel will not treat these cells as numbers.
-                        worksheet.Cells[String.Format("BN{0}", currentRowID)].Value = orderSumm.ToString();
+                        worksheet.Cells[String.Format("BN{0}", currentRowID)].Value = orderSum.ToString();
                         using (ExcelRange range = worksheet.Cells[String.Format("BN{0}:CF{0}", currentRowID)])
                         {
                             range.Merge = true;
@@ -943,7 +943,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
 
                         // The totals add up amounts that were already rounded per order, so the
                         // totals row matches the sum of the visible rows.
-                        summ += orderSumm;
+                        sum += orderSum;
                         debt += orderDebt;
                     }
                 }
@@ -960,7 +960,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                 range.Style.Font.Bold = true;
             }
 
-            worksheet.Cells[String.Format("BN{0}", currentRowID)].Value = summ.ToString();
+            worksheet.Cells[String.Format("BN{0}", currentRowID)].Value = sum.ToString();
             using (ExcelRange range = worksheet.Cells[String.Format("BN{0}:CF{0}", currentRowID)])
             {
                 range.Merge = true;
@@ -997,7 +997,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
         {
             int currentRowID = rowID;
             int payCount = 0;
-            decimal summ = 0;
+            decimal sum = 0;
 
             using (IQueryManager<CustomerOrder> custOrderManager = new QueryManager<CustomerOrder>(_core, new CustomerOrder()))
             {
@@ -1025,29 +1025,29 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                             }
                         }
 
-                        Decimal orderSumm = 0;
+                        Decimal orderSum = 0;
 
 
                         // Платежи по заказу
 
-                        using (IQueryManager<DataLayer.Model.Payment> paymnet = new QueryManager<Payment>(_core, new Payment()))
+                        using (IQueryManager<DataLayer.Model.Payment> paymentManager = new QueryManager<Payment>(_core, new Payment()))
                         {
-                            paymnet.AddKey("ORDERID", order.ID);
-                            paymnet.AddCondition("ORDERID", order.ID);
-                            paymnet.AddKey("DELETED", 0);
-                            paymnet.AddCondition("DELETED", 0);
+                            paymentManager.AddKey("ORDERID", order.ID);
+                            paymentManager.AddCondition("ORDERID", order.ID);
+                            paymentManager.AddKey("DELETED", 0);
+                            paymentManager.AddCondition("DELETED", 0);
 
-                            var customerPays = paymnet.ExecuteList();
+                            var customerPayments = paymentManager.ExecuteList();
 
-                            if (customerPays != null)
+                            if (customerPayments != null)
                             {
-                                foreach (var pays in customerPays)
+                                foreach (var payment in customerPayments)
                                 {
                                     // Each payment adds to this order's sum and gets its own row.
                                     // The per-order sums are then added into the grand total.
-                                    orderSumm = orderSumm + pays.Amount;
+                                    orderSum = orderSum + payment.Amount;
                                     //Запись в файл
-                                    worksheet.Cells[String.Format("A{0}", currentRowID)].Value = pays.Number.ToString();
+                                    worksheet.Cells[String.Format("A{0}", currentRowID)].Value = payment.Number.ToString();
                                     using (ExcelRange range = worksheet.Cells[String.Format("A{0}:M{0}", currentRowID)])
                                     {
                                         range.Merge = true;
@@ -1055,7 +1055,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                                         range.Style.Border.BorderAround(ExcelBorderStyle.Thin);
                                     }
 
-                                    worksheet.Cells[String.Format("N{0}", currentRowID)].Value = pays.Date.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
+                                    worksheet.Cells[String.Format("N{0}", currentRowID)].Value = payment.Date.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
                                     using (ExcelRange range = worksheet.Cells[String.Format("N{0}:AA{0}", currentRowID)])
                                     {
                                         range.Merge = true;
@@ -1063,7 +1063,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                                         range.Style.Border.BorderAround(ExcelBorderStyle.Thin);
                                     }
 
-                                    worksheet.Cells[String.Format("AB{0}", currentRowID)].Value = pays.Amount.ToString();
+                                    worksheet.Cells[String.Format("AB{0}", currentRowID)].Value = payment.Amount.ToString();
                                     using (ExcelRange range = worksheet.Cells[String.Format("AB{0}:AN{0}", currentRowID)])
                                     {
                                         range.Merge = true;
@@ -1071,7 +1071,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                                         range.Style.Border.BorderAround(ExcelBorderStyle.Thin);
                                     }
 
-                                    worksheet.Cells[String.Format("AO{0}", currentRowID)].Value = pays.Purpose;
+                                    worksheet.Cells[String.Format("AO{0}", currentRowID)].Value = payment.Purpose;
                                     using (ExcelRange range = worksheet.Cells[String.Format("AO{0}:BD{0}", currentRowID)])
                                     {
                                         range.Merge = true;
@@ -1079,7 +1079,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                                         range.Style.Border.BorderAround(ExcelBorderStyle.Thin);
                                     }
 
-                                    worksheet.Cells[String.Format("BE{0}", currentRowID)].Value = pays.PrimaryDocument;
+                                    worksheet.Cells[String.Format("BE{0}", currentRowID)].Value = payment.PrimaryDocument;
                                     using (ExcelRange range = worksheet.Cells[String.Format("BE{0}:BY{0}", currentRowID)])
                                     {
                                         range.Merge = true;
@@ -1087,7 +1087,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                                         range.Style.Border.BorderAround(ExcelBorderStyle.Thin);
                                     }
 
-                                    worksheet.Cells[String.Format("BZ{0}", currentRowID)].Value = pays.Description;
+                                    worksheet.Cells[String.Format("BZ{0}", currentRowID)].Value = payment.Description;
                                     using (ExcelRange range = worksheet.Cells[String.Format("BZ{0}:CX{0}", currentRowID)])
                                     {
                                         range.Merge = true;
@@ -1103,7 +1103,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                             }
                         }
 
-                        summ+=orderSumm;
+                        sum+=orderSum;
                     }
                 }
 
@@ -1119,7 +1119,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Reports
                     range.Style.Font.Bold = true;
                 }
 
-                worksheet.Cells[String.Format("AB{0}", currentRowID)].Value = summ.ToString();
+                worksheet.Cells[String.Format("AB{0}", currentRowID)].Value = sum.ToString();
                 using (ExcelRange range = worksheet.Cells[String.Format("AB{0}:AN{0}", currentRowID)])
                 {
                     range.Merge = true;
