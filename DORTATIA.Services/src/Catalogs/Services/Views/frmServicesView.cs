@@ -89,12 +89,12 @@ namespace DORTATIA.Services.Catalogs.Services.Views
             if (_permissionService.Validate(PermissionTypes.Add))
             {
                 Button newBtn;
-                Bitmap s = Resources.iconfinder___Plus_1904677;
+                Bitmap icon = Resources.iconfinder___Plus_1904677;
                 newBtn = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)s,
+                    Image = icon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Add",
                     Size = new System.Drawing.Size(100, 60),
@@ -111,12 +111,12 @@ namespace DORTATIA.Services.Catalogs.Services.Views
             if (_permissionService.Validate(PermissionTypes.Edit))
             {
                 Button newBtn;
-                Bitmap s = Resources.iconfinder___Menu_1904665;
+                Bitmap icon = Resources.iconfinder___Menu_1904665;
                 newBtn = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)s,
+                    Image = icon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Edit",
                     Size = new System.Drawing.Size(100, 60),
@@ -133,12 +133,12 @@ namespace DORTATIA.Services.Catalogs.Services.Views
             if (_permissionService.Validate(PermissionTypes.Remove))
             {
                 Button newBtn;
-                Bitmap s = Resources.iconfinder___Minus_1904666;
+                Bitmap icon = Resources.iconfinder___Minus_1904666;
                 newBtn = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)s,
+                    Image = icon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Remove",
                     Size = new System.Drawing.Size(100, 60),
@@ -154,12 +154,12 @@ namespace DORTATIA.Services.Catalogs.Services.Views
             //отчёт
             {
                 Button newBtn;
-                Bitmap s = Resources.iconfinder___Upload_1904676;
+                Bitmap icon = Resources.iconfinder___Upload_1904676;
                 newBtn = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = (Image)s,
+                    Image = icon,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Report",
                     Size = new System.Drawing.Size(100, 60),
@@ -363,8 +363,7 @@ namespace DORTATIA.Services.Catalogs.Services.Views
         {
             try
             {
-                Service service = new Service();
-                using (IQueryManager<Service> qm = new QueryManager<Service>(_core, service))
+                using (IQueryManager<Service> qm = new QueryManager<Service>(_core, new Service()))
                 {
                     // Rows with DELETED = 1 are left out. Because lvServices sorts in ascending
                     // order, rows are ordered by name, not by query order.
@@ -394,11 +393,11 @@ namespace DORTATIA.Services.Catalogs.Services.Views
             // NDSPercent is a percentage, so it is divided by 100. VAT is rounded to 2 places with
             // banker's rounding. For example, a price of 100.25 at 20 gives 20.05, and the total
             // is 100.25 + 20.05 = 120.30.
-            decimal value = service.Price * (service.NDSPercent / 100);
-            value = Math.Round(value, 2, MidpointRounding.ToEven);
+            decimal ndsAmount = service.Price * (service.NDSPercent / 100);
+            ndsAmount = Math.Round(ndsAmount, 2, MidpointRounding.ToEven);
             // The total adds the rounded price to the rounded VAT, so it always equals the two
             // displayed parts.
-            decimal sumValue = Math.Round(service.Price, 2, MidpointRounding.ToEven) + value;
+            decimal sumValue = Math.Round(service.Price, 2, MidpointRounding.ToEven) + ndsAmount;
 
             // Price and StaffSalary are shown unrounded, and StaffSalary is shown as stored even
             // when it is a percentage; the export converts it. The duration parts are not
@@ -407,7 +406,7 @@ namespace DORTATIA.Services.Catalogs.Services.Views
                 service.Name,
                 service.Price.ToString(),
                 service.NDSPercent.ToString(),
-                value.ToString(),
+                ndsAmount.ToString(),
                 sumValue.ToString(),
                 service.StaffSalary.ToString(),
                 $"{service.Duration.Hour.ToString()}:{service.Duration.Minute.ToString()}:{service.Duration.Second.ToString()}"});
