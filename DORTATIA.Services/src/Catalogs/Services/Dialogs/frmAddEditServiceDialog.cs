@@ -399,15 +399,15 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 		private void TbPrice_TextChanged(object sender, EventArgs e)
 		{
-			RecalculateSumAmmount();
+			RecalculateSumAmount();
 		}
 
 		private void TbNDSPercent_TextChanged(object sender, EventArgs e)
 		{
-			RecalculateSumAmmount();
+			RecalculateSumAmount();
 		}
 
-		private void RecalculateSumAmmount()
+		private void RecalculateSumAmount()
 		{
 			// Parse errors are swallowed, so partial input such as a lone "." leaves the previous
 			// total on screen.
