@@ -357,7 +357,7 @@ namespace DORTATIA.Tests
                 string[] offered = null;
                 app.Click("Add",
                     Dialog("btnSave", ("tbCarType", "Легковой"), ("tbServiceName", "Мойка"), ("tbPrice", "1000"), ("tbNDSPercent", "20"),
-                        ("rbFixedSalary", true), ("tbDiscountAmout", "150"), ("dtpDuration", DateTime.Today.AddMinutes(90)), ("btnServiceOwnerCheck", null)),
+                        ("rbFixedSalary", true), ("tbSalaryAmount", "150"), ("dtpDuration", DateTime.Today.AddMinutes(90)), ("btnServiceOwnerCheck", null)),
                     form =>
                     {
                         offered = Rows(List(form, "lvStaffs")).Select(r => r[1]).ToArray();
@@ -564,7 +564,7 @@ namespace DORTATIA.Tests
                 string salary = null;
                 app.Click("Add", form =>
                 {
-                    var box = Dialogs.Find<TextBox>(form, "tbDiscountAmout");
+                    var box = Dialogs.Find<TextBox>(form, "tbSalaryAmount");
                     salary = Dialogs.Type(box, "12,5");
                     Dialogs.Find<Button>(form, "btnCancel").PerformClick();
                 });

@@ -34,8 +34,8 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			this.gbStaffSalary = new System.Windows.Forms.GroupBox();
 			this.lblDuration = new System.Windows.Forms.Label();
 			this.dtpDuration = new System.Windows.Forms.DateTimePicker();
-			this.lblDiscountAmount = new System.Windows.Forms.Label();
-			this.tbDiscountAmout = new System.Windows.Forms.TextBox();
+			this.lblSalaryAmount = new System.Windows.Forms.Label();
+			this.tbSalaryAmount = new System.Windows.Forms.TextBox();
 			this.rbFixedSalary = new System.Windows.Forms.RadioButton();
 			this.rbSalaryPercent = new System.Windows.Forms.RadioButton();
 			this.gbServiceOwners = new System.Windows.Forms.GroupBox();
@@ -116,8 +116,8 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.gbStaffSalary.Controls.Add(this.lblDuration);
 			this.gbStaffSalary.Controls.Add(this.dtpDuration);
-			this.gbStaffSalary.Controls.Add(this.lblDiscountAmount);
-			this.gbStaffSalary.Controls.Add(this.tbDiscountAmout);
+			this.gbStaffSalary.Controls.Add(this.lblSalaryAmount);
+			this.gbStaffSalary.Controls.Add(this.tbSalaryAmount);
 			this.gbStaffSalary.Controls.Add(this.rbFixedSalary);
 			this.gbStaffSalary.Controls.Add(this.rbSalaryPercent);
 			this.gbStaffSalary.Location = new System.Drawing.Point(421, 3);
@@ -151,24 +151,24 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			this.dtpDuration.TabIndex = 8;
 			this.dtpDuration.Value = new System.DateTime(2019, 4, 16, 0, 0, 0, 0);
 			// 
-			// lblDiscountAmount
+			// lblSalaryAmount
 			// 
-			this.lblDiscountAmount.Location = new System.Drawing.Point(12, 70);
-			this.lblDiscountAmount.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-			this.lblDiscountAmount.Name = "lblDiscountAmount";
-			this.lblDiscountAmount.Size = new System.Drawing.Size(92, 15);
-			this.lblDiscountAmount.TabIndex = 3;
-			this.lblDiscountAmount.Text = "Сумма:";
-			this.lblDiscountAmount.TextAlign = System.Drawing.ContentAlignment.TopRight;
+			this.lblSalaryAmount.Location = new System.Drawing.Point(12, 70);
+			this.lblSalaryAmount.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+			this.lblSalaryAmount.Name = "lblSalaryAmount";
+			this.lblSalaryAmount.Size = new System.Drawing.Size(92, 15);
+			this.lblSalaryAmount.TabIndex = 3;
+			this.lblSalaryAmount.Text = "Сумма:";
+			this.lblSalaryAmount.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
-			// tbDiscountAmout
+			// tbSalaryAmount
 			// 
-			this.tbDiscountAmout.Location = new System.Drawing.Point(110, 67);
-			this.tbDiscountAmout.Margin = new System.Windows.Forms.Padding(2);
-			this.tbDiscountAmout.Name = "tbDiscountAmout";
-			this.tbDiscountAmout.Size = new System.Drawing.Size(151, 20);
-			this.tbDiscountAmout.TabIndex = 7;
-			this.tbDiscountAmout.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TbPrice_KeyPress);
+			this.tbSalaryAmount.Location = new System.Drawing.Point(110, 67);
+			this.tbSalaryAmount.Margin = new System.Windows.Forms.Padding(2);
+			this.tbSalaryAmount.Name = "tbSalaryAmount";
+			this.tbSalaryAmount.Size = new System.Drawing.Size(151, 20);
+			this.tbSalaryAmount.TabIndex = 7;
+			this.tbSalaryAmount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TbPrice_KeyPress);
 			// 
 			// rbFixedSalary
 			// 
@@ -435,8 +435,8 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 		private System.Windows.Forms.ColumnHeader chCarOwnerPhone;
 		private System.Windows.Forms.Button btnServiceOwnerCheck;
 		private System.Windows.Forms.GroupBox gbStaffSalary;
-		private System.Windows.Forms.Label lblDiscountAmount;
-		private System.Windows.Forms.TextBox tbDiscountAmout;
+		private System.Windows.Forms.Label lblSalaryAmount;
+		private System.Windows.Forms.TextBox tbSalaryAmount;
 		private System.Windows.Forms.RadioButton rbFixedSalary;
 		private System.Windows.Forms.RadioButton rbSalaryPercent;
 		private System.Windows.Forms.DateTimePicker dtpDuration;

@@ -109,7 +109,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 					rbFixedSalary.Checked = true;
 				}
 
-				tbDiscountAmout.Text = service.StaffSalary.ToString();
+				tbSalaryAmount.Text = service.StaffSalary.ToString();
 
 				// The picker throws if the stored date lies outside its MinDate and MaxDate range.
 				dtpDuration.Value = service.Duration;
@@ -195,7 +195,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			tbNDSPercent.Text = string.Empty;
 			tbSumAmount.Text = string.Empty;
 			rbSalaryPercent.Checked = true;
-			tbDiscountAmout.Text = string.Empty;
+			tbSalaryAmount.Text = string.Empty;
 			// Duration is held as the time of day of a DateTime. Resetting it to midnight means a
 			// zero length.
 			dtpDuration.Value = DateTime.Parse("0:00:00");
@@ -217,9 +217,9 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 				tbNDSPercent.SelectionStart = tbNDSPercent.TextLength;
 				decimal ndsPercent = !string.IsNullOrEmpty(tbNDSPercent.Text) ? decimal.Parse(tbNDSPercent.Text, CultureInfo.InvariantCulture) : decimal.Zero;
 
-				tbDiscountAmout.Text = tbDiscountAmout.Text.Replace(',', '.');
-				tbDiscountAmout.SelectionStart = tbDiscountAmout.TextLength;
-				decimal staffSalary = !string.IsNullOrEmpty(tbDiscountAmout.Text) ? decimal.Parse(tbDiscountAmout.Text, CultureInfo.InvariantCulture) : decimal.Zero;
+				tbSalaryAmount.Text = tbSalaryAmount.Text.Replace(',', '.');
+				tbSalaryAmount.SelectionStart = tbSalaryAmount.TextLength;
+				decimal staffSalary = !string.IsNullOrEmpty(tbSalaryAmount.Text) ? decimal.Parse(tbSalaryAmount.Text, CultureInfo.InvariantCulture) : decimal.Zero;
 
 				Service service = new Service
 				{
