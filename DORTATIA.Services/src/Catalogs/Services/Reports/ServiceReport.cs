@@ -166,9 +166,9 @@ namespace DORTATIA.Services.Catalogs.Services.Reports
         private int AddRows(ExcelWorksheet worksheet, int startRowID, List<Service> objects)
         {
             var currentRowID = startRowID;
-            foreach (var obj in objects)
+            foreach (var service in objects)
             {
-                AddRow(worksheet, currentRowID, obj);
+                AddRow(worksheet, currentRowID, service);
                 currentRowID++;
             }
 
