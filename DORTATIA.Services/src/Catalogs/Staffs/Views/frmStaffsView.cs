@@ -282,9 +282,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
         {
             try
             {
-                var staff = new Staff();
-
-                using (DataLayer.Interfaces.IQueryManager<Staff> qmQuery = new QueryManager<Staff>(_core, staff))
+                using (DataLayer.Interfaces.IQueryManager<Staff> qmQuery = new QueryManager<Staff>(_core, new Staff()))
                 {
                     // Only records with DELETED = 0 are listed, which matches the soft delete in
                     // RemoveStaff.
