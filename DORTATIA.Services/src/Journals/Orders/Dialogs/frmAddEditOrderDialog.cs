@@ -145,7 +145,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 {
                     foreach (var customer in customers)
                     {
-                        this.cbClientNames.Items.Add((object)customer);
+                        this.cbClientNames.Items.Add(customer);
                     }
                 }
             }
@@ -158,7 +158,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 {
                     foreach (var car in cars)
                     {
-                        this.cbCarGovNumber.Items.Add((object)car);
+                        this.cbCarGovNumber.Items.Add(car);
                     }
                 }
             }
@@ -225,7 +225,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 {
                     foreach (var customer in customers)
                     {
-                        this.cbClientNames.Items.Add((object)customer);
+                        this.cbClientNames.Items.Add(customer);
                     }
                 }
             }
@@ -238,7 +238,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 {
                     foreach (var car in cars)
                     {
-                        this.cbCarGovNumber.Items.Add((object)car);
+                        this.cbCarGovNumber.Items.Add(car);
                     }
                 }
             }
@@ -379,7 +379,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 {
                     foreach (var cust in customers)
                     {
-                        this.cbClientNames.Items.Add((object)cust);
+                        this.cbClientNames.Items.Add(cust);
                         // The selection must be a Customer object from this list. btnSave_Click
                         // then takes SelectedItem as the customer and does not insert a new one.
                         if (cust.ID == customer.ID)
@@ -412,7 +412,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 {
                     foreach (var c in cars)
                     {
-                        this.cbCarGovNumber.Items.Add((object)c);
+                        this.cbCarGovNumber.Items.Add(c);
                         // The car is matched by ID in the same way, so saving reuses the existing
                         // car row.
                         if (c.ID == car.ID)
@@ -1206,7 +1206,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             var frm = (Form)Activator.CreateInstance(type);
             ((IView)frm).Init(core);
             ((IView)frm).FormBackColor = parentPanel.BackColor;
-            var dialog = (frmServicePaymentDialog)(frm as frmServicePaymentDialog);
+            var dialog = frm as frmServicePaymentDialog;
             var services = new List<Service>();
             foreach (var keyValue in this._services)
             {
