@@ -327,7 +327,6 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.dtpOrderStartWork.Value = order.StartDate;
             this.dtpOrderFinished.Value = order.FinishDate;
 
-            // MODIFICATION - FREQUENTLY USED - PERMISSION
             if (this._permissionService.Validate(PermissionTypes.CardsOrderPaymentCreate))
             {
                 this.btnAddPayment.Enabled = true;
@@ -354,7 +353,6 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             {
                 this.btnRemovePayment.Enabled = false;
             }
-            // END_OF_MODIFICATION
 
             // Load customers
             Customer customer;
@@ -436,32 +434,32 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 var orderedServices = query.ExecuteList();
                 if (orderedServices != null)
                 {
-                    foreach (var os in orderedServices)
+                    foreach (var orderService in orderedServices)
                     {
-                        using (var query2 = new QueryManager<Service>(this._core, new Service()))
+                        using (var serviceQuery = new QueryManager<Service>(this._core, new Service()))
                         {
-                            query2.AddCondition("ID", os.ServiceID);
-                            var service = query2.Execute();
+                            serviceQuery.AddCondition("ID", orderService.ServiceID);
+                            var service = serviceQuery.Execute();
                             if (service != null)
                             {
                                 // Add service to list
                                 this.AddServiceRowItem(service);
 
                                 // Get staff list
-                                using (var query3 = new QueryManager<Job>(this._core, new Job()))
+                                using (var jobQuery = new QueryManager<Job>(this._core, new Job()))
                                 {
-                                    query3.AddCondition("ORDERID", os.OrderID);
-                                    query3.AddCondition("SERVICEID", os.ServiceID);
-                                    var jobs = query3.ExecuteList();
+                                    jobQuery.AddCondition("ORDERID", orderService.OrderID);
+                                    jobQuery.AddCondition("SERVICEID", orderService.ServiceID);
+                                    var jobs = jobQuery.ExecuteList();
                                     var staffList = new List<Staff>();
                                     // Rebuilds the staff assigned to this service from its Job
                                     // rows, one Staff lookup per job; a deleted staff record is skipped.
                                     foreach (var job in jobs)
                                     {
-                                        using (var query4 = new QueryManager<Staff>(this._core, new Staff()))
+                                        using (var staffQuery = new QueryManager<Staff>(this._core, new Staff()))
                                         {
-                                            query4.AddCondition("ID", job.StaffID);
-                                            var staff = query4.Execute();
+                                            staffQuery.AddCondition("ID", job.StaffID);
+                                            var staff = staffQuery.Execute();
                                             if (staff != null) staffList.Add(staff);
                                         }
                                     }
@@ -529,7 +527,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
 
         #region [.private methods.]
 
-        #region -- CloswDialog() --
+        #region -- CloseDialog() --
         /// <summary>
         /// Perfoms job, which closes the current window.
         /// </summary>
@@ -756,7 +754,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 decimal subAmount = decimal.Zero;
                 foreach (var keyValue in this._services)
                 {
-                    var os = new OrderService()
+                    var orderService = new OrderService()
                     {
                         OrderID = order.ID,
                         ServiceID = keyValue.Key.ID
@@ -765,10 +763,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     // NDSPercent 20 adds 1000 + 200 = 1200.
                     subAmount += keyValue.Key.Price + (keyValue.Key.Price * (keyValue.Key.NDSPercent / 100));
 
-                    using (var query = new QueryManager<OrderService>(this._core, os))
+                    using (var query = new QueryManager<OrderService>(this._core, orderService))
                     {
-                        query.AddField("ORDERID", os.OrderID);
-                        query.AddField("SERVICEID", os.ServiceID);
+                        query.AddField("ORDERID", orderService.OrderID);
+                        query.AddField("SERVICEID", orderService.ServiceID);
                         query.AddField("TOP", "");
                         query.AddField("CARTYPE", keyValue.Key.CarType);
                         // Every chosen service is saved with a count of 1, and AMOUNT is the price
