@@ -1083,8 +1083,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 // summed.
                 query.AddKey("ORDERID", this._order.ID);
                 query.AddCondition("ORDERID", this._order.ID);
-                query.AddKey("TYPE", 0);
-                query.AddCondition("TYPE", 0);
+                query.AddKey("TYPE", (int)PaymentType.Receipt);
+                query.AddCondition("TYPE", (int)PaymentType.Receipt);
                 query.AddKey("DELETED", 0);
                 query.AddCondition("DELETED", 0);
                 var payments = query.ExecuteList();

@@ -5,6 +5,7 @@ using DORTATIA.Common.Interfaces;
 using DORTATIA.DataLayer.Interfaces;
 using DORTATIA.DataLayer.Model;
 using DORTATIA.Services.Base.Delegates;
+using DORTATIA.Services.Base.Enums;
 using DORTATIA.Services.Interfaces;
 using DORTATIA.DataLayer.Databases.SQLite;
 
@@ -117,13 +118,13 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         // becomes "2024-03-05 14:07:09".
                         qm.AddField("STARTDATE", this.dtpOrderStartEndDateTime.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
                         // Setting a start date always sets status 1 in the same update.
-                        qm.AddField("STATUS", 1);
+                        qm.AddField("STATUS", (int)OrderStatuses.DuringWork);
                     }
                     else
                     {
                         qm.AddField("FINISHDATE", this.dtpOrderStartEndDateTime.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
                         // Setting a finish date always sets status 2 in the same update.
-                        qm.AddField("STATUS", 2);
+                        qm.AddField("STATUS", (int)OrderStatuses.Finished);
                     }
 
                     qm.ExecuteNonQuery();

@@ -10,6 +10,7 @@ using DORTATIA.DataLayer.Databases.SQLite;
 using DORTATIA.DataLayer.Interfaces;
 using DORTATIA.DataLayer.Model;
 using DORTATIA.Services.Base.Delegates;
+using DORTATIA.Services.Base.Enums;
 using DORTATIA.Services.Interfaces;
 
 namespace DORTATIA.Services.Journals.Orders.Dialogs
@@ -252,7 +253,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
           Purpose = "Оплата услуг",
           OrderID = _order.ID,
           CustomerID = _order.CarOwnerID,
-          Type = (byte)0,
+          Type = (byte)PaymentType.Receipt,
           Amount = Decimal.Parse(tbPaymentAmount.Text, CultureInfo.InvariantCulture),
           Deleted = false
         };
@@ -384,7 +385,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
       }
 
       // checks to make sure only 2 decimal places are allowed
-      if (symbol != 8) // backspace
+      if (symbol != (char)Keys.Back) // backspace
       {
         int indexOfPoint = -1;
 

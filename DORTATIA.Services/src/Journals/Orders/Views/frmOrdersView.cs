@@ -762,8 +762,8 @@ namespace DORTATIA.Services.Journals.Orders.Views
                         // them.
                         switch (cbStatus.SelectedIndex)
                         {
-                            case 1: queryManager.AddCondition("STATUS", 1); break;
-                            case 2: queryManager.AddCondition("STATUS", 2); break;
+                            case 1: queryManager.AddCondition("STATUS", (int)OrderStatuses.DuringWork); break;
+                            case 2: queryManager.AddCondition("STATUS", (int)OrderStatuses.Finished); break;
                             default: break;
                         }
                         // Index 0 is the blank entry added in LoadCars, so selecting it means no
