@@ -398,10 +398,10 @@ namespace DORTATIA.Services.Journals.Orders.Views
                 {
                     foreach (var orderService in orderServices)
                     {
-                        using (IQueryManager<Service> queryManager2 = new QueryManager<Service>(_core, new Service()))
+                        using (IQueryManager<Service> serviceQueryManager = new QueryManager<Service>(_core, new Service()))
                         {
-                            queryManager2.AddCondition("ID", orderService.ServiceID);
-                            Service service = queryManager2.Execute();
+                            serviceQueryManager.AddCondition("ID", orderService.ServiceID);
+                            Service service = serviceQueryManager.Execute();
                             if (service != null)
                                 services.Add(service);
                         }
@@ -637,10 +637,10 @@ namespace DORTATIA.Services.Journals.Orders.Views
                 {
                     foreach (var orderService in orderServices)
                     {
-                        using (IQueryManager<Service> queryManager2 = new QueryManager<Service>(_core, new Service()))
+                        using (IQueryManager<Service> serviceQueryManager = new QueryManager<Service>(_core, new Service()))
                         {
-                            queryManager2.AddCondition("ID", orderService.ServiceID);
-                            Service service = queryManager2.Execute();
+                            serviceQueryManager.AddCondition("ID", orderService.ServiceID);
+                            Service service = serviceQueryManager.Execute();
                             if (service != null)
                             {
                                 // VAT is taken per service from its own percent and added on top
@@ -732,14 +732,14 @@ namespace DORTATIA.Services.Journals.Orders.Views
                         }
                         // The range starts at midnight, so an order stamped exactly at 00:00:00
                         // on the first day is matched.
-                        DateTime dateTime1 = new DateTime(
+                        DateTime startDateTime = new DateTime(
                                                     dtpDateFrom.Value.Year,
                                                     dtpDateFrom.Value.Month,
                                                     dtpDateFrom.Value.Day,
                                                     0, 0, 0
                                                 );
                         // Extending to 23:59:59 makes the chosen end day inclusive.
-                        DateTime dateTime2 = new DateTime(
+                        DateTime endDateTime = new DateTime(
                                                     dtpDateTo.Value.Year,
                                                     dtpDateTo.Value.Month,
                                                     dtpDateTo.Value.Day,
@@ -749,12 +749,12 @@ namespace DORTATIA.Services.Journals.Orders.Views
                         // in time order only if the DATE column is stored in the same format.
                         queryManager.AddCondition(
                                         "DATE",
-                                        dateTime1.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
+                                        startDateTime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
                                         ConditionTypes.MoreThanOrEqual
                                     );
                         queryManager.AddCondition(
                                         "DATE",
-                                        dateTime2.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
+                                        endDateTime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
                                         ConditionTypes.LessThanOrEqual
                                     );
                         // Index 0 ("all") adds no status filter; indexes 1 and 2 are used directly
@@ -775,10 +775,10 @@ namespace DORTATIA.Services.Journals.Orders.Views
                         }
                         else if (!string.IsNullOrEmpty(cbCarGovNumber.Text))
                         {
-                            using (IQueryManager<Car> queryManager2 = new QueryManager<Car>(_core, new Car()))
+                            using (IQueryManager<Car> carQueryManager = new QueryManager<Car>(_core, new Car()))
                             {
-                                queryManager2.AddCondition("NUMBER", cbCarGovNumber.Text);
-                                Car car = queryManager2.Execute();
+                                carQueryManager.AddCondition("NUMBER", cbCarGovNumber.Text);
+                                Car car = carQueryManager.Execute();
                                 if (car != null)
                                     queryManager.AddCondition("CARID", car.ID);
                             }
@@ -792,10 +792,10 @@ namespace DORTATIA.Services.Journals.Orders.Views
                         }
                         else if (!string.IsNullOrEmpty(cbCustomer.Text))
                         {
-                            using (IQueryManager<Customer> queryManager2 = new QueryManager<Customer>(_core, new Customer()))
+                            using (IQueryManager<Customer> customerQueryManager = new QueryManager<Customer>(_core, new Customer()))
                             {
-                                queryManager2.AddCondition("NAME", cbCustomer.Text);
-                                Customer customer = queryManager2.Execute();
+                                customerQueryManager.AddCondition("NAME", cbCustomer.Text);
+                                Customer customer = customerQueryManager.Execute();
                                 if (customer != null)
                                     queryManager.AddCondition("CAROWNERID", customer.ID);
                             }
