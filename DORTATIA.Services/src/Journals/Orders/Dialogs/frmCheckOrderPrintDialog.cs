@@ -107,10 +107,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 Customer customer = null;
                 // The customer, car and settings are all loaded before any paper is made. A
                 // missing record aborts the whole print, so no partial set of papers is produced.
-                using (IQueryManager<Customer> qeury = new QueryManager<Customer>(_core, new Customer()))
+                using (IQueryManager<Customer> query = new QueryManager<Customer>(_core, new Customer()))
                 {
-                    qeury.AddCondition("ID", _order.CarOwnerID);
-                    customer = qeury.Execute();
+                    query.AddCondition("ID", _order.CarOwnerID);
+                    customer = query.Execute();
 
                     if (customer == null)
                     {
@@ -121,10 +121,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 }
 
                 Car car = null;
-                using (IQueryManager<Car> qeury = new QueryManager<Car>(_core, new Car()))
+                using (IQueryManager<Car> query = new QueryManager<Car>(_core, new Car()))
                 {
-                    qeury.AddCondition("ID", _order.CarID);
-                    car = qeury.Execute();
+                    query.AddCondition("ID", _order.CarID);
+                    car = query.Execute();
                 
                     if (car == null)
                     {
@@ -135,9 +135,9 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 // The numbers settings are read as a single record with no condition. If the table
                 // is empty, nothing is printed, even when no prefixed paper is ticked.
                 NumbersSettings settings = null;
-                using (IQueryManager<NumbersSettings> qeury = new QueryManager<NumbersSettings>(_core, new NumbersSettings()))
+                using (IQueryManager<NumbersSettings> query = new QueryManager<NumbersSettings>(_core, new NumbersSettings()))
                 {
-                    settings = qeury.Execute();
+                    settings = query.Execute();
                     if (settings == null)
                     {
                         throw new ArgumentException("The Numbers Settings table is empty!");
@@ -166,10 +166,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                             var index = 1;
                             foreach (OrderService item in services)
                             {
-                                using (IQueryManager<Service> q = new QueryManager<Service>(_core, new Service()))
+                                using (IQueryManager<Service> serviceQuery = new QueryManager<Service>(_core, new Service()))
                                 {
-                                    q.AddCondition("ID", item.ServiceID);
-                                    Service service = q.Execute();
+                                    serviceQuery.AddCondition("ID", item.ServiceID);
+                                    Service service = serviceQuery.Execute();
 
                                     // A service id with no catalogue row is silently left out of
                                     // the paper and of every total.
@@ -236,10 +236,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                             var mechanicNames = string.Empty;
                                             foreach (var job in jobs ?? new List<Job>())
                                             {
-                                                using (IQueryManager<Staff> query2 = new QueryManager<Staff>(_core, new Staff()))
+                                                using (IQueryManager<Staff> staffQuery = new QueryManager<Staff>(_core, new Staff()))
                                                 {
-                                                    query2.AddCondition("ID", job.StaffID);
-                                                    Staff staff = query2.Execute();
+                                                    staffQuery.AddCondition("ID", job.StaffID);
+                                                    Staff staff = staffQuery.Execute();
                                                     if (staff != null) mechanicNames += staff.FullName + ", ";
                                                 }
                                             }
@@ -296,10 +296,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                             var index = 1;
                             foreach (OrderService item in services)
                             {
-                                using (IQueryManager<Service> q = new QueryManager<Service>(_core, new Service()))
+                                using (IQueryManager<Service> serviceQuery = new QueryManager<Service>(_core, new Service()))
                                 {
-                                    q.AddCondition("ID", item.ServiceID);
-                                    Service service = q.Execute();
+                                    serviceQuery.AddCondition("ID", item.ServiceID);
+                                    Service service = serviceQuery.Execute();
 
                                     if (service != null)
                                     {
@@ -343,10 +343,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                             var mechanicNames = string.Empty;
                                             foreach (var job in jobs ?? new List<Job>())
                                             {
-                                                using (IQueryManager<Staff> query2 = new QueryManager<Staff>(_core, new Staff()))
+                                                using (IQueryManager<Staff> staffQuery = new QueryManager<Staff>(_core, new Staff()))
                                                 {
-                                                    query2.AddCondition("ID", job.StaffID);
-                                                    Staff staff = query2.Execute();
+                                                    staffQuery.AddCondition("ID", job.StaffID);
+                                                    Staff staff = staffQuery.Execute();
                                                     if (staff != null) mechanicNames += staff.FullName + ", ";
                                                 }
                                             }
@@ -391,10 +391,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                             var index = 1;
                             foreach (OrderService item in services)
                             {
-                                using (IQueryManager<Service> q = new QueryManager<Service>(_core, new Service()))
+                                using (IQueryManager<Service> serviceQuery = new QueryManager<Service>(_core, new Service()))
                                 {
-                                    q.AddCondition("ID", item.ServiceID);
-                                    Service service = q.Execute();
+                                    serviceQuery.AddCondition("ID", item.ServiceID);
+                                    Service service = serviceQuery.Execute();
 
                                     if (service != null)
                                     {
@@ -471,10 +471,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                             var index = 1;
                             foreach (OrderService item in services)
                             {
-                                using (IQueryManager<Service> q = new QueryManager<Service>(_core, new Service()))
+                                using (IQueryManager<Service> serviceQuery = new QueryManager<Service>(_core, new Service()))
                                 {
-                                    q.AddCondition("ID", item.ServiceID);
-                                    Service service = q.Execute();
+                                    serviceQuery.AddCondition("ID", item.ServiceID);
+                                    Service service = serviceQuery.Execute();
 
                                     if (service != null)
                                     {
@@ -540,10 +540,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                             var index = 1;
                             foreach (OrderService item in services)
                             {
-                                using (IQueryManager<Service> q = new QueryManager<Service>(_core, new Service()))
+                                using (IQueryManager<Service> serviceQuery = new QueryManager<Service>(_core, new Service()))
                                 {
-                                    q.AddCondition("ID", item.ServiceID);
-                                    Service service = q.Execute();
+                                    serviceQuery.AddCondition("ID", item.ServiceID);
+                                    Service service = serviceQuery.Execute();
 
                                     if (service != null)
                                     {
@@ -586,10 +586,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                             var mechanicNames = string.Empty;
                                             foreach (var job in jobs ?? new List<Job>())
                                             {
-                                                using (IQueryManager<Staff> query2 = new QueryManager<Staff>(_core, new Staff()))
+                                                using (IQueryManager<Staff> staffQuery = new QueryManager<Staff>(_core, new Staff()))
                                                 {
-                                                    query2.AddCondition("ID", job.StaffID);
-                                                    Staff staff = query2.Execute();
+                                                    staffQuery.AddCondition("ID", job.StaffID);
+                                                    Staff staff = staffQuery.Execute();
                                                     if (staff != null) mechanicNames += staff.FullName + ", ";
                                                 }
                                             }
@@ -628,10 +628,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         {
                             foreach (OrderService item in services)
                             {
-                                using (IQueryManager<Service> q = new QueryManager<Service>(_core, new Service()))
+                                using (IQueryManager<Service> serviceQuery = new QueryManager<Service>(_core, new Service()))
                                 {
-                                    q.AddCondition("ID", item.ServiceID);
-                                    Service service = q.Execute();
+                                    serviceQuery.AddCondition("ID", item.ServiceID);
+                                    Service service = serviceQuery.Execute();
 
                                     if (service != null)
                                     {
