@@ -101,7 +101,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                 List<ServiceStaff> returnedStaffs = staffsManager.ExecuteList();
                                 if (returnedStaffs != null)
                                 {
-                                    Dictionary<Staff, bool> staffsCheckeds = new Dictionary<Staff, bool>();
+                                    Dictionary<Staff, bool> staffChecks = new Dictionary<Staff, bool>();
                                     foreach (ServiceStaff serviceStaff in returnedStaffs)
                                     {
                                         using (IQueryManager<Staff> staffManager =
@@ -124,7 +124,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                                 // Staff is a dictionary key. If two links resolve to
                                                 // equal Staff objects, Add throws and aborts
                                                 // loading.
-                                                staffsCheckeds.Add(staff, isChecked);
+                                                staffChecks.Add(staff, isChecked);
                                             }
                                         }
                                     }
@@ -132,7 +132,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                     // Every service gets an entry here whenever its staff query
                                     // returns a list, even an empty one. btnSave_Click and
                                     // UpdateStaffsListView depend on that entry.
-                                    this._servicesStaffs.Add(service.ID, staffsCheckeds);
+                                    this._servicesStaffs.Add(service.ID, staffChecks);
                                 }
                             }
                         }
@@ -178,8 +178,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
 
             // This throws KeyNotFoundException for a service whose staff query returned null,
             // because no entry was added for it in InitServicesData.
-            Dictionary<Staff, bool> staffsCheckeds = this._servicesStaffs[serviceID];
-            foreach (KeyValuePair<Staff, bool> item in staffsCheckeds)
+            Dictionary<Staff, bool> staffChecks = this._servicesStaffs[serviceID];
+            foreach (KeyValuePair<Staff, bool> item in staffChecks)
             {
                 this.AddStaffRowItem(item.Key, item.Value);
             }
@@ -254,8 +254,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         List<Staff> staffs = new List<Staff>();
                         // The staff ticks for unchecked services are kept in the cache but left
                         // out of the result.
-                        Dictionary<Staff, bool> checkedsStaffs = this._servicesStaffs[service.ID];
-                        foreach (KeyValuePair<Staff, bool> pair in checkedsStaffs)
+                        Dictionary<Staff, bool> staffChecks = this._servicesStaffs[service.ID];
+                        foreach (KeyValuePair<Staff, bool> pair in staffChecks)
                         {
                             if (pair.Value)
                             {
