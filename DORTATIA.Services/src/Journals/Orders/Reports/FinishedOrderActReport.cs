@@ -116,8 +116,8 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                     var worksheet = package.Workbook.Worksheets.Add(_worksheetName);
                     // Creating a named style in the new workbook; calling this twice on one
                     // package would duplicate the name, which is why it runs once per fresh file.
-                    var hLstyle = package.Workbook.Styles.CreateNamedStyle("HyperLink");
-                    hLstyle.Style.Font.UnderLine = true;
+                    var hyperLinkStyle = package.Workbook.Styles.CreateNamedStyle("HyperLink");
+                    hyperLinkStyle.Style.Font.UnderLine = true;
                     if (worksheet != null)
                     {
                         //Заголовок

@@ -135,19 +135,19 @@ namespace DORTATIA.Services.Journals.Orders.Reports
         /// price, VAT, price with VAT, staff. A shorter array throws IndexOutOfRangeException part
         /// way through the table.
         /// </summary>
-        private void AddItemToTable(Table table, Row rowPattern, string[] str)
+        private void AddItemToTable(Table table, Row rowPattern, string[] serviceRow)
         {
             // Inserting at RowCount - 1 puts every new row just above the table's last row, so a
             // closing row (such as totals) stays at the bottom and rows keep the order of the
             // services list. The pattern row stays above them until it is removed.
             var curRow = table.InsertRow(rowPattern, table.RowCount - 1);
-            curRow.ReplaceText("%NUMBER%", str[0], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%SERVICENAME%", str[1], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%COUNT%", str[2], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%PRICE%", str[3], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%NDS%", str[4], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%PRICEWITHNDS%", str[5], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%STAFF%", str[6], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%NUMBER%", serviceRow[0], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%SERVICENAME%", serviceRow[1], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%COUNT%", serviceRow[2], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%PRICE%", serviceRow[3], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%NDS%", serviceRow[4], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%PRICEWITHNDS%", serviceRow[5], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%STAFF%", serviceRow[6], false, System.Text.RegularExpressions.RegexOptions.None);
         }
 
         /// <summary>
@@ -229,9 +229,9 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                     var patternRow = table.Rows[1];
                     // A null services list throws NullReferenceException here, after the header
                     // placeholders have been replaced but before anything is saved.
-                    foreach (var ser in services)
+                    foreach (var serviceRow in services)
                     {
-                        AddItemToTable(table, patternRow, ser);
+                        AddItemToTable(table, patternRow, serviceRow);
                     }
                     // The pattern row must be removed after the loop because every inserted row is
                     // copied from it. Removing it first would leave nothing to copy, and keeping
@@ -319,9 +319,9 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                 if (table != null && table.RowCount > 1)
                 {
                     var patternRow = table.Rows[1];
-                    foreach (var ser in services)
+                    foreach (var serviceRow in services)
                     {
-                        AddItemToTable(table, patternRow, ser);
+                        AddItemToTable(table, patternRow, serviceRow);
                     }
 
                     patternRow.Remove();
@@ -410,9 +410,9 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                 if (table != null && table.RowCount > 1)
                 {
                     var patternRow = table.Rows[1];
-                    foreach (var ser in services)
+                    foreach (var serviceRow in services)
                     {
-                        AddItemToBillTable(table, patternRow, ser);
+                        AddItemToBillTable(table, patternRow, serviceRow);
                     }
 
                     patternRow.Remove();
@@ -443,16 +443,16 @@ namespace DORTATIA.Services.Journals.Orders.Reports
         /// 5 the VAT amount and 6 the price with VAT. There is no staff column. Callers must build
         /// the arrays for this layout.
         /// </summary>
-        private void AddItemToBillTable(Table table, Row rowPattern, string[] str)
+        private void AddItemToBillTable(Table table, Row rowPattern, string[] serviceRow)
         {
             var curRow = table.InsertRow(rowPattern, table.RowCount - 1);
-            curRow.ReplaceText("%NUMBER%", str[0], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%SERVICENAME%", str[1], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%COUNT%", str[2], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%PRICE%", str[3], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%NDSPERCENT%", str[4], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%NDS%", str[5], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%PRICEWITHNDS%", str[6], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%NUMBER%", serviceRow[0], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%SERVICENAME%", serviceRow[1], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%COUNT%", serviceRow[2], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%PRICE%", serviceRow[3], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%NDSPERCENT%", serviceRow[4], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%NDS%", serviceRow[5], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%PRICEWITHNDS%", serviceRow[6], false, System.Text.RegularExpressions.RegexOptions.None);
         }
 
         /// <summary>
@@ -512,9 +512,9 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                     // The invoice pattern is the third row, while the order, work order, act and
                     // bill tables use the second row. A template change must keep this position.
                     var patternRow = table.Rows[2];
-                    foreach (var ser in services)
+                    foreach (var serviceRow in services)
                     {
-                        AddItemToInvoiceTable(table, patternRow, ser);
+                        AddItemToInvoiceTable(table, patternRow, serviceRow);
                     }
 
                     patternRow.Remove();
@@ -542,16 +542,16 @@ namespace DORTATIA.Services.Journals.Orders.Reports
         /// Invoice rows fill %NDSAMOUNT% and %TOTALAMOUNT% in the row itself, and need at least 7
         /// strings: number, name, count, price, VAT percent, VAT amount, total.
         /// </summary>
-        private void AddItemToInvoiceTable(Table table, Row rowPattern, string[] str)
+        private void AddItemToInvoiceTable(Table table, Row rowPattern, string[] serviceRow)
         {
             var curRow = table.InsertRow(rowPattern, table.RowCount - 1);
-            curRow.ReplaceText("%NUMBER%", str[0], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%SERVICENAME%", str[1], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%COUNT%", str[2], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%PRICE%", str[3], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%NDSPERCENT%", str[4], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%NDSAMOUNT%", str[5], false, System.Text.RegularExpressions.RegexOptions.None);
-            curRow.ReplaceText("%TOTALAMOUNT%", str[6], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%NUMBER%", serviceRow[0], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%SERVICENAME%", serviceRow[1], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%COUNT%", serviceRow[2], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%PRICE%", serviceRow[3], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%NDSPERCENT%", serviceRow[4], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%NDSAMOUNT%", serviceRow[5], false, System.Text.RegularExpressions.RegexOptions.None);
+            curRow.ReplaceText("%TOTALAMOUNT%", serviceRow[6], false, System.Text.RegularExpressions.RegexOptions.None);
         }
 
         /// <summary>
@@ -617,11 +617,11 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                 if (table != null && table.RowCount > 1)
                 {
                     var patternRow = table.Rows[1];
-                    foreach (var ser in services)
+                    foreach (var serviceRow in services)
                     {
                         // Act rows use the same 7-column layout as the order report, including
                         // staff.
-                        AddItemToTable(table, patternRow, ser);
+                        AddItemToTable(table, patternRow, serviceRow);
                     }
                     patternRow.Remove();
                 }
