@@ -199,22 +199,22 @@ namespace DORTATIA.Services.Journals.Orders.Views
 
         private void BtnPayment_Click(object sender, EventArgs e)
         {
-            PaymentCustomer();
+            PayOrder();
         }
 
         private void BtnStartWork_Click(object sender, EventArgs e)
         {
-            StartWorkCustomer();
+            StartOrderWork();
         }
 
         private void BtnFinishWork_Click(object sender, EventArgs e)
         {
-            FinishWorkCustomer();
+            FinishOrderWork();
         }
 
         private void BtnPrint_Click(object sender, EventArgs e)
         {
-            PrintCustomer();
+            PrintOrder();
         }
         
         /// <summary>
@@ -356,7 +356,7 @@ namespace DORTATIA.Services.Journals.Orders.Views
             }
         }
 
-        private void PaymentCustomer()
+        private void PayOrder()
         {
             try
             {
@@ -422,7 +422,7 @@ namespace DORTATIA.Services.Journals.Orders.Views
             return dialogResult;
         }
         
-        private void StartWorkCustomer()
+        private void StartOrderWork()
         {
             try
             {
@@ -442,7 +442,7 @@ namespace DORTATIA.Services.Journals.Orders.Views
             }
         }
 
-        private void FinishWorkCustomer()
+        private void FinishOrderWork()
         {
             try
             {
@@ -484,7 +484,7 @@ namespace DORTATIA.Services.Journals.Orders.Views
             return dialogResult;
         }
 
-        private void PrintCustomer()
+        private void PrintOrder()
         {
             try
             {
@@ -859,22 +859,22 @@ namespace DORTATIA.Services.Journals.Orders.Views
 
         private void TsmiPayment_Click(object sender, EventArgs e)
         {
-            PaymentCustomer();
+            PayOrder();
         }
 
         private void TsmiStartWork_Click(object sender, EventArgs e)
         {
-            StartWorkCustomer();
+            StartOrderWork();
         }
 
         private void TsmiFinishWork_Click(object sender, EventArgs e)
         {
-            FinishWorkCustomer();
+            FinishOrderWork();
         }
 
         private void TsmiPrint_Click(object sender, EventArgs e)
         {
-            PrintCustomer();
+            PrintOrder();
         }
 
         private void LvOrders_DoubleClick(object sender, EventArgs e)
