@@ -1025,8 +1025,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     {
                         this._services.Clear();
                         // From here on _services is the dictionary owned by the check dialog.
-                        this._services = frmCheckServices.SelectedIDs;
-                        foreach (var pair in frmCheckServices.SelectedIDs)
+                        this._services = frmCheckServices.SelectedServices;
+                        foreach (var pair in frmCheckServices.SelectedServices)
                         {
                             this.AddServiceRowItem(pair.Key);
                         }

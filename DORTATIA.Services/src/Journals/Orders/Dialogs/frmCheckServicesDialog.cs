@@ -45,16 +45,16 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             }
         }
         /// <summary>
-        /// Идентификаторы выбранных услуг
+        /// Выбранные услуги с их исполнителями
         /// </summary>
-        public Dictionary<Service, List<Staff>> SelectedIDs { get; private set; }
+        public Dictionary<Service, List<Staff>> SelectedServices { get; private set; }
         /// <summary>
         /// Конструктор класса frmCheckServicesDialog
         /// </summary>
         public frmCheckServicesDialog()
         {
             this.InitializeComponent();
-            this.SelectedIDs = new Dictionary<Service, List<Staff>>();
+            this.SelectedServices = new Dictionary<Service, List<Staff>>();
         }
         /// <summary>
         /// Инициализирует диалоговое окно передавая ему необходимые сервисы
@@ -76,7 +76,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             // Reloading clears both the service rows and any earlier result, so a reused dialog
             // never mixes old rows with new ones.
             this.ClearDialogData();
-            this.SelectedIDs.Clear();
+            this.SelectedServices.Clear();
 
             this._servicesStaffs = new Dictionary<long, Dictionary<Staff, bool>>();
 
@@ -222,7 +222,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         /// </summary>
         private void CloseDialog()
         {
-            // The list is cleared before Close and Dispose. Callers read SelectedIDs, which
+            // The list is cleared before Close and Dispose. Callers read SelectedServices, which
             // survives disposal, and not the list items.
             this.ClearDialogData();
             this.Close();
@@ -244,7 +244,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             {
                 // The result is rebuilt from scratch on every confirm. A checked service with no
                 // ticked staff still appears, with an empty list.
-                this.SelectedIDs.Clear();
+                this.SelectedServices.Clear();
                 foreach (ListViewItem item in this.lvServices.Items)
                 {
                     if (item.Checked)
@@ -263,7 +263,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                             }
                         }
 
-                        this.SelectedIDs.Add(service, staffs);
+                        this.SelectedServices.Add(service, staffs);
                     }
                 }
 
@@ -281,7 +281,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         private void btnCancel_Click(object sender, EventArgs e)
         {
             // On cancel the caller gets an empty selection, not the pre-checked input.
-            this.SelectedIDs.Clear();
+            this.SelectedServices.Clear();
 
             this.DialogResult = DialogResult.Cancel;
             this.CloseDialog();
