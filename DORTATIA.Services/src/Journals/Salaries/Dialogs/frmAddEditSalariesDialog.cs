@@ -41,7 +41,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             // once a number has been taken from existing payments.
             for (long key = 0; key < 1; ++key)
             {
-                using (IQueryManager<SalaryPayment> queryManager = (IQueryManager<SalaryPayment>)new QueryManager<SalaryPayment>(this._core, new SalaryPayment()))
+                using (IQueryManager<SalaryPayment> queryManager = new QueryManager<SalaryPayment>(this._core, new SalaryPayment()))
                 {
                     List<SalaryPayment> salaryPaymentList = queryManager.ExecuteList();
                     if (salaryPaymentList != null && salaryPaymentList.Count > 0)
@@ -49,11 +49,11 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                         // The next number is the highest existing payment number + 1. The settings
                         // start value is used only while no payments exist, and an empty settings
                         // table throws.
-                        long num = salaryPaymentList.Max<SalaryPayment>((Func<SalaryPayment, long>)(x => x.Number)) + 1L;
+                        long num = salaryPaymentList.Max(x => x.Number) + 1L;
                         this.tbNumber.Text = num.ToString();
                         break;
                     }
-                    using (IQueryManager<NumbersSettings> queryManager1 = (IQueryManager<NumbersSettings>)new QueryManager<NumbersSettings>(this._core, new NumbersSettings()))
+                    using (IQueryManager<NumbersSettings> queryManager1 = new QueryManager<NumbersSettings>(this._core, new NumbersSettings()))
                     {
                         NumbersSettings numbersSettings = queryManager1.Execute();
                         if (numbersSettings == null)
@@ -75,41 +75,41 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
 
         private void LoadListViewData()
         {
-            using (IQueryManager<Staff> queryManager1 = (IQueryManager<Staff>)new QueryManager<Staff>(this._core, new Staff()))
+            using (IQueryManager<Staff> queryManager1 = new QueryManager<Staff>(this._core, new Staff()))
             {
-                queryManager1.AddCondition("DELETED", (object)0);
+                queryManager1.AddCondition("DELETED", 0);
                 foreach (Staff staff in queryManager1.ExecuteList())
                 {
                     decimal num1 = 0M;
                     decimal num2 = 0M;
                     decimal num4 = 0M;
                     decimal num5 = 0M;
-                    using (IQueryManager<Job> queryManager2 = (IQueryManager<Job>)new QueryManager<Job>(this._core, new Job()))
+                    using (IQueryManager<Job> queryManager2 = new QueryManager<Job>(this._core, new Job()))
                     {
-                        queryManager2.AddCondition("DELETED", (object)0);
-                        queryManager2.AddCondition("STAFFID", (object)staff.ID);
+                        queryManager2.AddCondition("DELETED", 0);
+                        queryManager2.AddCondition("STAFFID", staff.ID);
                         List<Job> jobList = queryManager2.ExecuteList();
                         if (jobList != null)
                         {
                             // Jobs are grouped by order, so each order is looked up once and not
                             // once per job.
-                            foreach (IGrouping<long, Job> grouping in ((IEnumerable<IGrouping<long, Job>>)jobList.GroupBy<Job, long>((Func<Job, long>)(x => x.OrderID))).ToList<IGrouping<long, Job>>())
+                            foreach (IGrouping<long, Job> grouping in jobList.GroupBy(x => x.OrderID).ToList())
                             {
-                                using (IQueryManager<Order> queryManager3 = (IQueryManager<Order>)new QueryManager<Order>(this._core, new Order()))
+                                using (IQueryManager<Order> queryManager3 = new QueryManager<Order>(this._core, new Order()))
                                 {
-                                    queryManager3.AddCondition("ID", (object)grouping.Key);
+                                    queryManager3.AddCondition("ID", grouping.Key);
                                     // Only orders with status 2 count toward earnings. An order
                                     // that is missing or has a different status adds nothing for
                                     // any of its jobs.
-                                    queryManager3.AddCondition("STATUS", (object)2);
-                                    queryManager3.AddCondition("DELETED", (object)0);
+                                    queryManager3.AddCondition("STATUS", 2);
+                                    queryManager3.AddCondition("DELETED", 0);
                                     if (queryManager3.Execute() != null)
                                     {
                                         foreach (Job job in grouping)
                                         {
-                                            using (IQueryManager<Service> queryManager4 = (IQueryManager<Service>)new QueryManager<Service>(this._core, new Service()))
+                                            using (IQueryManager<Service> queryManager4 = new QueryManager<Service>(this._core, new Service()))
                                             {
-                                                queryManager4.AddCondition("ID", (object)job.ServiceID);
+                                                queryManager4.AddCondition("ID", job.ServiceID);
                                                 Service service = queryManager4.Execute();
                                                 if (service != null)
                                                 {
@@ -130,12 +130,12 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                             }
                         }
                     }
-                    using (IQueryManager<StaffSalaryPayment> queryManager5 = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+                    using (IQueryManager<StaffSalaryPayment> queryManager5 = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
                     {
-                        queryManager5.AddKey("STAFFID", (object)staff.ID);
-                        queryManager5.AddCondition("STAFFID", (object)staff.ID);
-                        queryManager5.AddKey("DELETED", (object)0);
-                        queryManager5.AddCondition("DELETED", (object)0);
+                        queryManager5.AddKey("STAFFID", staff.ID);
+                        queryManager5.AddCondition("STAFFID", staff.ID);
+                        queryManager5.AddKey("DELETED", 0);
+                        queryManager5.AddCondition("DELETED", 0);
                         List<StaffSalaryPayment> staffSalaryPaymentList = queryManager5.ExecuteList();
                         if (staffSalaryPaymentList != null)
                         {
@@ -173,7 +173,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
               staffSalary.ToString(),
               staffSalaryPaid.ToString()
             });
-            viewItemStaffSalary.Tag = (object)staff;
+            viewItemStaffSalary.Tag = staff;
             viewItemStaffSalary.Checked = isChecked;
             this.lvUsersSalaries.Items.Add(viewItemStaffSalary);
         }
@@ -197,12 +197,12 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             this.cbPurpose.Enabled = false;
             decimal num1 = 0M;
             decimal num2 = 0M;
-            using (IQueryManager<StaffSalaryPayment> queryManager1 = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+            using (IQueryManager<StaffSalaryPayment> queryManager1 = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
             {
-                queryManager1.AddKey("NUMBER", (object)salaryPayment.Number);
-                queryManager1.AddCondition("NUMBER", (object)salaryPayment.Number);
-                queryManager1.AddKey("DELETED", (object)0);
-                queryManager1.AddCondition("DELETED", (object)0);
+                queryManager1.AddKey("NUMBER", salaryPayment.Number);
+                queryManager1.AddCondition("NUMBER", salaryPayment.Number);
+                queryManager1.AddKey("DELETED", 0);
+                queryManager1.AddCondition("DELETED", 0);
                 List<StaffSalaryPayment> staffSalaryPaymentList = queryManager1.ExecuteList();
                 if (staffSalaryPaymentList != null)
                 {
@@ -210,10 +210,10 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                     {
                         num1 = staffSalaryPayment.PaymentAmount;
                         num2 += num1;
-                        using (IQueryManager<Staff> queryManager2 = (IQueryManager<Staff>)new QueryManager<Staff>(this._core, new Staff()))
+                        using (IQueryManager<Staff> queryManager2 = new QueryManager<Staff>(this._core, new Staff()))
                         {
-                            queryManager2.AddCondition("ID", (object)staffSalaryPayment.StaffID);
-                            queryManager2.AddCondition("DELETED", (object)0);
+                            queryManager2.AddCondition("ID", staffSalaryPayment.StaffID);
+                            queryManager2.AddCondition("DELETED", 0);
                             Staff staff = queryManager2.Execute();
                             if (staff != null)
                                 this.AddStaffSalaryRowItem(staff, num1, 0M, 0M, 0M, true);
@@ -283,7 +283,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 // A comma is turned into a dot and parsed with InvariantCulture, so "12,5" and
                 // "12.5" both read as 12.5 whatever the system culture.
                 this.tbFinishedJobsPercent.Text = this.tbFinishedJobsPercent.Text.Replace(',', '.');
-                Decimal num1 = !string.IsNullOrEmpty(this.tbFinishedJobsPercent.Text) ? Decimal.Parse(this.tbFinishedJobsPercent.Text, (IFormatProvider)CultureInfo.InvariantCulture) : 0M;
+                Decimal num1 = !string.IsNullOrEmpty(this.tbFinishedJobsPercent.Text) ? Decimal.Parse(this.tbFinishedJobsPercent.Text, CultureInfo.InvariantCulture) : 0M;
                 long number = long.Parse(this.tbNumber.Text);
                 Decimal num2 = 0M;
                 bool flag = true;
@@ -304,17 +304,15 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                             StaffSalaryPayment staffSalaryPayment = new StaffSalaryPayment();
                             staffSalaryPayment.Number = number;
                             staffSalaryPayment.StaffID = tag.ID;
-                            Decimal? nullable1 = num3;
-                            Decimal? nullable2 = nullable1;
-                            staffSalaryPayment.PaymentAmount = nullable2.HasValue ? nullable2.GetValueOrDefault() : 0M;
+                            staffSalaryPayment.PaymentAmount = num3;
                             staffSalaryPayment.Deleted = false;
                             StaffSalaryPayment staffSalary = staffSalaryPayment;
-                            using (IQueryManager<StaffSalaryPayment> queryManager = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, staffSalary))
+                            using (IQueryManager<StaffSalaryPayment> queryManager = new QueryManager<StaffSalaryPayment>(this._core, staffSalary))
                             {
-                                queryManager.AddField("NUMBER", (object)staffSalary.Number);
-                                queryManager.AddField("STAFFID", (object)staffSalary.StaffID);
-                                queryManager.AddField("PAYMENTAMOUNT", (object)staffSalary.PaymentAmount);
-                                queryManager.AddField("DELETED", (object)0);
+                                queryManager.AddField("NUMBER", staffSalary.Number);
+                                queryManager.AddField("STAFFID", staffSalary.StaffID);
+                                queryManager.AddField("PAYMENTAMOUNT", staffSalary.PaymentAmount);
+                                queryManager.AddField("DELETED", 0);
                                 queryManager.ExecuteNonQuery();
                             }
                         }
@@ -324,7 +322,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 // inserted inside the loop, so here none exist yet.
                 if (flag)
                 {
-                    int num4 = (int)MessageBox.Show("Не выбраны сотрудники для расчёта!", "Внимание!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("Не выбраны сотрудники для расчёта!", "Внимание!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 else
                 {
@@ -339,15 +337,15 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                     salaryPayment.TotalPaymentAmount = num2;
                     salaryPayment.Deleted = false;
                     SalaryPayment salary = salaryPayment;
-                    using (IQueryManager<SalaryPayment> queryManager = (IQueryManager<SalaryPayment>)new QueryManager<SalaryPayment>(this._core, salary))
+                    using (IQueryManager<SalaryPayment> queryManager = new QueryManager<SalaryPayment>(this._core, salary))
                     {
-                        queryManager.AddField("NUMBER", (object)salary.Number);
-                        queryManager.AddField("DATE", (object)salary.Date.ToString("yyyy-MM-dd HH:mm:ss", (IFormatProvider)CultureInfo.InvariantCulture));
-                        queryManager.AddField("PURPOSE", (object)salary.Purpose);
-                        queryManager.AddField("PAYMENTPERCENT", (object)salary.PaymentPercent);
-                        queryManager.AddField("TODATE", (object)salary.ToDate.ToString("yyyy-MM-dd HH:mm:ss", (IFormatProvider)CultureInfo.InvariantCulture));
-                        queryManager.AddField("TOTALPAYMENTAMOUNT", (object)salary.TotalPaymentAmount);
-                        queryManager.AddField("DELETED", (object)0);
+                        queryManager.AddField("NUMBER", salary.Number);
+                        queryManager.AddField("DATE", salary.Date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                        queryManager.AddField("PURPOSE", salary.Purpose);
+                        queryManager.AddField("PAYMENTPERCENT", salary.PaymentPercent);
+                        queryManager.AddField("TODATE", salary.ToDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                        queryManager.AddField("TOTALPAYMENTAMOUNT", salary.TotalPaymentAmount);
+                        queryManager.AddField("DELETED", 0);
                         queryManager.ExecuteNonQuery();
                     }
                     this.DialogResult = DialogResult.OK;
@@ -370,7 +368,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             try
             {
                 this.tbFinishedJobsPercent.Text = this.tbFinishedJobsPercent.Text.Replace(',', '.');
-                Decimal num1 = !string.IsNullOrEmpty(this.tbFinishedJobsPercent.Text) ? Decimal.Parse(this.tbFinishedJobsPercent.Text, (IFormatProvider)CultureInfo.InvariantCulture) : 0M;
+                Decimal num1 = !string.IsNullOrEmpty(this.tbFinishedJobsPercent.Text) ? Decimal.Parse(this.tbFinishedJobsPercent.Text, CultureInfo.InvariantCulture) : 0M;
                 long number = long.Parse(this.tbNumber.Text);
                 Decimal num2 = 0M;
                 foreach (ListViewItem listViewItem in this.lvUsersSalaries.Items)
@@ -378,11 +376,11 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                     Staff tag = (Staff)listViewItem.Tag;
                     if (!listViewItem.Checked)
                     {
-                        using (IQueryManager<StaffSalaryPayment> queryManager1 = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+                        using (IQueryManager<StaffSalaryPayment> queryManager1 = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
                         {
-                            queryManager1.AddCondition("NUMBER", (object)number);
-                            queryManager1.AddCondition("STAFFID", (object)tag.ID);
-                            queryManager1.AddCondition("DELETED", (object)0);
+                            queryManager1.AddCondition("NUMBER", number);
+                            queryManager1.AddCondition("STAFFID", tag.ID);
+                            queryManager1.AddCondition("DELETED", 0);
                             queryManager1.Delete();
                         }
                     }
@@ -392,11 +390,11 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                         Decimal num3 = Math.Round(stringToDecimal, 2, MidpointRounding.ToEven);
                         if (num3 <= 0M)
                         {
-                            using (IQueryManager<StaffSalaryPayment> queryManager1 = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+                            using (IQueryManager<StaffSalaryPayment> queryManager1 = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
                             {
-                                queryManager1.AddCondition("NUMBER", (object)number);
-                                queryManager1.AddCondition("STAFFID", (object)tag.ID);
-                                queryManager1.AddCondition("DELETED", (object)0);
+                                queryManager1.AddCondition("NUMBER", number);
+                                queryManager1.AddCondition("STAFFID", tag.ID);
+                                queryManager1.AddCondition("DELETED", 0);
                                 queryManager1.Delete();
                             }
                         }
@@ -406,20 +404,18 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                             StaffSalaryPayment staffSalaryPayment1 = new StaffSalaryPayment();
                             staffSalaryPayment1.Number = number;
                             staffSalaryPayment1.StaffID = tag.ID;
-                            Decimal? nullable1 = num3;
-                            Decimal? nullable2 = nullable1;
-                            staffSalaryPayment1.PaymentAmount = nullable2.HasValue ? nullable2.GetValueOrDefault() : 0M;
+                            staffSalaryPayment1.PaymentAmount = num3;
                             staffSalaryPayment1.Deleted = false;
                             StaffSalaryPayment staffSalaryPayment2 = staffSalaryPayment1;
-                            using (IQueryManager<StaffSalaryPayment> queryManager1 = (IQueryManager<StaffSalaryPayment>)new QueryManager<StaffSalaryPayment>(this._core, staffSalaryPayment2))
+                            using (IQueryManager<StaffSalaryPayment> queryManager1 = new QueryManager<StaffSalaryPayment>(this._core, staffSalaryPayment2))
                             {
-                                queryManager1.AddKey("NUMBER", (object)staffSalaryPayment2.Number);
-                                queryManager1.AddCondition("NUMBER", (object)staffSalaryPayment2.Number);
-                                queryManager1.AddKey("STAFFID", (object)staffSalaryPayment2.StaffID);
-                                queryManager1.AddCondition("STAFFID", (object)staffSalaryPayment2.StaffID);
-                                queryManager1.AddKey("DELETED", (object)0);
-                                queryManager1.AddCondition("DELETED", (object)0);
-                                queryManager1.AddField("PAYMENTAMOUNT", (object)staffSalaryPayment2.PaymentAmount);
+                                queryManager1.AddKey("NUMBER", staffSalaryPayment2.Number);
+                                queryManager1.AddCondition("NUMBER", staffSalaryPayment2.Number);
+                                queryManager1.AddKey("STAFFID", staffSalaryPayment2.StaffID);
+                                queryManager1.AddCondition("STAFFID", staffSalaryPayment2.StaffID);
+                                queryManager1.AddKey("DELETED", 0);
+                                queryManager1.AddCondition("DELETED", 0);
+                                queryManager1.AddField("PAYMENTAMOUNT", staffSalaryPayment2.PaymentAmount);
                                 queryManager1.ExecuteNonQuery();
                             }
                         }
@@ -436,17 +432,17 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 salaryPayment.TotalPaymentAmount = num2;
                 salaryPayment.Deleted = false;
                 SalaryPayment salary = salaryPayment;
-                using (IQueryManager<SalaryPayment> queryManager = (IQueryManager<SalaryPayment>)new QueryManager<SalaryPayment>(this._core, salary))
+                using (IQueryManager<SalaryPayment> queryManager = new QueryManager<SalaryPayment>(this._core, salary))
                 {
-                    queryManager.AddKey("NUMBER", (object)salary.Number);
-                    queryManager.AddCondition("NUMBER", (object)salary.Number);
-                    queryManager.AddKey("DELETED", (object)0);
-                    queryManager.AddCondition("DELETED", (object)0);
-                    queryManager.AddField("DATE", (object)salary.Date.ToString("yyyy-MM-dd HH:mm:ss", (IFormatProvider)CultureInfo.InvariantCulture));
-                    queryManager.AddField("PURPOSE", (object)salary.Purpose);
-                    queryManager.AddField("PAYMENTPERCENT", (object)salary.PaymentPercent);
-                    queryManager.AddField("TODATE", (object)salary.ToDate.ToString("yyyy-MM-dd HH:mm:ss", (IFormatProvider)CultureInfo.InvariantCulture));
-                    queryManager.AddField("TOTALPAYMENTAMOUNT", (object)salary.TotalPaymentAmount);
+                    queryManager.AddKey("NUMBER", salary.Number);
+                    queryManager.AddCondition("NUMBER", salary.Number);
+                    queryManager.AddKey("DELETED", 0);
+                    queryManager.AddCondition("DELETED", 0);
+                    queryManager.AddField("DATE", salary.Date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                    queryManager.AddField("PURPOSE", salary.Purpose);
+                    queryManager.AddField("PAYMENTPERCENT", salary.PaymentPercent);
+                    queryManager.AddField("TODATE", salary.ToDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                    queryManager.AddField("TOTALPAYMENTAMOUNT", salary.TotalPaymentAmount);
                     queryManager.ExecuteNonQuery();
                 }
                 this.DialogResult = DialogResult.OK;
@@ -494,7 +490,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             else if (symbol == 'd' && this.tbFinishedJobsPercent.SelectionStart < s.Length)
                 s = s.Remove(this.tbFinishedJobsPercent.SelectionStart, 1);
             decimal value;
-            return string.IsNullOrEmpty(s) || !Decimal.TryParse(s, NumberStyles.Number, (IFormatProvider)CultureInfo.InvariantCulture, out value) ? 0.0M : value;
+            return string.IsNullOrEmpty(s) || !Decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out value) ? 0.0M : value;
         }
 
         private bool RecalculatePayToStaffAmount(Decimal percentToPay)
@@ -541,7 +537,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         private Decimal GetDecimalFromString(string numString)
         {
             string s = numString.Replace(',', '.');
-            return !string.IsNullOrEmpty(s) ? Decimal.Parse(s, (IFormatProvider)CultureInfo.InvariantCulture) : 0M;
+            return !string.IsNullOrEmpty(s) ? Decimal.Parse(s, CultureInfo.InvariantCulture) : 0M;
         }
 
         /// <summary>
@@ -553,21 +549,21 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         {
             if (!char.IsDigit(number) && !char.IsControl(number) && ((int)number != 46 && (int)number != 44))
                 return true;
-            if (((int)number == 46 || (int)number == 44) && (textBox.Text.Contains<char>('.') || textBox.Text.Contains<char>(',')))
+            if (((int)number == 46 || (int)number == 44) && (textBox.Text.Contains('.') || textBox.Text.Contains(',')))
                 return true;
             if ((int)number != (int)Keys.Back)
             {
                 int num = -1;
-                if (textBox.Text.Contains<char>('.'))
+                if (textBox.Text.Contains('.'))
                     num = textBox.Text.IndexOf('.');
-                else if (textBox.Text.Contains<char>(','))
+                else if (textBox.Text.Contains(','))
                     num = textBox.Text.IndexOf(',');
                 if (num > -1 && textBox.SelectionLength < 1 && textBox.SelectionStart > num && textBox.Text.Length - num > 2)
                     return true;
             }
             // A comma already in the text is turned into a dot so later invariant-culture parsing
             // works; the caret and selection are put back, as setting Text moves the caret to 0.
-            if (textBox.Text.Contains<char>(','))
+            if (textBox.Text.Contains(','))
             {
                 int start = textBox.SelectionStart, length = textBox.SelectionLength;
                 textBox.Text = textBox.Text.Replace(',', '.');
@@ -608,7 +604,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             editToPayAmountDialog?.InitEditToPayAmount(num1);
             form.FormBorderStyle = FormBorderStyle.None;
             form.StartPosition = FormStartPosition.CenterParent;
-            var res = form.ShowDialog((IWin32Window)parentPanel);
+            var res = form.ShowDialog(parentPanel);
             if (res == DialogResult.OK)
             {
                 Decimal num2 = editToPayAmountDialog.NewAmount;
@@ -630,7 +626,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         {
             this.tbFinishedJobsPercent.Text = this.tbFinishedJobsPercent.Text.Replace(',', '.');
             string s = this.tbFinishedJobsPercent.Text;
-            Decimal num = !string.IsNullOrEmpty(s) ? Decimal.Parse(s, (IFormatProvider)CultureInfo.InvariantCulture) : 0M;
+            Decimal num = !string.IsNullOrEmpty(s) ? Decimal.Parse(s, CultureInfo.InvariantCulture) : 0M;
             this.lvUsersSalaries.Items.Clear();
             this.LoadListViewData();
             this.RecalculatePayToStaffAmount(num);
