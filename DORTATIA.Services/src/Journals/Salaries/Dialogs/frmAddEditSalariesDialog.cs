@@ -49,13 +49,13 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                         // The next number is the highest existing payment number + 1. The settings
                         // start value is used only while no payments exist, and an empty settings
                         // table throws.
-                        long num = salaryPaymentList.Max(x => x.Number) + 1L;
-                        this.tbNumber.Text = num.ToString();
+                        long nextNumber = salaryPaymentList.Max(x => x.Number) + 1L;
+                        this.tbNumber.Text = nextNumber.ToString();
                         break;
                     }
-                    using (IQueryManager<NumbersSettings> queryManager1 = new QueryManager<NumbersSettings>(this._core, new NumbersSettings()))
+                    using (IQueryManager<NumbersSettings> numbersSettingsQueryManager = new QueryManager<NumbersSettings>(this._core, new NumbersSettings()))
                     {
-                        NumbersSettings numbersSettings = queryManager1.Execute();
+                        NumbersSettings numbersSettings = numbersSettingsQueryManager.Execute();
                         if (numbersSettings == null)
                             throw new ArgumentException("The Numbers Settings table is empty!");
                         this.tbNumber.Text = numbersSettings.StartSalaryID.ToString();
@@ -75,53 +75,53 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
 
         private void LoadListViewData()
         {
-            using (IQueryManager<Staff> queryManager1 = new QueryManager<Staff>(this._core, new Staff()))
+            using (IQueryManager<Staff> staffQueryManager = new QueryManager<Staff>(this._core, new Staff()))
             {
-                queryManager1.AddCondition("DELETED", 0);
-                foreach (Staff staff in queryManager1.ExecuteList())
+                staffQueryManager.AddCondition("DELETED", 0);
+                foreach (Staff staff in staffQueryManager.ExecuteList())
                 {
-                    decimal num1 = 0M;
-                    decimal num2 = 0M;
-                    decimal num4 = 0M;
-                    decimal num5 = 0M;
-                    using (IQueryManager<Job> queryManager2 = new QueryManager<Job>(this._core, new Job()))
+                    decimal debt = 0M;
+                    decimal payToStaff = 0M;
+                    decimal earnedAmount = 0M;
+                    decimal paidAmount = 0M;
+                    using (IQueryManager<Job> jobQueryManager = new QueryManager<Job>(this._core, new Job()))
                     {
-                        queryManager2.AddCondition("DELETED", 0);
-                        queryManager2.AddCondition("STAFFID", staff.ID);
-                        List<Job> jobList = queryManager2.ExecuteList();
+                        jobQueryManager.AddCondition("DELETED", 0);
+                        jobQueryManager.AddCondition("STAFFID", staff.ID);
+                        List<Job> jobList = jobQueryManager.ExecuteList();
                         if (jobList != null)
                         {
                             // Jobs are grouped by order, so each order is looked up once and not
                             // once per job.
                             foreach (IGrouping<long, Job> grouping in jobList.GroupBy(x => x.OrderID).ToList())
                             {
-                                using (IQueryManager<Order> queryManager3 = new QueryManager<Order>(this._core, new Order()))
+                                using (IQueryManager<Order> orderQueryManager = new QueryManager<Order>(this._core, new Order()))
                                 {
-                                    queryManager3.AddCondition("ID", grouping.Key);
+                                    orderQueryManager.AddCondition("ID", grouping.Key);
                                     // Only orders with status 2 count toward earnings. An order
                                     // that is missing or has a different status adds nothing for
                                     // any of its jobs.
-                                    queryManager3.AddCondition("STATUS", 2);
-                                    queryManager3.AddCondition("DELETED", 0);
-                                    if (queryManager3.Execute() != null)
+                                    orderQueryManager.AddCondition("STATUS", 2);
+                                    orderQueryManager.AddCondition("DELETED", 0);
+                                    if (orderQueryManager.Execute() != null)
                                     {
                                         foreach (Job job in grouping)
                                         {
-                                            using (IQueryManager<Service> queryManager4 = new QueryManager<Service>(this._core, new Service()))
+                                            using (IQueryManager<Service> serviceQueryManager = new QueryManager<Service>(this._core, new Service()))
                                             {
-                                                queryManager4.AddCondition("ID", job.ServiceID);
-                                                Service service = queryManager4.Execute();
+                                                serviceQueryManager.AddCondition("ID", job.ServiceID);
+                                                Service service = serviceQueryManager.Execute();
                                                 if (service != null)
                                                 {
-                                                    decimal num6 = 0M;
+                                                    decimal jobSalary = 0M;
                                                     // With PercentSalary, StaffSalary is a percent of
                                                     // the price. Example: price 2000 at 15 gives 300.
                                                     // Without it, StaffSalary is a fixed amount per job.
                                                     if (service.PercentSalary)
-                                                        num6 = service.Price * (service.StaffSalary / 100M);
+                                                        jobSalary = service.Price * (service.StaffSalary / 100M);
                                                     else
-                                                        num6 = service.StaffSalary;
-                                                    num4 += num6;
+                                                        jobSalary = service.StaffSalary;
+                                                    earnedAmount += jobSalary;
                                                 }
                                             }
                                         }
@@ -130,28 +130,28 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                             }
                         }
                     }
-                    using (IQueryManager<StaffSalaryPayment> queryManager5 = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+                    using (IQueryManager<StaffSalaryPayment> staffSalaryPaymentQueryManager = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
                     {
-                        queryManager5.AddKey("STAFFID", staff.ID);
-                        queryManager5.AddCondition("STAFFID", staff.ID);
-                        queryManager5.AddKey("DELETED", 0);
-                        queryManager5.AddCondition("DELETED", 0);
-                        List<StaffSalaryPayment> staffSalaryPaymentList = queryManager5.ExecuteList();
+                        staffSalaryPaymentQueryManager.AddKey("STAFFID", staff.ID);
+                        staffSalaryPaymentQueryManager.AddCondition("STAFFID", staff.ID);
+                        staffSalaryPaymentQueryManager.AddKey("DELETED", 0);
+                        staffSalaryPaymentQueryManager.AddCondition("DELETED", 0);
+                        List<StaffSalaryPayment> staffSalaryPaymentList = staffSalaryPaymentQueryManager.ExecuteList();
                         if (staffSalaryPaymentList != null)
                         {
                             foreach (StaffSalaryPayment staffSalaryPayment in staffSalaryPaymentList)
-                                num5 += staffSalaryPayment.PaymentAmount;
-                            num5 = Math.Round(num5, 2, MidpointRounding.ToEven);
+                                paidAmount += staffSalaryPayment.PaymentAmount;
+                            paidAmount = Math.Round(paidAmount, 2, MidpointRounding.ToEven);
                         }
                     }
                     // Debt = earned on completed orders − already paid across all payment numbers.
                     // It can be negative if someone was overpaid. It is rounded to 2 places with
                     // banker's rounding.
-                    num1 = num4 - num5;
-                    decimal num3 = Math.Round(num1, 2, MidpointRounding.ToEven);
+                    debt = earnedAmount - paidAmount;
+                    decimal roundedDebt = Math.Round(debt, 2, MidpointRounding.ToEven);
                     // Column 2 (pay amount) starts at zero here. RecalculatePayToStaffAmount fills
                     // it in later from column 3 (debt) and the chosen percent.
-                    this.AddStaffSalaryRowItem(staff, num2, num3, num4, num5, false);
+                    this.AddStaffSalaryRowItem(staff, payToStaff, roundedDebt, earnedAmount, paidAmount, false);
                 }
             }
         }
@@ -195,39 +195,39 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             this.cbPurpose.SelectedText = salaryPayment.Purpose;
             this.cbPurpose.Text = salaryPayment.Purpose;
             this.cbPurpose.Enabled = false;
-            decimal num1 = 0M;
-            decimal num2 = 0M;
-            using (IQueryManager<StaffSalaryPayment> queryManager1 = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+            decimal paymentAmount = 0M;
+            decimal totalPaymentAmount = 0M;
+            using (IQueryManager<StaffSalaryPayment> staffSalaryPaymentQueryManager = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
             {
-                queryManager1.AddKey("NUMBER", salaryPayment.Number);
-                queryManager1.AddCondition("NUMBER", salaryPayment.Number);
-                queryManager1.AddKey("DELETED", 0);
-                queryManager1.AddCondition("DELETED", 0);
-                List<StaffSalaryPayment> staffSalaryPaymentList = queryManager1.ExecuteList();
+                staffSalaryPaymentQueryManager.AddKey("NUMBER", salaryPayment.Number);
+                staffSalaryPaymentQueryManager.AddCondition("NUMBER", salaryPayment.Number);
+                staffSalaryPaymentQueryManager.AddKey("DELETED", 0);
+                staffSalaryPaymentQueryManager.AddCondition("DELETED", 0);
+                List<StaffSalaryPayment> staffSalaryPaymentList = staffSalaryPaymentQueryManager.ExecuteList();
                 if (staffSalaryPaymentList != null)
                 {
                     foreach (StaffSalaryPayment staffSalaryPayment in staffSalaryPaymentList)
                     {
-                        num1 = staffSalaryPayment.PaymentAmount;
-                        num2 += num1;
-                        using (IQueryManager<Staff> queryManager2 = new QueryManager<Staff>(this._core, new Staff()))
+                        paymentAmount = staffSalaryPayment.PaymentAmount;
+                        totalPaymentAmount += paymentAmount;
+                        using (IQueryManager<Staff> staffQueryManager = new QueryManager<Staff>(this._core, new Staff()))
                         {
-                            queryManager2.AddCondition("ID", staffSalaryPayment.StaffID);
-                            queryManager2.AddCondition("DELETED", 0);
-                            Staff staff = queryManager2.Execute();
+                            staffQueryManager.AddCondition("ID", staffSalaryPayment.StaffID);
+                            staffQueryManager.AddCondition("DELETED", 0);
+                            Staff staff = staffQueryManager.Execute();
                             if (staff != null)
-                                this.AddStaffSalaryRowItem(staff, num1, 0M, 0M, 0M, true);
+                                this.AddStaffSalaryRowItem(staff, paymentAmount, 0M, 0M, 0M, true);
                             else
                                 // An employee deleted since keeps the stored staff ID, so saving updates or
                                 // deletes this row.
-                                this.AddStaffSalaryRowItem(new Staff() { ID = staffSalaryPayment.StaffID }, num1, 0M, 0M, 0M, true);
+                                this.AddStaffSalaryRowItem(new Staff() { ID = staffSalaryPayment.StaffID }, paymentAmount, 0M, 0M, 0M, true);
                         }
                     }
                 }
             }
             // Unlike RecalculatePayToStaffAmount, this sets only the total to pay. The other total
             // boxes stay empty in edit mode.
-            this.tbGive.Text = Math.Round(num2, 2, MidpointRounding.ToEven).ToString();
+            this.tbGive.Text = Math.Round(totalPaymentAmount, 2, MidpointRounding.ToEven).ToString();
             this.tbFinishedJobsPercent.Text = salaryPayment.PaymentPercent.ToString();
             this.tbFinishedJobsPercent.Enabled = false;
             this.lvUsersSalaries.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
@@ -283,35 +283,34 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 // A comma is turned into a dot and parsed with InvariantCulture, so "12,5" and
                 // "12.5" both read as 12.5 whatever the system culture.
                 this.tbFinishedJobsPercent.Text = this.tbFinishedJobsPercent.Text.Replace(',', '.');
-                Decimal num1 = !string.IsNullOrEmpty(this.tbFinishedJobsPercent.Text) ? Decimal.Parse(this.tbFinishedJobsPercent.Text, CultureInfo.InvariantCulture) : 0M;
+                Decimal paymentPercent = !string.IsNullOrEmpty(this.tbFinishedJobsPercent.Text) ? Decimal.Parse(this.tbFinishedJobsPercent.Text, CultureInfo.InvariantCulture) : 0M;
                 long number = long.Parse(this.tbNumber.Text);
-                Decimal num2 = 0M;
-                bool flag = true;
+                Decimal totalPaymentAmount = 0M;
+                bool noStaffChecked = true;
                 foreach (ListViewItem listViewItem in this.lvUsersSalaries.Items)
                 {
                     if (listViewItem.Checked)
                     {
-                        Staff tag = (Staff)listViewItem.Tag;
-                        flag = false;
-                        Decimal stringToDecimal = GetDecimalFromString(listViewItem.SubItems[2].Text);
-                        Decimal num3 = Math.Round(stringToDecimal, 2, MidpointRounding.ToEven);
+                        Staff staff = (Staff)listViewItem.Tag;
+                        noStaffChecked = false;
+                        Decimal payAmount = GetDecimalFromString(listViewItem.SubItems[2].Text);
+                        Decimal roundedPayAmount = Math.Round(payAmount, 2, MidpointRounding.ToEven);
                         // Checked rows with a rounded amount of zero or less are not written. They
                         // still count as a selection, so the header is saved even if every row
                         // writes nothing.
-                        if (!(num3 <= 0M))
+                        if (!(roundedPayAmount <= 0M))
                         {
-                            num2 += num3;
+                            totalPaymentAmount += roundedPayAmount;
                             StaffSalaryPayment staffSalaryPayment = new StaffSalaryPayment();
                             staffSalaryPayment.Number = number;
-                            staffSalaryPayment.StaffID = tag.ID;
-                            staffSalaryPayment.PaymentAmount = num3;
+                            staffSalaryPayment.StaffID = staff.ID;
+                            staffSalaryPayment.PaymentAmount = roundedPayAmount;
                             staffSalaryPayment.Deleted = false;
-                            StaffSalaryPayment staffSalary = staffSalaryPayment;
-                            using (IQueryManager<StaffSalaryPayment> queryManager = new QueryManager<StaffSalaryPayment>(this._core, staffSalary))
+                            using (IQueryManager<StaffSalaryPayment> queryManager = new QueryManager<StaffSalaryPayment>(this._core, staffSalaryPayment))
                             {
-                                queryManager.AddField("NUMBER", staffSalary.Number);
-                                queryManager.AddField("STAFFID", staffSalary.StaffID);
-                                queryManager.AddField("PAYMENTAMOUNT", staffSalary.PaymentAmount);
+                                queryManager.AddField("NUMBER", staffSalaryPayment.Number);
+                                queryManager.AddField("STAFFID", staffSalaryPayment.StaffID);
+                                queryManager.AddField("PAYMENTAMOUNT", staffSalaryPayment.PaymentAmount);
                                 queryManager.AddField("DELETED", 0);
                                 queryManager.ExecuteNonQuery();
                             }
@@ -320,7 +319,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 }
                 // No checked row means nothing is written at all. The row records above are only
                 // inserted inside the loop, so here none exist yet.
-                if (flag)
+                if (noStaffChecked)
                 {
                     MessageBox.Show("Не выбраны сотрудники для расчёта!", "Внимание!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -330,21 +329,20 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                     salaryPayment.Number = number;
                     salaryPayment.Date = this.dtpDate.Value;
                     salaryPayment.Purpose = this.cbPurpose.Text;
-                    salaryPayment.PaymentPercent = num1;
+                    salaryPayment.PaymentPercent = paymentPercent;
                     salaryPayment.ToDate = this.dtpPaymentDate.Value;
                     // The total is the sum of the amounts actually written, not the sum of all
                     // checked rows.
-                    salaryPayment.TotalPaymentAmount = num2;
+                    salaryPayment.TotalPaymentAmount = totalPaymentAmount;
                     salaryPayment.Deleted = false;
-                    SalaryPayment salary = salaryPayment;
-                    using (IQueryManager<SalaryPayment> queryManager = new QueryManager<SalaryPayment>(this._core, salary))
+                    using (IQueryManager<SalaryPayment> queryManager = new QueryManager<SalaryPayment>(this._core, salaryPayment))
                     {
-                        queryManager.AddField("NUMBER", salary.Number);
-                        queryManager.AddField("DATE", salary.Date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
-                        queryManager.AddField("PURPOSE", salary.Purpose);
-                        queryManager.AddField("PAYMENTPERCENT", salary.PaymentPercent);
-                        queryManager.AddField("TODATE", salary.ToDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
-                        queryManager.AddField("TOTALPAYMENTAMOUNT", salary.TotalPaymentAmount);
+                        queryManager.AddField("NUMBER", salaryPayment.Number);
+                        queryManager.AddField("DATE", salaryPayment.Date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                        queryManager.AddField("PURPOSE", salaryPayment.Purpose);
+                        queryManager.AddField("PAYMENTPERCENT", salaryPayment.PaymentPercent);
+                        queryManager.AddField("TODATE", salaryPayment.ToDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                        queryManager.AddField("TOTALPAYMENTAMOUNT", salaryPayment.TotalPaymentAmount);
                         queryManager.AddField("DELETED", 0);
                         queryManager.ExecuteNonQuery();
                     }
@@ -368,55 +366,54 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             try
             {
                 this.tbFinishedJobsPercent.Text = this.tbFinishedJobsPercent.Text.Replace(',', '.');
-                Decimal num1 = !string.IsNullOrEmpty(this.tbFinishedJobsPercent.Text) ? Decimal.Parse(this.tbFinishedJobsPercent.Text, CultureInfo.InvariantCulture) : 0M;
+                Decimal paymentPercent = !string.IsNullOrEmpty(this.tbFinishedJobsPercent.Text) ? Decimal.Parse(this.tbFinishedJobsPercent.Text, CultureInfo.InvariantCulture) : 0M;
                 long number = long.Parse(this.tbNumber.Text);
-                Decimal num2 = 0M;
+                Decimal totalPaymentAmount = 0M;
                 foreach (ListViewItem listViewItem in this.lvUsersSalaries.Items)
                 {
-                    Staff tag = (Staff)listViewItem.Tag;
+                    Staff staff = (Staff)listViewItem.Tag;
                     if (!listViewItem.Checked)
                     {
-                        using (IQueryManager<StaffSalaryPayment> queryManager1 = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+                        using (IQueryManager<StaffSalaryPayment> staffSalaryPaymentQueryManager = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
                         {
-                            queryManager1.AddCondition("NUMBER", number);
-                            queryManager1.AddCondition("STAFFID", tag.ID);
-                            queryManager1.AddCondition("DELETED", 0);
-                            queryManager1.Delete();
+                            staffSalaryPaymentQueryManager.AddCondition("NUMBER", number);
+                            staffSalaryPaymentQueryManager.AddCondition("STAFFID", staff.ID);
+                            staffSalaryPaymentQueryManager.AddCondition("DELETED", 0);
+                            staffSalaryPaymentQueryManager.Delete();
                         }
                     }
                     else
                     {
-                        Decimal stringToDecimal = GetDecimalFromString(listViewItem.SubItems[2].Text);
-                        Decimal num3 = Math.Round(stringToDecimal, 2, MidpointRounding.ToEven);
-                        if (num3 <= 0M)
+                        Decimal payAmount = GetDecimalFromString(listViewItem.SubItems[2].Text);
+                        Decimal roundedPayAmount = Math.Round(payAmount, 2, MidpointRounding.ToEven);
+                        if (roundedPayAmount <= 0M)
                         {
-                            using (IQueryManager<StaffSalaryPayment> queryManager1 = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
+                            using (IQueryManager<StaffSalaryPayment> staffSalaryPaymentQueryManager = new QueryManager<StaffSalaryPayment>(this._core, new StaffSalaryPayment()))
                             {
-                                queryManager1.AddCondition("NUMBER", number);
-                                queryManager1.AddCondition("STAFFID", tag.ID);
-                                queryManager1.AddCondition("DELETED", 0);
-                                queryManager1.Delete();
+                                staffSalaryPaymentQueryManager.AddCondition("NUMBER", number);
+                                staffSalaryPaymentQueryManager.AddCondition("STAFFID", staff.ID);
+                                staffSalaryPaymentQueryManager.AddCondition("DELETED", 0);
+                                staffSalaryPaymentQueryManager.Delete();
                             }
                         }
                         else
                         {
-                            num2 += num3;
-                            StaffSalaryPayment staffSalaryPayment1 = new StaffSalaryPayment();
-                            staffSalaryPayment1.Number = number;
-                            staffSalaryPayment1.StaffID = tag.ID;
-                            staffSalaryPayment1.PaymentAmount = num3;
-                            staffSalaryPayment1.Deleted = false;
-                            StaffSalaryPayment staffSalaryPayment2 = staffSalaryPayment1;
-                            using (IQueryManager<StaffSalaryPayment> queryManager1 = new QueryManager<StaffSalaryPayment>(this._core, staffSalaryPayment2))
+                            totalPaymentAmount += roundedPayAmount;
+                            StaffSalaryPayment staffSalaryPayment = new StaffSalaryPayment();
+                            staffSalaryPayment.Number = number;
+                            staffSalaryPayment.StaffID = staff.ID;
+                            staffSalaryPayment.PaymentAmount = roundedPayAmount;
+                            staffSalaryPayment.Deleted = false;
+                            using (IQueryManager<StaffSalaryPayment> staffSalaryPaymentQueryManager = new QueryManager<StaffSalaryPayment>(this._core, staffSalaryPayment))
                             {
-                                queryManager1.AddKey("NUMBER", staffSalaryPayment2.Number);
-                                queryManager1.AddCondition("NUMBER", staffSalaryPayment2.Number);
-                                queryManager1.AddKey("STAFFID", staffSalaryPayment2.StaffID);
-                                queryManager1.AddCondition("STAFFID", staffSalaryPayment2.StaffID);
-                                queryManager1.AddKey("DELETED", 0);
-                                queryManager1.AddCondition("DELETED", 0);
-                                queryManager1.AddField("PAYMENTAMOUNT", staffSalaryPayment2.PaymentAmount);
-                                queryManager1.ExecuteNonQuery();
+                                staffSalaryPaymentQueryManager.AddKey("NUMBER", staffSalaryPayment.Number);
+                                staffSalaryPaymentQueryManager.AddCondition("NUMBER", staffSalaryPayment.Number);
+                                staffSalaryPaymentQueryManager.AddKey("STAFFID", staffSalaryPayment.StaffID);
+                                staffSalaryPaymentQueryManager.AddCondition("STAFFID", staffSalaryPayment.StaffID);
+                                staffSalaryPaymentQueryManager.AddKey("DELETED", 0);
+                                staffSalaryPaymentQueryManager.AddCondition("DELETED", 0);
+                                staffSalaryPaymentQueryManager.AddField("PAYMENTAMOUNT", staffSalaryPayment.PaymentAmount);
+                                staffSalaryPaymentQueryManager.ExecuteNonQuery();
                             }
                         }
                     }
@@ -425,24 +422,23 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 salaryPayment.Number = number;
                 salaryPayment.Date = this.dtpDate.Value;
                 salaryPayment.Purpose = this.cbPurpose.Text;
-                salaryPayment.PaymentPercent = num1;
+                salaryPayment.PaymentPercent = paymentPercent;
                 salaryPayment.ToDate = this.dtpPaymentDate.Value;
                 // The header total is recomputed from the rows that were kept, so it matches the
                 // per-employee records after edits.
-                salaryPayment.TotalPaymentAmount = num2;
+                salaryPayment.TotalPaymentAmount = totalPaymentAmount;
                 salaryPayment.Deleted = false;
-                SalaryPayment salary = salaryPayment;
-                using (IQueryManager<SalaryPayment> queryManager = new QueryManager<SalaryPayment>(this._core, salary))
+                using (IQueryManager<SalaryPayment> queryManager = new QueryManager<SalaryPayment>(this._core, salaryPayment))
                 {
-                    queryManager.AddKey("NUMBER", salary.Number);
-                    queryManager.AddCondition("NUMBER", salary.Number);
+                    queryManager.AddKey("NUMBER", salaryPayment.Number);
+                    queryManager.AddCondition("NUMBER", salaryPayment.Number);
                     queryManager.AddKey("DELETED", 0);
                     queryManager.AddCondition("DELETED", 0);
-                    queryManager.AddField("DATE", salary.Date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
-                    queryManager.AddField("PURPOSE", salary.Purpose);
-                    queryManager.AddField("PAYMENTPERCENT", salary.PaymentPercent);
-                    queryManager.AddField("TODATE", salary.ToDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
-                    queryManager.AddField("TOTALPAYMENTAMOUNT", salary.TotalPaymentAmount);
+                    queryManager.AddField("DATE", salaryPayment.Date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                    queryManager.AddField("PURPOSE", salaryPayment.Purpose);
+                    queryManager.AddField("PAYMENTPERCENT", salaryPayment.PaymentPercent);
+                    queryManager.AddField("TODATE", salaryPayment.ToDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                    queryManager.AddField("TOTALPAYMENTAMOUNT", salaryPayment.TotalPaymentAmount);
                     queryManager.ExecuteNonQuery();
                 }
                 this.DialogResult = DialogResult.OK;
@@ -463,7 +459,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         private void TbFinishedJobsPercent_KeyPress(object sender, KeyPressEventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            if (TbFinishedJobsPercent(textBox, e.KeyChar))
+            if (FinishedJobsPercentKeyPress(textBox, e.KeyChar))
                 e.Handled = true;
             else if (GetParsedPercentValue(textBox, e.KeyChar) > 100M)
                 e.Handled = true;
@@ -495,38 +491,38 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
 
         private bool RecalculatePayToStaffAmount(Decimal percentToPay)
         {
-            Decimal num1 = 0M;
-            Decimal num2 = 0M;
-            Decimal num3 = 0M;
-            Decimal num4 = 0M;
+            Decimal totalPayToStaff = 0M;
+            Decimal totalDebt = 0M;
+            Decimal totalEarnedAmount = 0M;
+            Decimal totalPaidAmount = 0M;
             foreach (ListViewItem viewItemStaff in this.lvUsersSalaries.Items.Cast<ListViewItem>().ToList())
             {
-                Staff tag = (Staff)viewItemStaff.Tag;
-                Decimal stringToDecimal1 = GetDecimalFromString(viewItemStaff.SubItems[2].Text);
-                Decimal stringToDecimal2 = GetDecimalFromString(viewItemStaff.SubItems[3].Text);
-                Decimal stringToDecimal3 = GetDecimalFromString(viewItemStaff.SubItems[4].Text);
-                Decimal stringToDecimal4 = GetDecimalFromString(viewItemStaff.SubItems[5].Text);
+                Staff staff = (Staff)viewItemStaff.Tag;
+                Decimal currentPayToStaff = GetDecimalFromString(viewItemStaff.SubItems[2].Text);
+                Decimal debt = GetDecimalFromString(viewItemStaff.SubItems[3].Text);
+                Decimal earnedAmount = GetDecimalFromString(viewItemStaff.SubItems[4].Text);
+                Decimal paidAmount = GetDecimalFromString(viewItemStaff.SubItems[5].Text);
                 // Pay amount = debt × percent / 100, rounded to 2 places with banker's rounding.
                 // Example: debt 1234.565 at 50% gives 617.2825, which rounds to 617.28.
-                Decimal num5 = stringToDecimal2 * (percentToPay / 100M);
-                Decimal num6 = Math.Round(num5, 2, MidpointRounding.ToEven);
-                Decimal num7 = Math.Round(stringToDecimal2, 2, MidpointRounding.ToEven);
-                Decimal num8 = Math.Round(stringToDecimal3, 2, MidpointRounding.ToEven);
-                Decimal num9 = Math.Round(stringToDecimal4, 2, MidpointRounding.ToEven);
+                Decimal payToStaff = debt * (percentToPay / 100M);
+                Decimal roundedPayToStaff = Math.Round(payToStaff, 2, MidpointRounding.ToEven);
+                Decimal roundedDebt = Math.Round(debt, 2, MidpointRounding.ToEven);
+                Decimal roundedEarnedAmount = Math.Round(earnedAmount, 2, MidpointRounding.ToEven);
+                Decimal roundedPaidAmount = Math.Round(paidAmount, 2, MidpointRounding.ToEven);
                 // Removing the row and re-adding it moves it to the end of the list, so after one
                 // full pass the rows come back in their original order. The loop runs over a copy
                 // of Items, since the list changes while it runs.
                 this.lvUsersSalaries.Items.Remove(viewItemStaff);
-                this.AddStaffSalaryRowItem(tag, num6, num7, num8, num9, viewItemStaff.Checked);
-                num1 += num6;
-                num2 += num7;
-                num3 += num8;
-                num4 += num9;
+                this.AddStaffSalaryRowItem(staff, roundedPayToStaff, roundedDebt, roundedEarnedAmount, roundedPaidAmount, viewItemStaff.Checked);
+                totalPayToStaff += roundedPayToStaff;
+                totalDebt += roundedDebt;
+                totalEarnedAmount += roundedEarnedAmount;
+                totalPaidAmount += roundedPaidAmount;
             }
-            this.tbGive.Text = num1.ToString();
-            this.tbDebt.Text = num2.ToString();
-            this.tbDone.Text = num3.ToString();
-            this.tbGiven.Text = num4.ToString();
+            this.tbGive.Text = totalPayToStaff.ToString();
+            this.tbDebt.Text = totalDebt.ToString();
+            this.tbDone.Text = totalEarnedAmount.ToString();
+            this.tbGiven.Text = totalPaidAmount.ToString();
             return false;
         }
 
@@ -545,7 +541,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         /// separator (46 is '.', 44 is ','), and at most two digits after the separator when typing
         /// at the end with no selection.
         /// </summary>
-        private bool TbFinishedJobsPercent(TextBox textBox, char number)
+        private bool FinishedJobsPercentKeyPress(TextBox textBox, char number)
         {
             if (!char.IsDigit(number) && !char.IsControl(number) && ((int)number != 46 && (int)number != 44))
                 return true;
@@ -553,12 +549,12 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 return true;
             if ((int)number != (int)Keys.Back)
             {
-                int num = -1;
+                int indexOfPoint = -1;
                 if (textBox.Text.Contains('.'))
-                    num = textBox.Text.IndexOf('.');
+                    indexOfPoint = textBox.Text.IndexOf('.');
                 else if (textBox.Text.Contains(','))
-                    num = textBox.Text.IndexOf(',');
-                if (num > -1 && textBox.SelectionLength < 1 && textBox.SelectionStart > num && textBox.Text.Length - num > 2)
+                    indexOfPoint = textBox.Text.IndexOf(',');
+                if (indexOfPoint > -1 && textBox.SelectionLength < 1 && textBox.SelectionStart > indexOfPoint && textBox.Text.Length - indexOfPoint > 2)
                     return true;
             }
             // A comma already in the text is turned into a dot so later invariant-culture parsing
@@ -600,19 +596,19 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             frmEditToPayAmountDialog editToPayAmountDialog = form as frmEditToPayAmountDialog;
             // This parse uses the current culture, unlike GetDecimalFromString, so values with a
             // dot or comma read differently depending on system settings.
-            Decimal num1 = Decimal.Parse(lvUsersSalaries.SelectedItems[0].SubItems[2].Text);
-            editToPayAmountDialog?.InitEditToPayAmount(num1);
+            Decimal currentAmount = Decimal.Parse(lvUsersSalaries.SelectedItems[0].SubItems[2].Text);
+            editToPayAmountDialog?.InitEditToPayAmount(currentAmount);
             form.FormBorderStyle = FormBorderStyle.None;
             form.StartPosition = FormStartPosition.CenterParent;
             var res = form.ShowDialog(parentPanel);
             if (res == DialogResult.OK)
             {
-                Decimal num2 = editToPayAmountDialog.NewAmount;
-                lvUsersSalaries.SelectedItems[0].SubItems[2].Text = num2.ToString();
-                Decimal num3 = 0M;
+                Decimal newAmount = editToPayAmountDialog.NewAmount;
+                lvUsersSalaries.SelectedItems[0].SubItems[2].Text = newAmount.ToString();
+                Decimal totalPayToStaff = 0M;
                 foreach (ListViewItem viewItemStaff in this.lvUsersSalaries.Items)
-                    num3 += Decimal.Parse(viewItemStaff.SubItems[2].Text);
-                this.tbGive.Text = num3.ToString();
+                    totalPayToStaff += Decimal.Parse(viewItemStaff.SubItems[2].Text);
+                this.tbGive.Text = totalPayToStaff.ToString();
             }
             GC.Collect();
             return res;
@@ -626,10 +622,10 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         {
             this.tbFinishedJobsPercent.Text = this.tbFinishedJobsPercent.Text.Replace(',', '.');
             string s = this.tbFinishedJobsPercent.Text;
-            Decimal num = !string.IsNullOrEmpty(s) ? Decimal.Parse(s, CultureInfo.InvariantCulture) : 0M;
+            Decimal percentToPay = !string.IsNullOrEmpty(s) ? Decimal.Parse(s, CultureInfo.InvariantCulture) : 0M;
             this.lvUsersSalaries.Items.Clear();
             this.LoadListViewData();
-            this.RecalculatePayToStaffAmount(num);
+            this.RecalculatePayToStaffAmount(percentToPay);
         }
 
         private void TstbEdit_Click(object sender, EventArgs e)
