@@ -9,6 +9,7 @@ using DORTATIA.DataLayer.Databases.SQLite;
 using DORTATIA.DataLayer.Interfaces;
 using DORTATIA.DataLayer.Model;
 using DORTATIA.Services.Base.Delegates;
+using DORTATIA.Services.Base.Enums;
 using DORTATIA.Services.Interfaces;
 
 namespace DORTATIA.Services.Journals.Salaries.Dialogs
@@ -101,7 +102,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                                     // Only orders with status 2 count toward earnings. An order
                                     // that is missing or has a different status adds nothing for
                                     // any of its jobs.
-                                    orderQueryManager.AddCondition("STATUS", 2);
+                                    orderQueryManager.AddCondition("STATUS", (int)OrderStatuses.Finished);
                                     orderQueryManager.AddCondition("DELETED", 0);
                                     if (orderQueryManager.Execute() != null)
                                     {

@@ -10,6 +10,7 @@ using DORTATIA.DataLayer.Interfaces;
 using DORTATIA.DataLayer.Model;
 using System.Globalization;
 using DORTATIA.Services.Base.Delegates;
+using DORTATIA.Services.Base.Enums;
 using DORTATIA.Services.Interfaces;
 
 namespace DORTATIA.Services.Journals.Tills.Dialogs
@@ -87,7 +88,7 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 		public void InitNewPaymentData(Payment payment)
 		{
 			_payment = payment;
-			if (payment.Type == 0)
+			if (payment.Type == (int)PaymentType.Receipt)
 			{
 				rbReceipt.Checked = true;
 			}
@@ -115,16 +116,16 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 			{
 				if (rbReceipt.Checked)
 				{
-					qm.AddKey("TYPE", 0);
-					qm.AddCondition("TYPE", 0);
+					qm.AddKey("TYPE", (int)PaymentType.Receipt);
+					qm.AddCondition("TYPE", (int)PaymentType.Receipt);
 				}
 				else
 				{
-					qm.AddKey("TYPE", 1);
-					qm.AddCondition("TYPE", 1);
+					qm.AddKey("TYPE", (int)PaymentType.Expenditure);
+					qm.AddCondition("TYPE", (int)PaymentType.Expenditure);
 				}
 
-				if (_payment != null && _payment.Type == (rbReceipt.Checked ? 0 : 1))
+				if (_payment != null && _payment.Type == (rbReceipt.Checked ? (int)PaymentType.Receipt : (int)PaymentType.Expenditure))
 				{
 					tbNumber.Text = _payment.Number.ToString();
 				}
@@ -205,7 +206,7 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 					Purpose = cbPurpose.Text,
 					OrderID = _payment != null ? _payment.OrderID : -1,
 					CustomerID = _payment != null ? _payment.CustomerID : -1,
-					Type = rbReceipt.Checked ? (byte)0 : (byte)1,
+					Type = rbReceipt.Checked ? (byte)PaymentType.Receipt : (byte)PaymentType.Expenditure,
 					Amount = decimal.Parse(tbAmount.Text.Replace(',', '.'), CultureInfo.InvariantCulture),
 					Deleted = false
 				};
