@@ -85,7 +85,7 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 		/// is expense. The amount is written in invariant culture so that btnSave_Click can parse
 		/// it back.
 		/// </summary>
-		public void InitNewPaymentData(Payment payment)
+		public void InitEditPaymentData(Payment payment)
 		{
 			_payment = payment;
 			if (payment.Type == (int)PaymentType.Receipt)
@@ -134,8 +134,8 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 					List<Payment> payments = qm.ExecuteList();
 					if (payments != null && payments.Count > 0)
 					{
-						long maxPaymentNumber = payments.Max(x => x.Number) + 1;
-						tbNumber.Text = maxPaymentNumber.ToString();
+						long nextPaymentNumber = payments.Max(x => x.Number) + 1;
+						tbNumber.Text = nextPaymentNumber.ToString();
 					}
 					else
 					{

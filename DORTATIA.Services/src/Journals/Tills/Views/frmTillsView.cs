@@ -199,12 +199,12 @@ namespace DORTATIA.Services.Journals.Tills.Views
                 row++;
             }
 
-            Bitmap pdfBitmap = Resources.iconfinder___Upload_1904676;
-            Button pdfButton = new Button
+            Bitmap reportBitmap = Resources.iconfinder___Upload_1904676;
+            Button reportButton = new Button
             {
                 BackColor = Color.White,
                 FlatStyle = FlatStyle.Flat,
-                Image = pdfBitmap,
+                Image = reportBitmap,
                 ImageAlign = ContentAlignment.TopCenter,
                 Name = "Report",
                 Size = new Size(100, 60),
@@ -212,18 +212,18 @@ namespace DORTATIA.Services.Journals.Tills.Views
                 TextAlign = ContentAlignment.BottomCenter
             };
 
-            pdfButton.Click += BtnReport_Click;
+            reportButton.Click += BtnReport_Click;
 
             // The Report and Итоги buttons are added without a permission check and share one
             // icon.
-            operationPanel.Controls.Add(pdfButton, 1, row);
+            operationPanel.Controls.Add(reportButton, 1, row);
             row++;
 
-            pdfButton = new Button
+            reportButton = new Button
             {
                 BackColor = Color.White,
                 FlatStyle = FlatStyle.Flat,
-                Image = pdfBitmap,
+                Image = reportBitmap,
                 ImageAlign = ContentAlignment.TopCenter,
                 Name = "ReportTotal",
                 Size = new Size(100, 60),
@@ -231,9 +231,9 @@ namespace DORTATIA.Services.Journals.Tills.Views
                 TextAlign = ContentAlignment.BottomCenter
             };
 
-            pdfButton.Click += BtnReportTotal_Click;
+            reportButton.Click += BtnReportTotal_Click;
 
-            operationPanel.Controls.Add(pdfButton, 1, row);
+            operationPanel.Controls.Add(reportButton, 1, row);
 
             // The context menu items follow the same permission checks as the buttons. Report and
             // Итоги stay enabled for everyone, like their buttons.
@@ -469,7 +469,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
             try
             {
                 Dictionary<String, decimal> receipt = new Dictionary<string, decimal>();
-                Dictionary<String, decimal> type = new Dictionary<string, decimal>();
+                Dictionary<String, decimal> expenditure = new Dictionary<string, decimal>();
 
                 // Only the rows now listed are summed, so the summary follows the last search
                 // filters. The date range passed to the report, however, is read from the pickers
@@ -494,10 +494,10 @@ namespace DORTATIA.Services.Journals.Tills.Views
                         }
                         else if (payment.Type == (int)PaymentType.Expenditure)
                         {
-                            if (type.ContainsKey(payment.Purpose))
-                                type[payment.Purpose] += payment.Amount;
+                            if (expenditure.ContainsKey(payment.Purpose))
+                                expenditure[payment.Purpose] += payment.Amount;
                             else
-                                type.Add(payment.Purpose, payment.Amount);
+                                expenditure.Add(payment.Purpose, payment.Amount);
                         }
                     }
                     //SalaryPayment
@@ -505,15 +505,15 @@ namespace DORTATIA.Services.Journals.Tills.Views
                     {
                         SalaryPayment payment = (SalaryPayment)item.Tag;
                         // Salary payouts always count as expenditure, using TotalPaymentAmount.
-                        if (type.ContainsKey(payment.Purpose))
-                            type[payment.Purpose] += payment.TotalPaymentAmount;
+                        if (expenditure.ContainsKey(payment.Purpose))
+                            expenditure[payment.Purpose] += payment.TotalPaymentAmount;
                         else
-                            type.Add(payment.Purpose, payment.TotalPaymentAmount);
+                            expenditure.Add(payment.Purpose, payment.TotalPaymentAmount);
                     }
                 }
 
                 _totalTillReportService.PrepareReport(_totalTillReportFileName, dtpDateFrom.Value, dtpDateTo.Value,
-                    receipt, type, _totalAmount.ToString(), true);
+                    receipt, expenditure, _totalAmount.ToString(), true);
             }
             catch (Exception)
             {
@@ -540,7 +540,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
             if (!isEdit)
                 (form as frmAddEditTillDialog)?.InitNewPaymentData();
             else
-                (form as frmAddEditTillDialog)?.InitNewPaymentData((Payment)lvTills.SelectedItems[0].Tag);
+                (form as frmAddEditTillDialog)?.InitEditPaymentData((Payment)lvTills.SelectedItems[0].Tag);
 
             form.FormBorderStyle = FormBorderStyle.None;
             form.StartPosition = FormStartPosition.CenterParent;
