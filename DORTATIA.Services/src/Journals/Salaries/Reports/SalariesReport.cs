@@ -216,14 +216,14 @@ namespace DORTATIA.Services.Journals.Salaries.Reports
                         worksheet.Cells[3, 4].Value = "Подпись";
                         worksheet.Cells[3, 4].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-                        int indexLast = AddRows(worksheet, 4, rowObjects, total);
+                        int dataRowCount = AddRows(worksheet, 4, rowObjects, total);
 
 
                         // AddRows returns the count of data rows, not the next free row; data
                         // starts at 4 and the total row sits at 4 + count, so 4 + count + 2 leaves
                         // one blank row under the total. Example: 3 payments fill rows 4-6, the
                         // total is row 7, the director line is row 9.
-                        int indexLastRowItem = 4 + indexLast + 2;
+                        int indexLastRowItem = 4 + dataRowCount + 2;
 
                         Company objCompany = null;
 

@@ -173,7 +173,7 @@ namespace DORTATIA.Services.Journals.Tills.Reports
                         // Data starts right below the header in row 3. Changing this means moving
                         // the header block as well.
                         int firstTableRow = 4;
-                        int realOpsNm = AddRows(workSheet, firstTableRow, rowObjects, total);
+                        int dataRowCount = AddRows(workSheet, firstTableRow, rowObjects, total);
 
                         // Applied after AddRows, but it only touches row 3, so the order does not
                         // affect the data rows.

@@ -165,14 +165,14 @@ namespace DORTATIA.Services.Journals.Tills.Reports
 
                         // incomes 
                         int firstTableRow = 5;
-                        int realNum = AddRows(workSheet, firstTableRow, "Доходы", incomeObjects, incomeSum.ToString());
+                        int sectionRowCount = AddRows(workSheet, firstTableRow, "Доходы", incomeObjects, incomeSum.ToString());
                   
                         // expenses 
-                        int firstTableSecondRow = firstTableRow + realNum;
-                        realNum = AddRows(workSheet, firstTableSecondRow, "Расходы", expensesObjects, expensesSum.ToString());
+                        int firstTableSecondRow = firstTableRow + sectionRowCount;
+                        sectionRowCount = AddRows(workSheet, firstTableSecondRow, "Расходы", expensesObjects, expensesSum.ToString());
 
                         // total info
-                        int finalRow = firstTableSecondRow + realNum;
+                        int finalRow = firstTableSecondRow + sectionRowCount;
                         workSheet.Cells[$"A{finalRow}"].Value = $"Остаток на конец:";
                         workSheet.Cells[$"A{finalRow}"].Style.Font.Bold = true;
                         workSheet.Cells[$"A{finalRow}"].Style.Font.Size += 1;
