@@ -191,7 +191,7 @@ namespace DORTATIA.Services.Journals.Salaries.Reports
                         // The date is written as dd.MM.yyyy with the invariant culture, so the
                         // title does not change with the machine's regional settings.
                         worksheet.Cells["A1"].Value = String.Format("Ведомость на получении зарплаты №{0} от {1}", salaryNumber, date.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture));
-                        #region ШАПКА встолбцах
+                        #region ШАПКА в столбцах
                         // The title covers A1:D2 merged into one cell, so the column headers have
                         // to start at row 3 and the data at row 4.
                         using (var rangeHeader = worksheet.Cells["A1:D2"])
