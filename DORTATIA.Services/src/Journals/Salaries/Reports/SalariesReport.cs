@@ -191,7 +191,7 @@ namespace DORTATIA.Services.Journals.Salaries.Reports
                         // The date is written as dd.MM.yyyy with the invariant culture, so the
                         // title does not change with the machine's regional settings.
                         worksheet.Cells["A1"].Value = String.Format("Ведомость на получении зарплаты №{0} от {1}", salaryNumber, date.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture));
-                        #region ШАПКА встолбцах
+                        #region ШАПКА в столбцах
                         // The title covers A1:D2 merged into one cell, so the column headers have
                         // to start at row 3 and the data at row 4.
                         using (var rangeHeader = worksheet.Cells["A1:D2"])
@@ -216,14 +216,14 @@ namespace DORTATIA.Services.Journals.Salaries.Reports
                         worksheet.Cells[3, 4].Value = "Подпись";
                         worksheet.Cells[3, 4].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-                        int indexLast = AddRows(worksheet, 4, rowObjects, total);
+                        int dataRowCount = AddRows(worksheet, 4, rowObjects, total);
 
 
                         // AddRows returns the count of data rows, not the next free row; data
                         // starts at 4 and the total row sits at 4 + count, so 4 + count + 2 leaves
                         // one blank row under the total. Example: 3 payments fill rows 4-6, the
                         // total is row 7, the director line is row 9.
-                        int indexLastRowItem = 4 + indexLast + 2;
+                        int indexLastRowItem = 4 + dataRowCount + 2;
 
                         Company objCompany = null;
 
