@@ -225,18 +225,18 @@ namespace DORTATIA.DataLayer.Databases.SQLite
             MessageBox.Show("При первом запуске программы автоматически создан пользователь Администратора\n\nЛогин: " + newUser.Login + "\nПароль: " + newUser.Password, 
                 "Создание администратора");
 
-            var newPassoword = newUser.Password;
+            var newPassword = newUser.Password;
             bool isSuccess = false;
             while (isSuccess == false)
             {
-                var inputPassordResult = InputBox.Show("Смена пароля администратора",
-                    "Для смены стандартного пароля пользователя admin, введите новое значение:", ref newPassoword);
+                var inputPasswordResult = InputBox.Show("Смена пароля администратора",
+                    "Для смены стандартного пароля пользователя admin, введите новое значение:", ref newPassword);
 
-                if (inputPassordResult == DialogResult.Cancel)
+                if (inputPasswordResult == DialogResult.Cancel)
                 {
                     isSuccess = true;
                 }
-                else if (newPassoword.Length <= 0)
+                else if (newPassword.Length <= 0)
                 {
                     MessageBox.Show("Некорректные данные. Длина пароля должна быть не менее одного символа.", 
                         "Некорректные данные", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -249,13 +249,13 @@ namespace DORTATIA.DataLayer.Databases.SQLite
             }
 
             //Обновление пароля
-            if (newPassoword.Length > 0 && newPassoword != newUser.Password)
+            if (newPassword.Length > 0 && newPassword != newUser.Password)
             {
                 using (IQueryManager<User> queryManager = new QueryManager<User>(core, newUser))
                 {
                     queryManager.AddKey("LOGIN", newUser.Login);
                     queryManager.AddCondition("LOGIN", newUser.Login);
-                    queryManager.AddField("PASSWORD", newPassoword);
+                    queryManager.AddField("PASSWORD", newPassword);
                     queryManager.ExecuteNonQuery();
                 }
                 MessageBox.Show("Пароль пользователя admin успешно обновлён");
@@ -478,14 +478,14 @@ namespace DORTATIA.DataLayer.Databases.SQLite
         /// </summary>
         /// <param name="reader">Sql reader.</param>
         /// <param name="attr">Атрибуты модели данных.</param>
-        /// <param name="defaulValue">Значение по умолчанию.</param>
+        /// <param name="defaultValue">Значение по умолчанию.</param>
         /// <returns></returns>
-        private object GetDataType(SQLiteDataReader reader, ParametersAttribute attr, object defaulValue = null)
+        private object GetDataType(SQLiteDataReader reader, ParametersAttribute attr, object defaultValue = null)
         {
             try
             {
                 var ordinal = reader.GetOrdinal(attr.Name);
-                return reader.IsDBNull(ordinal) ? defaulValue : reader[attr.Name];
+                return reader.IsDBNull(ordinal) ? defaultValue : reader[attr.Name];
             }
             catch (Exception)
             {
