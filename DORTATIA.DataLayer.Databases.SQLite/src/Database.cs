@@ -310,10 +310,10 @@ namespace DORTATIA.DataLayer.Databases.SQLite
             try
             {
                 OpenConnection();
-                var buf = ExecuteScalar(sqlCommand, CommandType.Text, new SqlParameter[] { });
+                var versionValue = ExecuteScalar(sqlCommand, CommandType.Text, new SqlParameter[] { });
                 CloseConnection();
 
-                var result = (string)buf;
+                var result = (string)versionValue;
 
                 if (String.IsNullOrEmpty(result))
                 {

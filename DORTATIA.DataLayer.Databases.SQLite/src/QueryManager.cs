@@ -534,10 +534,10 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                 existsSQLCommand += ");";
 
                 _database.OpenConnection();
-                var buf = _database.ExecuteScalar(existsSQLCommand, CommandType.Text, buildQueryParameters.ToArray());
+                var existsValue = _database.ExecuteScalar(existsSQLCommand, CommandType.Text, buildQueryParameters.ToArray());
                 _database.CloseConnection();
 
-                long result = (long)buf;
+                long result = (long)existsValue;
 
                 if (result == 1)
                 {
