@@ -461,8 +461,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                     var attr = propertyInfo.GetCustomAttribute<ParametersAttribute>();
                     if (attr != null)
                     {
-                        var dataType = GetDataType(reader, attr);
-                        result.SetPropertyValue(propertyInfo.Name, dataType);
+                        result.SetPropertyValue(propertyInfo.Name, GetFieldValue(reader, attr));
                     }
                 }
             }
@@ -480,7 +479,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
         /// <param name="attr">Атрибуты модели данных.</param>
         /// <param name="defaultValue">Значение по умолчанию.</param>
         /// <returns></returns>
-        private object GetDataType(SQLiteDataReader reader, ParametersAttribute attr, object defaultValue = null)
+        private object GetFieldValue(SQLiteDataReader reader, ParametersAttribute attr, object defaultValue = null)
         {
             try
             {
