@@ -357,9 +357,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
 
                     _queryString += item.Key + "] " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND [";
 
-                    var param = new SqlParameter(buildParameterName, item.Value);
-
-                    buildQueryParameters.Add(param);
+                    buildQueryParameters.Add(new SqlParameter(buildParameterName, item.Value));
                 }
                 _queryString = _queryString.Remove(_queryString.Length - 6);
             }
@@ -387,8 +385,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                 var parameterName = "@" + item.Key;
                 _queryString += item.Key + "] = " + parameterName + ", [";
 
-                var param = new SqlParameter(parameterName, item.Value);
-                buildQueryParameters.Add(param);
+                buildQueryParameters.Add(new SqlParameter(parameterName, item.Value));
             }
             _queryString = _queryString.Remove(_queryString.Length - 3);
 
@@ -407,8 +404,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
 
                 _queryString += item.Key + "] " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND [";
 
-                var param = new SqlParameter(buildParameterName, item.Value);
-                buildQueryParameters.Add(param);
+                buildQueryParameters.Add(new SqlParameter(buildParameterName, item.Value));
             }
             _queryString = _queryString.Remove(_queryString.Length - 6);
 
@@ -438,8 +434,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                     var parameterName = "@" + item.Key;
                     _queryString += item.Key + "', '";
 
-                    var param = new SqlParameter(parameterName, item.Value);
-                    buildQueryParameters.Add(param);
+                    buildQueryParameters.Add(new SqlParameter(parameterName, item.Value));
                 }
             }
 
@@ -448,8 +443,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                 var parameterName = "@" + item.Key;
                 _queryString += item.Key + "', '";
 
-                var param = new SqlParameter(parameterName, item.Value);
-                buildQueryParameters.Add(param);
+                buildQueryParameters.Add(new SqlParameter(parameterName, item.Value));
             }
             _queryString = _queryString.Remove(_queryString.Length - 3);
 
@@ -492,9 +486,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
 
                     _queryString += item.Key + " " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND ";
 
-                    var param = new SqlParameter(buildParameterName, item.Value);
-
-                    buildQueryParameters.Add(param);
+                    buildQueryParameters.Add(new SqlParameter(buildParameterName, item.Value));
                 }
                 _queryString = _queryString.Remove(_queryString.Length - 5);
             }
@@ -527,8 +519,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                     var parameterName = "@" + item.Key;
                     existsSQLCommand += item.Key + "] = " + parameterName + " AND [";
 
-                    var param = new SqlParameter(parameterName, item.Value);
-                    buildQueryParameters.Add(param);
+                    buildQueryParameters.Add(new SqlParameter(parameterName, item.Value));
                 }
                 existsSQLCommand = existsSQLCommand.Remove(existsSQLCommand.Length - 6);
                 existsSQLCommand += ");";
