@@ -434,7 +434,7 @@ namespace DORTATIA.Tests
         }
 
         [Fact]
-        public void SavingWithoutCustomerOrCarWarnsAndSavesNothing()
+        public void SavingWithoutCustomerOrCarOrWithAnUnreadableDiscountWarnsAndSavesNothing()
         {
             using (var app = Start())
             {
@@ -443,10 +443,16 @@ namespace DORTATIA.Tests
                     Click(form, "btnSave");
                     Find<ComboBox>(form, "cbClientNames").SelectedIndex = 0;
                     Click(form, "btnSave");
+                    // A typed new customer is not written when the discount is a lone separator.
+                    Find<ComboBox>(form, "cbClientNames").Text = "Смирнов";
+                    Find<ComboBox>(form, "cbCarGovNumber").SelectedIndex = 0;
+                    Find<TextBox>(form, "tbDiscountPercent").Text = ".";
+                    Click(form, "btnSave");
                     Click(form, "btnCancel");
-                }), Dialogs.Ok, Dialogs.Ok);
+                }), Dialogs.Ok, Dialogs.Ok, Dialogs.Ok);
 
-                Assert.Equal(new[] { " ", "Внимание!", "Внимание!" }, driver.Captions);
+                Assert.Equal(new[] { " ", "Внимание!", "Внимание!", "Некорректные данные" }, driver.Captions);
+                Assert.Equal(2, All<Customer>(app.Core).Count);
                 Assert.Empty(All<Order>(app.Core));
                 Assert.Empty(Rows(app));
             }
@@ -574,6 +580,36 @@ namespace DORTATIA.Tests
 
                 Assert.Equal("Некорректные данные", driver.Captions.Last());
                 Assert.Empty(All<Payment>(app.Core));
+            }
+        }
+
+        [Fact]
+        public void ARemovedServiceIsOfferedOnlyToAnOrderThatHoldsIt()
+        {
+            using (var app = Start())
+            {
+                AddOrder(app);
+                using (var query = new QueryManager<Service>(app.Core, new Service()))
+                {
+                    query.AddKey("ID", 2L);
+                    query.AddCondition("ID", 2L);
+                    query.AddField("DELETED", 1);
+                    query.ExecuteNonQuery();
+                }
+                var offered = new List<string>();
+                Action<Form> offer = form =>
+                {
+                    offered.Add(string.Join(",", Find<ListView>(form, "lvServices").Items.Cast<ListViewItem>().Select(i => ((Service)i.Tag).Name)));
+                    ChooseServices("Мойка", "Полировка")(form);
+                };
+
+                app.Click("Add", FillOrder(1, 1, ""), offer);
+                Select(app, "ЗН1");
+                app.Click("Edit", FillOrder(-1, -1, "10"), offer);
+
+                Assert.Equal(new[] { "Мойка", "Мойка,Полировка" }, offered);
+                Assert.Equal(new[] { (1L, 1L), (1L, 2L), (2L, 1L) },
+                    All<OrderService>(app.Core).Select(s => (s.OrderID, s.ServiceID)).OrderBy(s => s));
             }
         }
 

@@ -89,6 +89,13 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     {
                         foreach (Service service in returnedServices)
                         {
+                            // A removed service is offered only to an order that already holds it,
+                            // so confirming the choice keeps it there.
+                            if (service.Deleted && !serviceStaffIDs.ContainsKey(service.ID))
+                            {
+                                continue;
+                            }
+
                             this.AddServiceRowItem(service);
 
                             // Staff are loaded for every service up front, one query per service
