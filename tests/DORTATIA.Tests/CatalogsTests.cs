@@ -571,5 +571,23 @@ namespace DORTATIA.Tests
                 Assert.Equal("12.5", salary);
             }
         }
+
+        [Fact]
+        public void AServiceWithALoneSeparatorForPriceWarnsAndSavesNothing()
+        {
+            using (var app = Start("Services"))
+            {
+                var driver = app.Click("Add", form =>
+                {
+                    Dialogs.Find<TextBox>(form, "tbServiceName").Text = "Мойка";
+                    Dialogs.Find<TextBox>(form, "tbPrice").Text = ".";
+                    Dialogs.Find<Button>(form, "btnSave").PerformClick();
+                    Dialogs.Find<Button>(form, "btnCancel").PerformClick();
+                }, Dialogs.Ok);
+
+                Assert.Equal("Некорректные данные", driver.Captions.Last());
+                Assert.Empty(Read<Service>(app.Core));
+            }
+        }
     }
 }

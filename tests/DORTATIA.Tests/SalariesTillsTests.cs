@@ -204,9 +204,10 @@ namespace DORTATIA.Tests
                 Assert.Equal(375.5m, Dec(Cells(list.Items[0])[3]));
                 Assert.Equal(375.5m, Dec(Dialogs.Find<TextBox>(view, "tbTotal").Text));
 
-                // Edit: a new amount for Иванов, Петров taken off the list.
+                // Edit: a new amount for Иванов, Петров taken off the list; Calculate, which would
+                // rebuild the list unticked, is off.
                 list.Items[0].Selected = true;
-                app.Click("Edit", Payout(null, (form, lv) =>
+                app.Click("Edit", Payout("50", (form, lv) =>
                 {
                     ChangeAmount(lv, "Иванов", "250");
                     StaffRow(lv, "Петров").Checked = false;
@@ -506,17 +507,24 @@ namespace DORTATIA.Tests
                 SeedJobs(app.Core);
                 var errors = new List<string>();
                 app.Open("Salaries");
-                app.Click("Add", Payout("100", (form, lv) =>
+                app.Click("Add", form =>
                 {
-                    StaffRow(lv, "Петров").Selected = true;
-                    Nested(() => lv.ContextMenuStrip.Items["tstbEdit"].PerformClick(), pay =>
+                    // A percent of a lone separator is rejected by Calculate and Save alike.
+                    Dialogs.Find<TextBox>(form, "tbFinishedJobsPercent").Text = ".";
+                    ClickForError(form, "btnCalculate", errors, 1);
+                    ClickForError(form, "btnSave", errors, 1);
+                    Payout("100", (f, lv) =>
                     {
-                        Dialogs.Find<TextBox>(pay, "tbAmount").Text = "";
-                        ClickForError(pay, "btnCheck", errors, 2);
-                        Dialogs.Fill("tbAmount", "175,5", "btnCheck")(pay);
-                    });
-                    StaffRow(lv, "Петров").Checked = true;
-                }));
+                        StaffRow(lv, "Петров").Selected = true;
+                        Nested(() => lv.ContextMenuStrip.Items["tstbEdit"].PerformClick(), pay =>
+                        {
+                            Dialogs.Find<TextBox>(pay, "tbAmount").Text = "";
+                            ClickForError(pay, "btnCheck", errors, 2);
+                            Dialogs.Fill("tbAmount", "175,5", "btnCheck")(pay);
+                        });
+                        StaffRow(lv, "Петров").Checked = true;
+                    })(form);
+                });
                 app.Click("Close");
                 app.Open("Tills");
                 app.Click("Add", form =>
@@ -526,7 +534,7 @@ namespace DORTATIA.Tests
                     Till(false, null, "Прочее", "1,5")(form);
                 });
 
-                Assert.Equal(new[] { "Некорректные данные", "Некорректные данные" }, errors);
+                Assert.Equal(Enumerable.Repeat("Некорректные данные", 4), errors);
                 Assert.Equal(175.5m, Assert.Single(Rows<StaffSalaryPayment>(app.Core)).PaymentAmount);
                 Assert.Equal(1.5m, Assert.Single(Rows<Payment>(app.Core)).Amount);
             }

@@ -207,8 +207,8 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
             try
             {
 				// Commas are normalised to dots so that parsing with the invariant culture accepts
-				// either separator. An empty field counts as zero. Text that still fails to parse
-				// throws, and the exception is rethrown.
+				// either separator. An empty field counts as zero. Text that still fails to parse,
+				// such as a lone separator, is reported and nothing is saved.
 				tbPrice.Text = tbPrice.Text.Replace(',', '.');
 				tbPrice.SelectionStart = tbPrice.TextLength;
 				decimal price = !string.IsNullOrEmpty(tbPrice.Text) ? decimal.Parse(tbPrice.Text, CultureInfo.InvariantCulture) : decimal.Zero;
@@ -302,6 +302,10 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 				DialogResult = DialogResult.OK;
 
 				CloseDialog();
+			}
+			catch (FormatException)
+			{
+				MessageBox.Show("Некорректные данные. Введите число.", "Некорректные данные", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			catch (Exception)
 			{

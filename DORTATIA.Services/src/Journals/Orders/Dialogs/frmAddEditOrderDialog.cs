@@ -605,6 +605,12 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     return;
                 }
 
+                // The discount box may hold a comma. It is turned into a point so
+                // invariant-culture parsing works. An empty box counts as zero discount. It
+                // is read before any write, so a discount that can't be read saves nothing.
+                this.tbDiscountPercent.Text = this.tbDiscountPercent.Text.Replace(',', '.');
+                var discountPercent = !string.IsNullOrEmpty(this.tbDiscountPercent.Text) ? decimal.Parse(this.tbDiscountPercent.Text, CultureInfo.InvariantCulture) : decimal.Zero;
+
                 // Get Customer
                 Customer customer = null;
                 // With no list item selected, the typed text is treated as a new customer and
@@ -682,10 +688,6 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     }
                 }
 
-                // The discount box may hold a comma. It is turned into a point so
-                // invariant-culture parsing works. An empty box counts as zero discount.
-                this.tbDiscountPercent.Text = this.tbDiscountPercent.Text.Replace(',', '.');
-                var discountPercent = !string.IsNullOrEmpty(this.tbDiscountPercent.Text) ? decimal.Parse(this.tbDiscountPercent.Text, CultureInfo.InvariantCulture) : decimal.Zero;
                 // Order
                 var order = new Order()
                 {
@@ -830,6 +832,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 // Close dialog with result
                 this.DialogResult = DialogResult.OK;
                 this.CloseDialog();
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Некорректные данные. Введите скидку.", "Некорректные данные", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception)
             {

@@ -182,7 +182,8 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         /// <summary>
         /// Opens an existing payment read-only, except for the per-employee amounts. Every row
         /// comes from a saved StaffSalaryPayment with this number, is checked, and shows only its
-        /// paid amount; the debt, earned and paid columns are left at 0.
+        /// paid amount; the debt, earned and paid columns are left at 0. Calculate is off, as it
+        /// would rebuild the list unchecked and saving would then delete every row.
         /// </summary>
         public void InitEditStaffSalaryData(SalaryPayment salaryPayment)
         {
@@ -231,6 +232,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             this.tbGive.Text = Math.Round(totalPaymentAmount, 2, MidpointRounding.ToEven).ToString();
             this.tbFinishedJobsPercent.Text = salaryPayment.PaymentPercent.ToString();
             this.tbFinishedJobsPercent.Enabled = false;
+            this.btnCalculate.Enabled = false;
             this.lvUsersSalaries.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
         }
 
@@ -260,6 +262,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             this.cbPurpose.Enabled = true;
             this.tbFinishedJobsPercent.Text = string.Empty;
             this.tbFinishedJobsPercent.Enabled = true;
+            this.btnCalculate.Enabled = true;
             this.dtpPaymentDate.Value = dtpPaymentDate.MinDate;
             this.dtpPaymentDate.Enabled = true;
             this.tbGive.Text = string.Empty;
@@ -350,6 +353,10 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                     this.DialogResult = DialogResult.OK;
                     this.CloseDialog();
                 }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Некорректные данные. Введите процент.", "Некорректные данные", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception)
             {
@@ -617,13 +624,23 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
 
         /// <summary>
         /// The list is rebuilt from the database before applying the percent, so manual edits to
-        /// amounts are dropped and debts reflect current data.
+        /// amounts are dropped and debts reflect current data. A percent that can't be read, such
+        /// as a lone separator, is reported and the list is kept.
         /// </summary>
         private void BtnCalculate_Click(object sender, EventArgs e)
         {
             this.tbFinishedJobsPercent.Text = this.tbFinishedJobsPercent.Text.Replace(',', '.');
             string s = this.tbFinishedJobsPercent.Text;
-            Decimal percentToPay = !string.IsNullOrEmpty(s) ? Decimal.Parse(s, CultureInfo.InvariantCulture) : 0M;
+            Decimal percentToPay;
+            try
+            {
+                percentToPay = !string.IsNullOrEmpty(s) ? Decimal.Parse(s, CultureInfo.InvariantCulture) : 0M;
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Некорректные данные. Введите процент.", "Некорректные данные", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             this.lvUsersSalaries.Items.Clear();
             this.LoadListViewData();
             this.RecalculatePayToStaffAmount(percentToPay);
