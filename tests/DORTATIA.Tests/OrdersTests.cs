@@ -584,22 +584,30 @@ namespace DORTATIA.Tests
         }
 
         [Fact]
-        public void ARemovedServiceIsOfferedOnlyToAnOrderThatHoldsIt()
+        public void RemovedServicesAndStaffAreOfferedOnlyToAnOrderThatHoldsThem()
         {
             using (var app = Start())
             {
                 AddOrder(app);
-                using (var query = new QueryManager<Service>(app.Core, new Service()))
+                void Remove<T>(long id) where T : new()
                 {
-                    query.AddKey("ID", 2L);
-                    query.AddCondition("ID", 2L);
-                    query.AddField("DELETED", 1);
-                    query.ExecuteNonQuery();
+                    using (var query = new QueryManager<T>(app.Core, new T()))
+                    {
+                        query.AddKey("ID", id);
+                        query.AddCondition("ID", id);
+                        query.AddField("DELETED", 1);
+                        query.ExecuteNonQuery();
+                    }
                 }
+                Remove<Service>(2);
+                Remove<Staff>(1);
                 var offered = new List<string>();
                 Action<Form> offer = form =>
                 {
-                    offered.Add(string.Join(",", Find<ListView>(form, "lvServices").Items.Cast<ListViewItem>().Select(i => ((Service)i.Tag).Name)));
+                    var services = Find<ListView>(form, "lvServices").Items.Cast<ListViewItem>().ToList();
+                    services[0].Selected = true;
+                    var staffs = Find<ListView>(form, "lvStaffs").Items.Cast<ListViewItem>().Select(i => ((Staff)i.Tag).FullName);
+                    offered.Add(string.Join(",", services.Select(i => ((Service)i.Tag).Name).Concat(staffs)));
                     ChooseServices("Мойка", "Полировка")(form);
                 };
 
@@ -607,9 +615,10 @@ namespace DORTATIA.Tests
                 Select(app, "ЗН1");
                 app.Click("Edit", FillOrder(-1, -1, "10"), offer);
 
-                Assert.Equal(new[] { "Мойка", "Мойка,Полировка" }, offered);
+                Assert.Equal(new[] { "Мойка", "Мойка,Полировка,Петров П.П." }, offered);
                 Assert.Equal(new[] { (1L, 1L), (1L, 2L), (2L, 1L) },
                     All<OrderService>(app.Core).Select(s => (s.OrderID, s.ServiceID)).OrderBy(s => s));
+                Assert.Equal(new long[] { 1, 2 }, All<Job>(app.Core).Where(j => j.OrderID == 1).Select(j => j.ServiceID).OrderBy(id => id));
             }
         }
 

@@ -130,8 +130,12 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
 
                                                 // Staff is a dictionary key. If two links resolve to
                                                 // equal Staff objects, Add throws and aborts
-                                                // loading.
-                                                staffChecks.Add(staff, isChecked);
+                                                // loading. A removed staff member is offered only
+                                                // where the order already holds them.
+                                                if (!staff.Deleted || isChecked)
+                                                {
+                                                    staffChecks.Add(staff, isChecked);
+                                                }
                                             }
                                         }
                                     }
