@@ -4,12 +4,12 @@ using DORTATIA.DataLayer.Base.Attributes;
 
 namespace DORTATIA.DataLayer.Model
 {
+    /// <summary>
+    /// Joins an order to a customer; CostAmount is stored per link, not on the order itself.
+    /// </summary>
     [TableName("CUSTOMERORDERS")]
     public class CustomerOrder
     {
-        /// <summary>
-        /// Joins an order to a customer; CostAmount is stored per link, not on the order itself.
-        /// </summary>
         [Parameters("ID", SqlDbType.Int)] public long ID { get; set; }
         [Parameters("ORDERID", SqlDbType.Int)] public long OrderID { get; set; }
         [Parameters("CUSTOMERID", SqlDbType.Int)] public long CustomerID { get; set; }

@@ -4,13 +4,13 @@ using DORTATIA.DataLayer.Base.Attributes;
 
 namespace DORTATIA.DataLayer.Model
 {
+    /// <summary>
+    /// Copies service details into the order so later price changes in SERVICES do not alter
+    /// past orders.
+    /// </summary>
     [TableName("ORDERSSERVICES")]
     public class OrderService
     {
-        /// <summary>
-        /// Copies service details into the order so later price changes in SERVICES do not alter
-        /// past orders.
-        /// </summary>
         [Parameters("ID", SqlDbType.Int)] public long ID { get; set; }
         [Parameters("ORDERID", SqlDbType.Int)] public long OrderID { get; set; }
         [Parameters("SERVICEID", SqlDbType.Int)] public long ServiceID { get; set; }

@@ -4,12 +4,12 @@ using DORTATIA.DataLayer.Base.Attributes;
 
 namespace DORTATIA.DataLayer.Model
 {
+    /// <summary>
+    /// A payment may point to an order and a customer; Type is a TinyInt from 0 to 255.
+    /// </summary>
     [TableName("PAYMENTS")]
     public class Payment
     {
-        /// <summary>
-        /// A payment may point to an order and a customer; Type is a TinyInt from 0 to 255.
-        /// </summary>
         [Parameters("ID", SqlDbType.Int)] public long ID { get; set; }
         [Parameters("ORDERID", SqlDbType.Int)] public long OrderID { get; set; }
         [Parameters("CUSTOMERID", SqlDbType.Int)] public long CustomerID { get; set; }

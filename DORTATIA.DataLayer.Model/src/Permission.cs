@@ -3,13 +3,13 @@ using DORTATIA.DataLayer.Base.Attributes;
 
 namespace DORTATIA.DataLayer.Model
 {
+    /// <summary>
+    /// All three properties carry Key, so a row is identified by ID, Name and Category
+    /// together.
+    /// </summary>
     [TableName("PERMISSIONS")]
     public class Permission
     {
-        /// <summary>
-        /// All three properties carry Key, so a row is identified by ID, Name and Category
-        /// together.
-        /// </summary>
         [Key, Parameters("ID", SqlDbType.Int)] public long ID { get; set; }
         [Key, Parameters("NAME", SqlDbType.NVarChar)] public string Name { get; set; }
         [Key, Parameters("CATEGORY", SqlDbType.NVarChar)] public string Category { get; set; }

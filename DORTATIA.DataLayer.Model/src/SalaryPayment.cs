@@ -4,13 +4,13 @@ using DORTATIA.DataLayer.Base.Attributes;
 
 namespace DORTATIA.DataLayer.Model
 {
+    /// <summary>
+    /// One payout run; TotalPaymentAmount is stored rather than summed from StaffSalaryPayment
+    /// rows.
+    /// </summary>
     [TableName("SALARYPAYMENT")]
     public class SalaryPayment
     {
-        /// <summary>
-        /// One payout run; TotalPaymentAmount is stored rather than summed from StaffSalaryPayment
-        /// rows.
-        /// </summary>
         [Parameters("ID", SqlDbType.Int)] public long ID { get; set; }
         [Parameters("NUMBER", SqlDbType.Int)] public long Number { get; set; }
         [Parameters("DATE", SqlDbType.DateTime)] public DateTime Date { get; set; }

@@ -4,12 +4,12 @@ using DORTATIA.DataLayer.Base.Attributes;
 
 namespace DORTATIA.DataLayer.Model
 {
+    /// <summary>
+    /// Catalogue entry; OrderService copies these fields when a service is added to an order.
+    /// </summary>
     [TableName("SERVICES")]
     public class Service
     {
-        /// <summary>
-        /// Catalogue entry; OrderService copies these fields when a service is added to an order.
-        /// </summary>
         [Parameters("ID", SqlDbType.Int)] public long ID { get; set; }
         [Parameters("TOP", SqlDbType.NVarChar)] public string Top { get; set; }
         [Parameters("CARTYPE", SqlDbType.NVarChar)] public string CarType { get; set; }

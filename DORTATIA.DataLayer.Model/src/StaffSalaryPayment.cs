@@ -4,12 +4,12 @@ using DORTATIA.DataLayer.Base.Attributes;
 
 namespace DORTATIA.DataLayer.Model
 {
+    /// <summary>
+    /// One staff member's share of a payout, matched to SalaryPayment by Number, not by ID.
+    /// </summary>
     [TableName("STAFFSALARYPAYMENT")]
     public class StaffSalaryPayment
     {
-        /// <summary>
-        /// One staff member's share of a payout, matched to SalaryPayment by Number, not by ID.
-        /// </summary>
         [Parameters("ID", SqlDbType.Int)] public long ID { get; set; }
         [Parameters("NUMBER", SqlDbType.Int)] public long Number { get; set; }
         [Parameters("STAFFID", SqlDbType.Int)] public long StaffID { get; set; }
