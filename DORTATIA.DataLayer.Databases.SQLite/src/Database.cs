@@ -128,9 +128,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                     {
                         throw new FormatException(scriptNumberAsString);
                     }
-                    var scriptNumberAsInt = int.Parse(scriptNumberAsString);
-
-                    return GetDatabaseVersion() < scriptNumberAsInt;
+                    return GetDatabaseVersion() < int.Parse(scriptNumberAsString);
                 }
                 return false;
             }
@@ -148,11 +146,10 @@ namespace DORTATIA.DataLayer.Databases.SQLite
         {
             try
             {
-                var currentScriptNumber = dbVersion;
                 var folderPath = Resources.SqlScriptsFolderName;
                 var scriptNames = _sqlScriptsManager.GetScriptNames(folderPath);
 
-                var nextScriptNumber = currentScriptNumber + 1;
+                var nextScriptNumber = dbVersion + 1;
                 var nextScriptNumberAsString = nextScriptNumber.ToString("D6"); 
 
                 OpenConnection();
@@ -160,8 +157,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                 {
                     if (script.Contains(nextScriptNumberAsString))
                     {
-                        var sqlCommand = _sqlScriptsManager.GetScript(script);
-                        ExecuteNonQuery(sqlCommand, CommandType.Text, new SqlParameter[] { });
+                        ExecuteNonQuery(_sqlScriptsManager.GetScript(script), CommandType.Text, new SqlParameter[] { });
 
                         nextScriptNumber++;
                         nextScriptNumberAsString = nextScriptNumber.ToString("D6");
@@ -169,14 +165,12 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                 }
 
                 nextScriptNumber--;
-                if (nextScriptNumber > currentScriptNumber) //Если используемся какие то скрипты
+                if (nextScriptNumber > dbVersion) //Если используемся какие то скрипты
                 {
-                    var versionDBKeyName = Resources.VersionTableDBKeyName;
-
                     var sqlUpdateCommand = string.Format(
                         "UPDATE [VERSION] SET [VALUE] = {0} WHERE [KEY] = '{1}'",
                         nextScriptNumber,
-                        versionDBKeyName);
+                        Resources.VersionTableDBKeyName);
 
                     ExecuteNonQuery(sqlUpdateCommand, CommandType.Text, new SqlParameter[] { });
                 }
@@ -278,8 +272,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
         {
             try
             {
-                var dbVersion = GetDatabaseVersion();
-                UpdateDatabase(dbVersion);
+                UpdateDatabase(GetDatabaseVersion());
             }
             catch (Exception)
             {
@@ -303,9 +296,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
         /// <returns>Версия БД.</returns>
         public int GetDatabaseVersion(ICore core)
         {
-            var versionDBKeyName = Resources.VersionTableDBKeyName;
-
-            var sqlCommand = string.Format("SELECT [VALUE] FROM [VERSION] WHERE [KEY] = '{0}'", versionDBKeyName);
+            var sqlCommand = string.Format("SELECT [VALUE] FROM [VERSION] WHERE [KEY] = '{0}'", Resources.VersionTableDBKeyName);
 
             try
             {
