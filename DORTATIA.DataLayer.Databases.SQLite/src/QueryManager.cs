@@ -176,8 +176,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
 
             _core = core;
             _modelObject = modelObject;
-            var tableNameAttribute = _modelObject.GetType().GetCustomAttribute<TableNameAttribute>();
-            TableName = tableNameAttribute.TableName;
+            TableName = _modelObject.GetType().GetCustomAttribute<TableNameAttribute>().TableName;
 
             _database = new Database(_core);
             _queryString = string.Empty;
@@ -528,9 +527,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                 var existsValue = _database.ExecuteScalar(existsSQLCommand, CommandType.Text, buildQueryParameters.ToArray());
                 _database.CloseConnection();
 
-                long result = (long)existsValue;
-
-                if (result == 1)
+                if ((long)existsValue == 1)
                 {
                     return true;
                 }
