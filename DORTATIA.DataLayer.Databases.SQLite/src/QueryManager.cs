@@ -150,9 +150,9 @@ namespace DORTATIA.DataLayer.Databases.SQLite
         /// </summary>
         private Dictionary<string, object> _fields;
         /// <summary>
-        /// Типы параметров запросов.
+        /// Знаки условий запроса по их типам.
         /// </summary>
-        private Dictionary<ConditionTypes, string> _conditionTypes;
+        private Dictionary<ConditionTypes, string> _conditionSigns;
         #endregion
         private bool _disposed = false;
         private T _modelObject;
@@ -184,7 +184,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
             _conditions = new List<Condition>();
             _fields = new Dictionary<string, object>();
 
-            _conditionTypes = new Dictionary<ConditionTypes, string>()
+            _conditionSigns = new Dictionary<ConditionTypes, string>()
             {
                 {ConditionTypes.Equal, EQUAL },
                 {ConditionTypes.LessThan, LESSTHAN },
@@ -354,7 +354,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                         buildParameterName = initParameterName + "_" + buildQueryParameters.Count;
                     }
 
-                    _queryString += item.Key + "] " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND [";
+                    _queryString += item.Key + "] " + _conditionSigns[item.ConditionType] + " " + buildParameterName + " AND [";
 
                     buildQueryParameters.Add(new SqlParameter(buildParameterName, item.Value));
                 }
@@ -401,7 +401,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                     buildParameterName = initParameterName + "_" + buildQueryParameters.Count;
                 }
 
-                _queryString += item.Key + "] " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND [";
+                _queryString += item.Key + "] " + _conditionSigns[item.ConditionType] + " " + buildParameterName + " AND [";
 
                 buildQueryParameters.Add(new SqlParameter(buildParameterName, item.Value));
             }
@@ -483,7 +483,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                         buildParameterName = initParameterName + "_" + buildQueryParameters.Count;
                     }
 
-                    _queryString += item.Key + " " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND ";
+                    _queryString += item.Key + " " + _conditionSigns[item.ConditionType] + " " + buildParameterName + " AND ";
 
                     buildQueryParameters.Add(new SqlParameter(buildParameterName, item.Value));
                 }
