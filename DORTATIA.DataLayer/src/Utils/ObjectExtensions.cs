@@ -39,8 +39,7 @@ namespace DORTATIA.Utils
             }
             else if (type == typeof(bool))
             {
-                var text = Convert.ToString(value, CultureInfo.InvariantCulture);
-                result = bool.TryParse(text, out var flag) ? flag : Convert.ToDecimal(value, CultureInfo.InvariantCulture) != 0;
+                result = bool.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), out var flag) ? flag : Convert.ToDecimal(value, CultureInfo.InvariantCulture) != 0;
             }
             else if (type == typeof(DateTime))
             {
