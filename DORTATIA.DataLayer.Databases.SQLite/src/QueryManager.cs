@@ -150,9 +150,9 @@ namespace DORTATIA.DataLayer.Databases.SQLite
         /// </summary>
         private Dictionary<string, object> _fields;
         /// <summary>
-        /// Типы параметров запросов.
+        /// Знаки условий запроса по их типам.
         /// </summary>
-        private Dictionary<ConditionTypes, string> _conditionTypes;
+        private Dictionary<ConditionTypes, string> _conditionSigns;
         #endregion
         private bool _disposed = false;
         private T _modelObject;
@@ -176,8 +176,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
 
             _core = core;
             _modelObject = modelObject;
-            var tableNameAttribute = _modelObject.GetType().GetCustomAttribute<TableNameAttribute>();
-            TableName = tableNameAttribute.TableName;
+            TableName = _modelObject.GetType().GetCustomAttribute<TableNameAttribute>().TableName;
 
             _database = new Database(_core);
             _queryString = string.Empty;
@@ -185,7 +184,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
             _conditions = new List<Condition>();
             _fields = new Dictionary<string, object>();
 
-            _conditionTypes = new Dictionary<ConditionTypes, string>()
+            _conditionSigns = new Dictionary<ConditionTypes, string>()
             {
                 {ConditionTypes.Equal, EQUAL },
                 {ConditionTypes.LessThan, LESSTHAN },
@@ -355,7 +354,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                         buildParameterName = initParameterName + "_" + buildQueryParameters.Count;
                     }
 
-                    _queryString += item.Key + "] " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND [";
+                    _queryString += item.Key + "] " + _conditionSigns[item.ConditionType] + " " + buildParameterName + " AND [";
 
                     buildQueryParameters.Add(new SqlParameter(buildParameterName, item.Value));
                 }
@@ -402,7 +401,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                     buildParameterName = initParameterName + "_" + buildQueryParameters.Count;
                 }
 
-                _queryString += item.Key + "] " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND [";
+                _queryString += item.Key + "] " + _conditionSigns[item.ConditionType] + " " + buildParameterName + " AND [";
 
                 buildQueryParameters.Add(new SqlParameter(buildParameterName, item.Value));
             }
@@ -484,7 +483,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                         buildParameterName = initParameterName + "_" + buildQueryParameters.Count;
                     }
 
-                    _queryString += item.Key + " " + _conditionTypes[item.ConditionType] + " " + buildParameterName + " AND ";
+                    _queryString += item.Key + " " + _conditionSigns[item.ConditionType] + " " + buildParameterName + " AND ";
 
                     buildQueryParameters.Add(new SqlParameter(buildParameterName, item.Value));
                 }
@@ -528,9 +527,7 @@ namespace DORTATIA.DataLayer.Databases.SQLite
                 var existsValue = _database.ExecuteScalar(existsSQLCommand, CommandType.Text, buildQueryParameters.ToArray());
                 _database.CloseConnection();
 
-                long result = (long)existsValue;
-
-                if (result == 1)
+                if ((long)existsValue == 1)
                 {
                     return true;
                 }
