@@ -98,14 +98,12 @@ namespace DORTATIA.Services.Reports.Orders.Reports
         }
 
         /// <summary>
-        /// Only checks for null and reads the count; no file is produced by this overload.
+        /// Only checks for null; no file is produced by this overload.
         /// </summary>
         public void PrepareReport(string fileName, List<Job> objects, bool isShow)
         {
             if (objects == null)
                 return;
-
-            int count = objects.Count;        
         }
 
         /// <summary>

@@ -93,14 +93,12 @@ namespace DORTATIA.Services.Reports.Salaries.Reports
         }
 
         /// <summary>
-        /// Only checks for null and reads the count; no file is produced by this overload.
+        /// Only checks for null; no file is produced by this overload.
         /// </summary>
         public void PrepareReport(string fileName, List<Payment> objects, bool isShow)
         {
             if (objects == null)
                 return;
-
-            int count = objects.Count;
         }
 
         /// <summary>
