@@ -135,8 +135,7 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 				{
 					// Jobs are grouped by order so each order's status is queried once, not once
 					// per job.
-					List<IGrouping<long, Job>> ordJobs = jobs.GroupBy(x => x.OrderID).ToList();
-					foreach (IGrouping<long, Job> item in ordJobs)
+					foreach (IGrouping<long, Job> item in jobs.GroupBy(x => x.OrderID))
 					{
 						using (IQueryManager<Order> orderQueryManager = new QueryManager<Order>(_core, new Order()))
 						{
