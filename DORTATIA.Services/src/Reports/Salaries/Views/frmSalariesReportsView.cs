@@ -120,10 +120,8 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 		private void AddRowItem(Staff staff)
 		{
 			decimal debt = 0;
-			// These locals shadow the form's running totals; the fields are reached only through
-			// "this." further down.
-			decimal totalStaffSalary = 0;
-			decimal totalStaffSalaryPaid = 0;
+			decimal earnedAmount = 0;
+			decimal paidAmount = 0;
 
 			using (IQueryManager<Job> jobQueryManager = new QueryManager<Job>(_core, new Job()))
 			{
@@ -135,18 +133,18 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 				{
 					// Jobs are grouped by order so each order's status is queried once, not once
 					// per job.
-					foreach (IGrouping<long, Job> item in jobs.GroupBy(x => x.OrderID))
+					foreach (IGrouping<long, Job> orderJobs in jobs.GroupBy(x => x.OrderID))
 					{
 						using (IQueryManager<Order> orderQueryManager = new QueryManager<Order>(_core, new Order()))
 						{
-							orderQueryManager.AddCondition("ID", item.Key);
+							orderQueryManager.AddCondition("ID", orderJobs.Key);
 							orderQueryManager.AddCondition("STATUS", (int)OrderStatuses.Finished);
 							orderQueryManager.AddCondition("DELETED", 0);
 							// Only jobs on completed, non-deleted orders earn pay; jobs on any
 							// other order add nothing.
 							if (orderQueryManager.Execute() != null)
 							{
-								foreach (Job job in item)
+								foreach (Job job in orderJobs)
 								{
 									using (IQueryManager<Service> serviceQueryManager = new QueryManager<Service>(_core, new Service()))
 									{
@@ -154,19 +152,19 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 										Service service = serviceQueryManager.Execute();
 										if (service != null)
 										{
-											decimal staffTotalSalary = 0;
+											decimal jobSalary = 0;
 											if(service.PercentSalary == true)
 											{
 												// A percent rate is taken from the service price,
 												// e.g. price 1500 and rate 10 give 1500 * (10 / 100)
 												// = 150.
-												staffTotalSalary = service.Price * (service.StaffSalary / 100);
+												jobSalary = service.Price * (service.StaffSalary / 100);
 											} 
 											else
 											{
-												staffTotalSalary = service.StaffSalary;
+												jobSalary = service.StaffSalary;
 											}
-											totalStaffSalary = totalStaffSalary + staffTotalSalary;
+											earnedAmount = earnedAmount + jobSalary;
 										}
 									}
 								}
@@ -205,31 +203,31 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 							StaffSalaryPayment staffSalaryPayment = staffSalaryPaymentQueryManager.Execute();
 							if (staffSalaryPayment != null)
 							{
-								totalStaffSalaryPaid = totalStaffSalaryPaid + staffSalaryPayment.PaymentAmount;
+								paidAmount = paidAmount + staffSalaryPayment.PaymentAmount;
 							}
 						}
 					}
 					// Rounding is banker's: 2.345 becomes 2.34 and 2.355 becomes 2.36.
-					totalStaffSalaryPaid = Math.Round(totalStaffSalaryPaid, 2, MidpointRounding.ToEven);
+					paidAmount = Math.Round(paidAmount, 2, MidpointRounding.ToEven);
 				}
 			}
 
 			// The balance is earned minus paid, e.g. 1000 - 600.50 = 399.50; it is negative when
 			// more was paid than earned.
-			debt = totalStaffSalary - totalStaffSalaryPaid;
+			debt = earnedAmount - paidAmount;
 			debt = Math.Round(debt, 2, MidpointRounding.ToEven);
 
 			// The form-level totals accumulate across every employee row and are zeroed only in
 			// Search, so AddRowItem must run only inside a fresh Search pass.
 			this.totalDebt = this.totalDebt + debt;
-			this.totalStaffSalary = this.totalStaffSalary + totalStaffSalary;
-			this.totalStaffSalaryPaid = this.totalStaffSalaryPaid + totalStaffSalaryPaid;
+			this.totalStaffSalary = this.totalStaffSalary + earnedAmount;
+			this.totalStaffSalaryPaid = this.totalStaffSalaryPaid + paidAmount;
 
 			ListViewItem row = new ListViewItem(new string[] 
 			{
 				staff.FullName,
-				totalStaffSalary.ToString(), 
-				totalStaffSalaryPaid.ToString(),
+				earnedAmount.ToString(), 
+				paidAmount.ToString(),
 				debt.ToString()
 			});
 			row.Tag = staff;
