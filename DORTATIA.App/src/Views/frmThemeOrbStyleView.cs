@@ -241,23 +241,23 @@ namespace DORTATIA.App.Views
             try
             {
                 // SelectedIndex of -1 falls into the default branch and becomes Office2007.
-                BP.Visual.Forms.Enums.RibbonOrbStyleTypes currentOrbStyleType = GetOrbStyleType(cbOrbStyle.SelectedIndex);
+                BP.Visual.Forms.Enums.RibbonOrbStyleTypes selectedOrbStyleType = GetOrbStyleType(cbOrbStyle.SelectedIndex);
                 // Only a changed value is applied and saved, so pressing Save with no change does
                 // not rewrite the configuration file.
-                if (_currentOrbStyleType != currentOrbStyleType)
+                if (_currentOrbStyleType != selectedOrbStyleType)
                 {
-                    SetOrbStyle(currentOrbStyleType);
+                    SetOrbStyle(selectedOrbStyleType);
                     // The field is updated after SetOrbStyle returns, so if applying or saving
                     // throws, the old value stays current and the next Save tries again.
-                    _currentOrbStyleType = currentOrbStyleType;
+                    _currentOrbStyleType = selectedOrbStyleType;
                 }
                 // The theme is applied after the style, so when both changed the final colors are
                 // computed with the new style already in place.
-                BP.Visual.Forms.Enums.RibbonThemeTypes currentRibbonThemeType = GetRibbonThemeType(cbThemeColor.SelectedIndex);
-                if (_currentRibbonThemeType != currentRibbonThemeType)
+                BP.Visual.Forms.Enums.RibbonThemeTypes selectedRibbonThemeType = GetRibbonThemeType(cbThemeColor.SelectedIndex);
+                if (_currentRibbonThemeType != selectedRibbonThemeType)
                 {
-                    SetTheme(currentRibbonThemeType);
-                    _currentRibbonThemeType = currentRibbonThemeType;
+                    SetTheme(selectedRibbonThemeType);
+                    _currentRibbonThemeType = selectedRibbonThemeType;
                 }
             }
             catch (Exception)
