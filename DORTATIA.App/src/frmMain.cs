@@ -836,8 +836,7 @@ namespace DORTATIA.App
 
             if (_currentForm is frmLogin)
             {
-                int xFormWidth = tlpOperationButtons.Size.Width;
-                _currentForm.Size = new Size(_currentForm.Size.Width + xFormWidth, _currentForm.Size.Height);
+                _currentForm.Size = new Size(_currentForm.Size.Width + tlpOperationButtons.Size.Width, _currentForm.Size.Height);
             }
         }
 
@@ -849,8 +848,7 @@ namespace DORTATIA.App
             // Before login tlpOperationButtons is hidden, so the login form is widened by the
             // table's width to cover the empty strip. With the designer sizes, panel1 is 1100 wide
             // and the table is 150 wide, which gives 1250.
-            int xFormWidth = tlpOperationButtons.Size.Width;
-            _currentForm.Size = new Size(_currentForm.Size.Width + xFormWidth, _currentForm.Size.Height);
+            _currentForm.Size = new Size(_currentForm.Size.Width + tlpOperationButtons.Size.Width, _currentForm.Size.Height);
 
             pnlOperationButtons.BackColor = control.BackColor;
 
