@@ -209,16 +209,15 @@ namespace DORTATIA.App
         {
             // When isSetBackColor is true, the current ribbon theme is passed so the view can
             // match it. The settings views for company info and numbers pass false.
-            var control = isSetBackColor ? _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons, ribbon.ThemeColor) : _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons);
-            _currentForm = control;
+            _currentForm = isSetBackColor ? _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons, ribbon.ThemeColor) : _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons);
 
             // The button strip takes the colour of the opened form. CloseAllForms resets it to
             // 240, 240, 240.
-            pnlOperationButtons.BackColor = control.BackColor;
+            pnlOperationButtons.BackColor = _currentForm.BackColor;
 
             AddCloseButtonToOperationButtons();
 
-            return control;
+            return _currentForm;
         }
 
         private Form OpenDialog(Type type)
@@ -578,8 +577,7 @@ namespace DORTATIA.App
 
         private Form OpenThemeOrbStyleForm(Type type, bool isSetBackColor)
         {
-            var control = isSetBackColor ? _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons, ribbon.ThemeColor) : _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons);
-            _currentForm = control;
+            _currentForm = isSetBackColor ? _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons, ribbon.ThemeColor) : _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons);
             // The view receives the ribbon, this window and the status strip so it can apply a
             // theme or orb style to the live window.
             if (_currentForm is frmThemeOrbStyleView)
@@ -587,11 +585,11 @@ namespace DORTATIA.App
                 ((frmThemeOrbStyleView)_currentForm).Init(_core, ribbon, this, statusStrip1);
             }
 
-            pnlOperationButtons.BackColor = control.BackColor;
+            pnlOperationButtons.BackColor = _currentForm.BackColor;
 
             AddCloseButtonToOperationButtons();
 
-            return control;
+            return _currentForm;
         }
         #endregion
 
@@ -842,19 +840,18 @@ namespace DORTATIA.App
 
         private void ShowLoginForm(ConnectionSettings connectionSettings)
         {
-            var control = _viewManager.OpenForm(_core, typeof(frmLogin), panel1, tlpOperationButtons, ribbon.ThemeColor);
-            _currentForm = control;
+            _currentForm = _viewManager.OpenForm(_core, typeof(frmLogin), panel1, tlpOperationButtons, ribbon.ThemeColor);
 
             // Before login tlpOperationButtons is hidden, so the login form is widened by the
             // table's width to cover the empty strip. With the designer sizes, panel1 is 1100 wide
             // and the table is 150 wide, which gives 1250.
             _currentForm.Size = new Size(_currentForm.Size.Width + tlpOperationButtons.Size.Width, _currentForm.Size.Height);
 
-            pnlOperationButtons.BackColor = control.BackColor;
+            pnlOperationButtons.BackColor = _currentForm.BackColor;
 
             AddCloseButtonToOperationButtons();
 
-            (control as frmLogin).LoginEvent += LoginForm_LoginEvent;
+            (_currentForm as frmLogin).LoginEvent += LoginForm_LoginEvent;
         }
 
         private void LoginForm_LoginEvent(User user)
