@@ -605,26 +605,22 @@ namespace DORTATIA.App
 
             if (_permissionService.Validate(PermissionTypes.StaffsRead))
             {
-                var image = Resources.iconfinder_31_ID_Horizontal_290119;
-                AddRibbonButton(panel, image, null, null, "Staffs", "Сотрудники", new EventHandler(StaffsButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_31_ID_Horizontal_290119, null, null, "Staffs", "Сотрудники", new EventHandler(StaffsButton_Click));
             }
 
             if (_permissionService.Validate(PermissionTypes.CustomersRead))
             {
-                var image = Resources.iconfinder_20_Photos_290130;
-                AddRibbonButton(panel, image, null, null, "Customers", "Клиенты", new EventHandler(CustomersButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_20_Photos_290130, null, null, "Customers", "Клиенты", new EventHandler(CustomersButton_Click));
             }
 
             if (_permissionService.Validate(PermissionTypes.CarsRead))
             {
-                var image = Resources.iconfinder_comerce_delivery_shop_business_06_4544854;
-                AddRibbonButton(panel, image, null, null, "Cars", "Автомобили", new EventHandler(CarsButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_comerce_delivery_shop_business_06_4544854, null, null, "Cars", "Автомобили", new EventHandler(CarsButton_Click));
             }
 
             if (_permissionService.Validate(PermissionTypes.ServicesRead))
             {
-                var image = Resources.iconfinder_comerce_delivery_shop_business_47_4544808;
-                AddRibbonButton(panel, image, null, null, "Services", "Услуги", new EventHandler(ServicesButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_comerce_delivery_shop_business_47_4544808, null, null, "Services", "Услуги", new EventHandler(ServicesButton_Click));
             }
         }
 
@@ -681,8 +677,7 @@ namespace DORTATIA.App
 
             if (_permissionService.Validate(PermissionTypes.OrdersRead))
             {
-                var image = Resources.iconfinder_multimedia_19_2849817;
-                AddRibbonButton(panel, image, null, null, "Orders", "Заказы", new EventHandler(OrdersButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_multimedia_19_2849817, null, null, "Orders", "Заказы", new EventHandler(OrdersButton_Click));
 
                 // Opening the orders journal here makes it the first view after login. It runs
                 // after the login handler's CloseAllForms, so it stays open.
@@ -691,14 +686,12 @@ namespace DORTATIA.App
 
             if (_permissionService.Validate(PermissionTypes.SalariesRead))
             {
-                var image = Resources.iconfinder_bag_4635003;
-                AddRibbonButton(panel, image, null, null, "Salaries", "Зарплаты", new EventHandler(SalariesButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_bag_4635003, null, null, "Salaries", "Зарплаты", new EventHandler(SalariesButton_Click));
             }
 
             if (_permissionService.Validate(PermissionTypes.TillsRead))
             {
-                var image = Resources.iconfinder_coins_4634993;
-                AddRibbonButton(panel, image, null, null, "Tills", "Кассы", new EventHandler(TillsButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_coins_4634993, null, null, "Tills", "Кассы", new EventHandler(TillsButton_Click));
             }
         }
 
@@ -746,14 +739,12 @@ namespace DORTATIA.App
 
             if (_permissionService.Validate(PermissionTypes.OrdersReportsRead))
             {
-                var image = Resources.iconfinder_Tilda_Icons_1ed_timer_3586375;
-                AddRibbonButton(panel, image, null, null, "OrdersReports", "Отчеты о выполненных заказах", new EventHandler(FinishedOrdersReportsButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_Tilda_Icons_1ed_timer_3586375, null, null, "OrdersReports", "Отчеты о выполненных заказах", new EventHandler(FinishedOrdersReportsButton_Click));
             }
 
             if (_permissionService.Validate(PermissionTypes.SalariesReportsRead))
             {
-                var image = Resources.iconfinder_Tilda_Icons_1ed_flipchart_3586368;
-                AddRibbonButton(panel, image, null, null, "SalariesReports", "Отчеты о расчётах сотрудников", new EventHandler(SalariesReportsButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_Tilda_Icons_1ed_flipchart_3586368, null, null, "SalariesReports", "Отчеты о расчётах сотрудников", new EventHandler(SalariesReportsButton_Click));
             }
         }
 
