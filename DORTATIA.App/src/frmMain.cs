@@ -209,16 +209,15 @@ namespace DORTATIA.App
         {
             // When isSetBackColor is true, the current ribbon theme is passed so the view can
             // match it. The settings views for company info and numbers pass false.
-            var control = isSetBackColor ? _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons, ribbon.ThemeColor) : _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons);
-            _currentForm = control;
+            _currentForm = isSetBackColor ? _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons, ribbon.ThemeColor) : _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons);
 
             // The button strip takes the colour of the opened form. CloseAllForms resets it to
             // 240, 240, 240.
-            pnlOperationButtons.BackColor = control.BackColor;
+            pnlOperationButtons.BackColor = _currentForm.BackColor;
 
             AddCloseButtonToOperationButtons();
 
-            return control;
+            return _currentForm;
         }
 
         private Form OpenDialog(Type type)
@@ -578,8 +577,7 @@ namespace DORTATIA.App
 
         private Form OpenThemeOrbStyleForm(Type type, bool isSetBackColor)
         {
-            var control = isSetBackColor ? _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons, ribbon.ThemeColor) : _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons);
-            _currentForm = control;
+            _currentForm = isSetBackColor ? _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons, ribbon.ThemeColor) : _viewManager.OpenForm(_core, type, panel1, tlpOperationButtons);
             // The view receives the ribbon, this window and the status strip so it can apply a
             // theme or orb style to the live window.
             if (_currentForm is frmThemeOrbStyleView)
@@ -587,11 +585,11 @@ namespace DORTATIA.App
                 ((frmThemeOrbStyleView)_currentForm).Init(_core, ribbon, this, statusStrip1);
             }
 
-            pnlOperationButtons.BackColor = control.BackColor;
+            pnlOperationButtons.BackColor = _currentForm.BackColor;
 
             AddCloseButtonToOperationButtons();
 
-            return control;
+            return _currentForm;
         }
         #endregion
 
@@ -607,26 +605,22 @@ namespace DORTATIA.App
 
             if (_permissionService.Validate(PermissionTypes.StaffsRead))
             {
-                var image = Resources.iconfinder_31_ID_Horizontal_290119;
-                AddRibbonButton(panel, image, null, null, "Staffs", "Сотрудники", new EventHandler(StaffsButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_31_ID_Horizontal_290119, null, null, "Staffs", "Сотрудники", new EventHandler(StaffsButton_Click));
             }
 
             if (_permissionService.Validate(PermissionTypes.CustomersRead))
             {
-                var image = Resources.iconfinder_20_Photos_290130;
-                AddRibbonButton(panel, image, null, null, "Customers", "Клиенты", new EventHandler(CustomersButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_20_Photos_290130, null, null, "Customers", "Клиенты", new EventHandler(CustomersButton_Click));
             }
 
             if (_permissionService.Validate(PermissionTypes.CarsRead))
             {
-                var image = Resources.iconfinder_comerce_delivery_shop_business_06_4544854;
-                AddRibbonButton(panel, image, null, null, "Cars", "Автомобили", new EventHandler(CarsButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_comerce_delivery_shop_business_06_4544854, null, null, "Cars", "Автомобили", new EventHandler(CarsButton_Click));
             }
 
             if (_permissionService.Validate(PermissionTypes.ServicesRead))
             {
-                var image = Resources.iconfinder_comerce_delivery_shop_business_47_4544808;
-                AddRibbonButton(panel, image, null, null, "Services", "Услуги", new EventHandler(ServicesButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_comerce_delivery_shop_business_47_4544808, null, null, "Services", "Услуги", new EventHandler(ServicesButton_Click));
             }
         }
 
@@ -683,8 +677,7 @@ namespace DORTATIA.App
 
             if (_permissionService.Validate(PermissionTypes.OrdersRead))
             {
-                var image = Resources.iconfinder_multimedia_19_2849817;
-                AddRibbonButton(panel, image, null, null, "Orders", "Заказы", new EventHandler(OrdersButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_multimedia_19_2849817, null, null, "Orders", "Заказы", new EventHandler(OrdersButton_Click));
 
                 // Opening the orders journal here makes it the first view after login. It runs
                 // after the login handler's CloseAllForms, so it stays open.
@@ -693,14 +686,12 @@ namespace DORTATIA.App
 
             if (_permissionService.Validate(PermissionTypes.SalariesRead))
             {
-                var image = Resources.iconfinder_bag_4635003;
-                AddRibbonButton(panel, image, null, null, "Salaries", "Зарплаты", new EventHandler(SalariesButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_bag_4635003, null, null, "Salaries", "Зарплаты", new EventHandler(SalariesButton_Click));
             }
 
             if (_permissionService.Validate(PermissionTypes.TillsRead))
             {
-                var image = Resources.iconfinder_coins_4634993;
-                AddRibbonButton(panel, image, null, null, "Tills", "Кассы", new EventHandler(TillsButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_coins_4634993, null, null, "Tills", "Кассы", new EventHandler(TillsButton_Click));
             }
         }
 
@@ -748,14 +739,12 @@ namespace DORTATIA.App
 
             if (_permissionService.Validate(PermissionTypes.OrdersReportsRead))
             {
-                var image = Resources.iconfinder_Tilda_Icons_1ed_timer_3586375;
-                AddRibbonButton(panel, image, null, null, "OrdersReports", "Отчеты о выполненных заказах", new EventHandler(FinishedOrdersReportsButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_Tilda_Icons_1ed_timer_3586375, null, null, "OrdersReports", "Отчеты о выполненных заказах", new EventHandler(FinishedOrdersReportsButton_Click));
             }
 
             if (_permissionService.Validate(PermissionTypes.SalariesReportsRead))
             {
-                var image = Resources.iconfinder_Tilda_Icons_1ed_flipchart_3586368;
-                AddRibbonButton(panel, image, null, null, "SalariesReports", "Отчеты о расчётах сотрудников", new EventHandler(SalariesReportsButton_Click));
+                AddRibbonButton(panel, Resources.iconfinder_Tilda_Icons_1ed_flipchart_3586368, null, null, "SalariesReports", "Отчеты о расчётах сотрудников", new EventHandler(SalariesReportsButton_Click));
             }
         }
 
@@ -836,27 +825,24 @@ namespace DORTATIA.App
 
             if (_currentForm is frmLogin)
             {
-                int xFormWidth = tlpOperationButtons.Size.Width;
-                _currentForm.Size = new Size(_currentForm.Size.Width + xFormWidth, _currentForm.Size.Height);
+                _currentForm.Size = new Size(_currentForm.Size.Width + tlpOperationButtons.Size.Width, _currentForm.Size.Height);
             }
         }
 
         private void ShowLoginForm(ConnectionSettings connectionSettings)
         {
-            var control = _viewManager.OpenForm(_core, typeof(frmLogin), panel1, tlpOperationButtons, ribbon.ThemeColor);
-            _currentForm = control;
+            _currentForm = _viewManager.OpenForm(_core, typeof(frmLogin), panel1, tlpOperationButtons, ribbon.ThemeColor);
 
             // Before login tlpOperationButtons is hidden, so the login form is widened by the
             // table's width to cover the empty strip. With the designer sizes, panel1 is 1100 wide
             // and the table is 150 wide, which gives 1250.
-            int xFormWidth = tlpOperationButtons.Size.Width;
-            _currentForm.Size = new Size(_currentForm.Size.Width + xFormWidth, _currentForm.Size.Height);
+            _currentForm.Size = new Size(_currentForm.Size.Width + tlpOperationButtons.Size.Width, _currentForm.Size.Height);
 
-            pnlOperationButtons.BackColor = control.BackColor;
+            pnlOperationButtons.BackColor = _currentForm.BackColor;
 
             AddCloseButtonToOperationButtons();
 
-            (control as frmLogin).LoginEvent += LoginForm_LoginEvent;
+            (_currentForm as frmLogin).LoginEvent += LoginForm_LoginEvent;
         }
 
         private void LoginForm_LoginEvent(User user)
