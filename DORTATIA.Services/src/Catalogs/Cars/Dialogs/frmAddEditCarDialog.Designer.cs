@@ -38,7 +38,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
             this.chCarOwnerPhone = new System.Windows.Forms.ColumnHeader();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
-            this.gbUserInfo = new System.Windows.Forms.GroupBox();
+            this.gbCarInfo = new System.Windows.Forms.GroupBox();
             this.tbDescription = new System.Windows.Forms.TextBox();
             this.tbEngineNumber = new System.Windows.Forms.TextBox();
             this.lblDescription = new System.Windows.Forms.Label();
@@ -55,7 +55,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
             this.pnlAddEditCar.SuspendLayout();
             this.pnlBackground.SuspendLayout();
             this.gbCarOwners.SuspendLayout();
-            this.gbUserInfo.SuspendLayout();
+            this.gbCarInfo.SuspendLayout();
             this.SuspendLayout();
             // 
             // tlpAddEditCar
@@ -97,7 +97,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
             this.pnlBackground.Controls.Add(this.gbCarOwners);
             this.pnlBackground.Controls.Add(this.btnCancel);
             this.pnlBackground.Controls.Add(this.btnSave);
-            this.pnlBackground.Controls.Add(this.gbUserInfo);
+            this.pnlBackground.Controls.Add(this.gbCarInfo);
             this.pnlBackground.Location = new System.Drawing.Point(4, 4);
             this.pnlBackground.Name = "pnlBackground";
             this.pnlBackground.Size = new System.Drawing.Size(410, 457);
@@ -181,28 +181,28 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
-            // gbUserInfo
+            // gbCarInfo
             // 
-            this.gbUserInfo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.gbCarInfo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.gbUserInfo.Controls.Add(this.tbDescription);
-            this.gbUserInfo.Controls.Add(this.tbEngineNumber);
-            this.gbUserInfo.Controls.Add(this.lblDescription);
-            this.gbUserInfo.Controls.Add(this.lblEngineNumber);
-            this.gbUserInfo.Controls.Add(this.tbVINNumber);
-            this.gbUserInfo.Controls.Add(this.lblVINNumber);
-            this.gbUserInfo.Controls.Add(this.tbColor);
-            this.gbUserInfo.Controls.Add(this.lblColor);
-            this.gbUserInfo.Controls.Add(this.tbBrand);
-            this.gbUserInfo.Controls.Add(this.lblBrand);
-            this.gbUserInfo.Controls.Add(this.tbGovNumber);
-            this.gbUserInfo.Controls.Add(this.lblGovNumber);
-            this.gbUserInfo.Location = new System.Drawing.Point(3, 3);
-            this.gbUserInfo.Name = "gbUserInfo";
-            this.gbUserInfo.Size = new System.Drawing.Size(404, 229);
-            this.gbUserInfo.TabIndex = 7;
-            this.gbUserInfo.TabStop = false;
-            this.gbUserInfo.Text = "Сведения об автомобиле";
+            this.gbCarInfo.Controls.Add(this.tbDescription);
+            this.gbCarInfo.Controls.Add(this.tbEngineNumber);
+            this.gbCarInfo.Controls.Add(this.lblDescription);
+            this.gbCarInfo.Controls.Add(this.lblEngineNumber);
+            this.gbCarInfo.Controls.Add(this.tbVINNumber);
+            this.gbCarInfo.Controls.Add(this.lblVINNumber);
+            this.gbCarInfo.Controls.Add(this.tbColor);
+            this.gbCarInfo.Controls.Add(this.lblColor);
+            this.gbCarInfo.Controls.Add(this.tbBrand);
+            this.gbCarInfo.Controls.Add(this.lblBrand);
+            this.gbCarInfo.Controls.Add(this.tbGovNumber);
+            this.gbCarInfo.Controls.Add(this.lblGovNumber);
+            this.gbCarInfo.Location = new System.Drawing.Point(3, 3);
+            this.gbCarInfo.Name = "gbCarInfo";
+            this.gbCarInfo.Size = new System.Drawing.Size(404, 229);
+            this.gbCarInfo.TabIndex = 7;
+            this.gbCarInfo.TabStop = false;
+            this.gbCarInfo.Text = "Сведения об автомобиле";
             // 
             // tbDescription
             // 
@@ -327,8 +327,8 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
             this.pnlAddEditCar.ResumeLayout(false);
             this.pnlBackground.ResumeLayout(false);
             this.gbCarOwners.ResumeLayout(false);
-            this.gbUserInfo.ResumeLayout(false);
-            this.gbUserInfo.PerformLayout();
+            this.gbCarInfo.ResumeLayout(false);
+            this.gbCarInfo.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -338,7 +338,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
 
         private System.Windows.Forms.TableLayoutPanel tlpAddEditCar;
         private System.Windows.Forms.Panel pnlBackground;
-        private System.Windows.Forms.GroupBox gbUserInfo;
+        private System.Windows.Forms.GroupBox gbCarInfo;
         private System.Windows.Forms.TextBox tbColor;
         private System.Windows.Forms.Label lblColor;
         private System.Windows.Forms.TextBox tbBrand;

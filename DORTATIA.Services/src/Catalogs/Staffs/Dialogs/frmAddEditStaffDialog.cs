@@ -22,7 +22,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Dialogs
         private System.ComponentModel.IContainer components = null;
         private TableLayoutPanel tlpAddEditStaff;
         private Panel pnlBackground;
-        private GroupBox gbUserInfo;
+        private GroupBox gbStaffInfo;
         private TextBox tbAddress;
         private Label lblAddress;
         private TextBox tbFullName;
@@ -222,7 +222,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Dialogs
             this.pnlBackground = new System.Windows.Forms.Panel();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
-            this.gbUserInfo = new System.Windows.Forms.GroupBox();
+            this.gbStaffInfo = new System.Windows.Forms.GroupBox();
             this.dtpFiredDate = new System.Windows.Forms.DateTimePicker();
             this.dtpAcceptedDate = new System.Windows.Forms.DateTimePicker();
             this.lblFiredDate = new System.Windows.Forms.Label();
@@ -238,7 +238,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Dialogs
             this.tlpAddEditStaff.SuspendLayout();
             this.pnlAddEditStaff.SuspendLayout();
             this.pnlBackground.SuspendLayout();
-            this.gbUserInfo.SuspendLayout();
+            this.gbStaffInfo.SuspendLayout();
             this.SuspendLayout();
             // 
             // tlpAddEditStaff
@@ -274,7 +274,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Dialogs
             // 
             this.pnlBackground.Controls.Add(this.btnCancel);
             this.pnlBackground.Controls.Add(this.btnSave);
-            this.pnlBackground.Controls.Add(this.gbUserInfo);
+            this.pnlBackground.Controls.Add(this.gbStaffInfo);
             this.pnlBackground.Location = new System.Drawing.Point(4, 4);
             this.pnlBackground.Name = "pnlBackground";
             this.pnlBackground.Size = new System.Drawing.Size(410, 240);
@@ -304,26 +304,26 @@ namespace DORTATIA.Services.Catalogs.Staffs.Dialogs
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
-            // gbUserInfo
+            // gbStaffInfo
             // 
-            this.gbUserInfo.Controls.Add(this.dtpFiredDate);
-            this.gbUserInfo.Controls.Add(this.dtpAcceptedDate);
-            this.gbUserInfo.Controls.Add(this.lblFiredDate);
-            this.gbUserInfo.Controls.Add(this.lblAcceptedDate);
-            this.gbUserInfo.Controls.Add(this.tbPhoneNumber);
-            this.gbUserInfo.Controls.Add(this.lblPhoneNumber);
-            this.gbUserInfo.Controls.Add(this.tbAddress);
-            this.gbUserInfo.Controls.Add(this.lblAddress);
-            this.gbUserInfo.Controls.Add(this.tbFullName);
-            this.gbUserInfo.Controls.Add(this.lblFullName);
-            this.gbUserInfo.Controls.Add(this.tbPersonnelNumber);
-            this.gbUserInfo.Controls.Add(this.lblPersonnelNumber);
-            this.gbUserInfo.Location = new System.Drawing.Point(3, 3);
-            this.gbUserInfo.Name = "gbUserInfo";
-            this.gbUserInfo.Size = new System.Drawing.Size(404, 184);
-            this.gbUserInfo.TabIndex = 8;
-            this.gbUserInfo.TabStop = false;
-            this.gbUserInfo.Text = "Основная информация";
+            this.gbStaffInfo.Controls.Add(this.dtpFiredDate);
+            this.gbStaffInfo.Controls.Add(this.dtpAcceptedDate);
+            this.gbStaffInfo.Controls.Add(this.lblFiredDate);
+            this.gbStaffInfo.Controls.Add(this.lblAcceptedDate);
+            this.gbStaffInfo.Controls.Add(this.tbPhoneNumber);
+            this.gbStaffInfo.Controls.Add(this.lblPhoneNumber);
+            this.gbStaffInfo.Controls.Add(this.tbAddress);
+            this.gbStaffInfo.Controls.Add(this.lblAddress);
+            this.gbStaffInfo.Controls.Add(this.tbFullName);
+            this.gbStaffInfo.Controls.Add(this.lblFullName);
+            this.gbStaffInfo.Controls.Add(this.tbPersonnelNumber);
+            this.gbStaffInfo.Controls.Add(this.lblPersonnelNumber);
+            this.gbStaffInfo.Location = new System.Drawing.Point(3, 3);
+            this.gbStaffInfo.Name = "gbStaffInfo";
+            this.gbStaffInfo.Size = new System.Drawing.Size(404, 184);
+            this.gbStaffInfo.TabIndex = 8;
+            this.gbStaffInfo.TabStop = false;
+            this.gbStaffInfo.Text = "Основная информация";
             // 
             // dtpFiredDate
             // 
@@ -447,8 +447,8 @@ namespace DORTATIA.Services.Catalogs.Staffs.Dialogs
             this.tlpAddEditStaff.ResumeLayout(false);
             this.pnlAddEditStaff.ResumeLayout(false);
             this.pnlBackground.ResumeLayout(false);
-            this.gbUserInfo.ResumeLayout(false);
-            this.gbUserInfo.PerformLayout();
+            this.gbStaffInfo.ResumeLayout(false);
+            this.gbStaffInfo.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
