@@ -20,7 +20,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
             this.components = new System.ComponentModel.Container();
             this.tlpStaffs = new System.Windows.Forms.TableLayoutPanel();
             this.pnlStaffs = new System.Windows.Forms.Panel();
-            this.gnStaffs = new System.Windows.Forms.GroupBox();
+            this.gbStaffs = new System.Windows.Forms.GroupBox();
             this.lvStaffs = new System.Windows.Forms.ListView();
             this.chPersonnelNumber = new System.Windows.Forms.ColumnHeader();
             this.chFullName = new System.Windows.Forms.ColumnHeader();
@@ -34,7 +34,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
             this.tsmiRemove = new System.Windows.Forms.ToolStripMenuItem();
             this.tlpStaffs.SuspendLayout();
             this.pnlStaffs.SuspendLayout();
-            this.gnStaffs.SuspendLayout();
+            this.gbStaffs.SuspendLayout();
             this.contextMenuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -62,26 +62,26 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pnlStaffs.BackColor = System.Drawing.Color.White;
-            this.pnlStaffs.Controls.Add(this.gnStaffs);
+            this.pnlStaffs.Controls.Add(this.gbStaffs);
             this.pnlStaffs.Location = new System.Drawing.Point(3, 3);
             this.pnlStaffs.Name = "pnlStaffs";
             this.pnlStaffs.Size = new System.Drawing.Size(366, 258);
             this.pnlStaffs.TabIndex = 0;
             // 
-            // gnStaffs
+            // gbStaffs
             // 
-            this.gnStaffs.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.gbStaffs.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.gnStaffs.Controls.Add(this.lvStaffs);
-            this.gnStaffs.Location = new System.Drawing.Point(6, 6);
-            this.gnStaffs.Margin = new System.Windows.Forms.Padding(2);
-            this.gnStaffs.Name = "gnStaffs";
-            this.gnStaffs.Padding = new System.Windows.Forms.Padding(2);
-            this.gnStaffs.Size = new System.Drawing.Size(354, 245);
-            this.gnStaffs.TabIndex = 1;
-            this.gnStaffs.TabStop = false;
-            this.gnStaffs.Text = "Сотрудники";
+            this.gbStaffs.Controls.Add(this.lvStaffs);
+            this.gbStaffs.Location = new System.Drawing.Point(6, 6);
+            this.gbStaffs.Margin = new System.Windows.Forms.Padding(2);
+            this.gbStaffs.Name = "gbStaffs";
+            this.gbStaffs.Padding = new System.Windows.Forms.Padding(2);
+            this.gbStaffs.Size = new System.Drawing.Size(354, 245);
+            this.gbStaffs.TabIndex = 1;
+            this.gbStaffs.TabStop = false;
+            this.gbStaffs.Text = "Сотрудники";
             // 
             // lvStaffs
             // 
@@ -172,7 +172,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
             this.Text = "frmStaffsView";
             this.tlpStaffs.ResumeLayout(false);
             this.pnlStaffs.ResumeLayout(false);
-            this.gnStaffs.ResumeLayout(false);
+            this.gbStaffs.ResumeLayout(false);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -189,7 +189,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
         private System.Windows.Forms.ColumnHeader chPhone;
         private System.Windows.Forms.ColumnHeader chAcceptedDate;
         private System.Windows.Forms.ColumnHeader chFiredDate;
-        private System.Windows.Forms.GroupBox gnStaffs;
+        private System.Windows.Forms.GroupBox gbStaffs;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem tsmiEdit;
         private System.Windows.Forms.ToolStripMenuItem tsmiRemove;
