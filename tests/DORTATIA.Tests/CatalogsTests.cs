@@ -236,13 +236,13 @@ namespace DORTATIA.Tests
                 Insert<CarOwner>(app.Core, ("CARID", 1), ("OWNERID", 2));
                 var list = List(app.View, "lvCustomers");
 
-                Search(app, "cbCustomers", 1, "Бета");
+                Search(app, "cbSearchItems", 1, "Бета");
                 Assert.Equal(new[] { "Бета" }, Rows(list).Select(r => r[0]));
-                Search(app, "cbCustomers", 2, "7701");
+                Search(app, "cbSearchItems", 2, "7701");
                 Assert.Equal(new[] { "Альфа" }, Rows(list).Select(r => r[0]));
-                Search(app, "cbCustomers", 3, "А001АА");
+                Search(app, "cbSearchItems", 3, "А001АА");
                 Assert.Equal(new[] { "Бета" }, Rows(list).Select(r => r[0]));
-                Search(app, "cbCustomers", 0, "");
+                Search(app, "cbSearchItems", 0, "");
                 Assert.Equal(2, list.Items.Count);
             }
         }
@@ -262,7 +262,7 @@ namespace DORTATIA.Tests
                 Insert<Payment>(app.Core, ("ORDERID", 1), ("CUSTOMERID", 1), ("AMOUNT", 300m), ("DELETED", 0));
                 Insert<Payment>(app.Core, ("ORDERID", 2), ("CUSTOMERID", 2), ("AMOUNT", 500m), ("DELETED", 0));
 
-                Search(app, "cbCustomers", 4, "");
+                Search(app, "cbSearchItems", 4, "");
                 var row = Rows(List(app.View, "lvCustomers")).Single();
                 Assert.Equal("Альфа", row[0]);
                 Assert.Equal(700m, decimal.Parse(row[6]));

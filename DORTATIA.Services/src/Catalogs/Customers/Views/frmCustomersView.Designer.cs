@@ -34,7 +34,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
             this.gbSearch = new System.Windows.Forms.GroupBox();
             this.btnSearch = new System.Windows.Forms.Button();
             this.tbSearchValue = new System.Windows.Forms.TextBox();
-            this.cbCustomers = new System.Windows.Forms.ComboBox();
+            this.cbSearchItems = new System.Windows.Forms.ComboBox();
             this.lvCustomers = new System.Windows.Forms.ListView();
             this.chFullName = new System.Windows.Forms.ColumnHeader();
             this.chAddress = new System.Windows.Forms.ColumnHeader();
@@ -107,7 +107,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
             | System.Windows.Forms.AnchorStyles.Right)));
             this.gbSearch.Controls.Add(this.btnSearch);
             this.gbSearch.Controls.Add(this.tbSearchValue);
-            this.gbSearch.Controls.Add(this.cbCustomers);
+            this.gbSearch.Controls.Add(this.cbSearchItems);
             this.gbSearch.Location = new System.Drawing.Point(4, 17);
             this.gbSearch.Margin = new System.Windows.Forms.Padding(2);
             this.gbSearch.Name = "gbSearch";
@@ -137,20 +137,20 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
             this.tbSearchValue.Size = new System.Drawing.Size(290, 20);
             this.tbSearchValue.TabIndex = 2;
             // 
-            // cbCustomers
+            // cbSearchItems
             // 
-            this.cbCustomers.FormattingEnabled = true;
-            this.cbCustomers.Items.AddRange(new object[] {
+            this.cbSearchItems.FormattingEnabled = true;
+            this.cbSearchItems.Items.AddRange(new object[] {
             " ",
             "Имя",
             "ИНН",
             "Гос. номер авто",
             "Должники"});
-            this.cbCustomers.Location = new System.Drawing.Point(8, 19);
-            this.cbCustomers.Margin = new System.Windows.Forms.Padding(2);
-            this.cbCustomers.Name = "cbCustomers";
-            this.cbCustomers.Size = new System.Drawing.Size(126, 21);
-            this.cbCustomers.TabIndex = 1;
+            this.cbSearchItems.Location = new System.Drawing.Point(8, 19);
+            this.cbSearchItems.Margin = new System.Windows.Forms.Padding(2);
+            this.cbSearchItems.Name = "cbSearchItems";
+            this.cbSearchItems.Size = new System.Drawing.Size(126, 21);
+            this.cbSearchItems.TabIndex = 1;
             // 
             // lvCustomers
             // 
@@ -282,7 +282,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
         private System.Windows.Forms.GroupBox gbSearch;
         private System.Windows.Forms.Button btnSearch;
         private System.Windows.Forms.TextBox tbSearchValue;
-        private System.Windows.Forms.ComboBox cbCustomers;
+        private System.Windows.Forms.ComboBox cbSearchItems;
         private System.Windows.Forms.GroupBox gbCustomers;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem tsmiEdit;

@@ -395,18 +395,18 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
         /// <summary>
         /// Btn is used for search in list of customers.
         /// </summary>
-        /// <param name="sender">CbCustomers changed.</param>
-        /// <param name="e">Data from CbCustomers.</param>
+        /// <param name="sender">cbSearchItems changed.</param>
+        /// <param name="e">Data from cbSearchItems.</param>
         private void BtnSearch_Click(object sender, EventArgs e)
         {
             // With nothing chosen in the box, the blank type is selected, so all customers are
             // listed.
-            if (cbCustomers.SelectedIndex < 0)
+            if (cbSearchItems.SelectedIndex < 0)
             {
-                cbCustomers.SelectedIndex = 0;
+                cbSearchItems.SelectedIndex = 0;
             }
 
-            Search(cbCustomers.SelectedIndex);
+            Search(cbSearchItems.SelectedIndex);
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
                 // adding to them.
                 lvCustomers.Items.Clear();
                 List<Customer> customers = new List<Customer>();
-                // The case numbers follow the item order in cbCustomers: blank, name, tax number,
+                // The case numbers follow the item order in cbSearchItems: blank, name, tax number,
                 // car plate, debtors. Reordering those items changes which search runs.
                 switch (id)
                 {
