@@ -357,7 +357,7 @@ namespace DORTATIA.Tests
                 string[] offered = null;
                 app.Click("Add",
                     Dialog("btnSave", ("tbCarType", "Легковой"), ("tbServiceName", "Мойка"), ("tbPrice", "1000"), ("tbNDSPercent", "20"),
-                        ("rbFixedSalary", true), ("tbSalaryAmount", "150"), ("dtpDuration", DateTime.Today.AddMinutes(90)), ("btnServiceOwnerCheck", null)),
+                        ("rbFixedSalary", true), ("tbSalaryAmount", "150"), ("dtpDuration", DateTime.Today.AddMinutes(90)), ("btnServiceStaffCheck", null)),
                     form =>
                     {
                         offered = Rows(List(form, "lvStaffs")).Select(r => r[1]).ToArray();

@@ -38,11 +38,11 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			this.tbSalaryAmount = new System.Windows.Forms.TextBox();
 			this.rbFixedSalary = new System.Windows.Forms.RadioButton();
 			this.rbSalaryPercent = new System.Windows.Forms.RadioButton();
-			this.gbServiceOwners = new System.Windows.Forms.GroupBox();
-			this.btnServiceOwnerCheck = new System.Windows.Forms.Button();
-			this.lvServiceOwners = new System.Windows.Forms.ListView();
-			this.chCarOwnerName = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
-			this.chCarOwnerPhone = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+			this.gbServiceStaffs = new System.Windows.Forms.GroupBox();
+			this.btnServiceStaffCheck = new System.Windows.Forms.Button();
+			this.lvServiceStaffs = new System.Windows.Forms.ListView();
+			this.chStaffName = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+			this.chStaffPhone = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.btnSave = new System.Windows.Forms.Button();
 			this.gbServiceInfo = new System.Windows.Forms.GroupBox();
@@ -60,7 +60,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			this.pnlAddEditService.SuspendLayout();
 			this.pnlBackground.SuspendLayout();
 			this.gbStaffSalary.SuspendLayout();
-			this.gbServiceOwners.SuspendLayout();
+			this.gbServiceStaffs.SuspendLayout();
 			this.gbServiceInfo.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -101,7 +101,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.pnlBackground.Controls.Add(this.gbStaffSalary);
-			this.pnlBackground.Controls.Add(this.gbServiceOwners);
+			this.pnlBackground.Controls.Add(this.gbServiceStaffs);
 			this.pnlBackground.Controls.Add(this.btnCancel);
 			this.pnlBackground.Controls.Add(this.btnSave);
 			this.pnlBackground.Controls.Add(this.gbServiceInfo);
@@ -194,59 +194,59 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			this.rbSalaryPercent.Text = "Процент к зарплате";
 			this.rbSalaryPercent.UseVisualStyleBackColor = true;
 			// 
-			// gbServiceOwners
+			// gbServiceStaffs
 			// 
-			this.gbServiceOwners.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.gbServiceStaffs.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.gbServiceOwners.Controls.Add(this.btnServiceOwnerCheck);
-			this.gbServiceOwners.Controls.Add(this.lvServiceOwners);
-			this.gbServiceOwners.Location = new System.Drawing.Point(3, 164);
-			this.gbServiceOwners.Margin = new System.Windows.Forms.Padding(2);
-			this.gbServiceOwners.Name = "gbServiceOwners";
-			this.gbServiceOwners.Padding = new System.Windows.Forms.Padding(2);
-			this.gbServiceOwners.Size = new System.Drawing.Size(693, 173);
-			this.gbServiceOwners.TabIndex = 9;
-			this.gbServiceOwners.TabStop = false;
-			this.gbServiceOwners.Text = "Исполнители услуги";
+			this.gbServiceStaffs.Controls.Add(this.btnServiceStaffCheck);
+			this.gbServiceStaffs.Controls.Add(this.lvServiceStaffs);
+			this.gbServiceStaffs.Location = new System.Drawing.Point(3, 164);
+			this.gbServiceStaffs.Margin = new System.Windows.Forms.Padding(2);
+			this.gbServiceStaffs.Name = "gbServiceStaffs";
+			this.gbServiceStaffs.Padding = new System.Windows.Forms.Padding(2);
+			this.gbServiceStaffs.Size = new System.Drawing.Size(693, 173);
+			this.gbServiceStaffs.TabIndex = 9;
+			this.gbServiceStaffs.TabStop = false;
+			this.gbServiceStaffs.Text = "Исполнители услуги";
 			// 
-			// btnServiceOwnerCheck
+			// btnServiceStaffCheck
 			// 
-			this.btnServiceOwnerCheck.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.btnServiceOwnerCheck.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btnServiceOwnerCheck.Location = new System.Drawing.Point(608, 33);
-			this.btnServiceOwnerCheck.Name = "btnServiceOwnerCheck";
-			this.btnServiceOwnerCheck.Size = new System.Drawing.Size(75, 23);
-			this.btnServiceOwnerCheck.TabIndex = 9;
-			this.btnServiceOwnerCheck.Text = "Выбрать";
-			this.btnServiceOwnerCheck.UseVisualStyleBackColor = true;
-			this.btnServiceOwnerCheck.Click += new System.EventHandler(this.btnServiceOwnerCheck_Click);
+			this.btnServiceStaffCheck.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.btnServiceStaffCheck.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.btnServiceStaffCheck.Location = new System.Drawing.Point(608, 33);
+			this.btnServiceStaffCheck.Name = "btnServiceStaffCheck";
+			this.btnServiceStaffCheck.Size = new System.Drawing.Size(75, 23);
+			this.btnServiceStaffCheck.TabIndex = 9;
+			this.btnServiceStaffCheck.Text = "Выбрать";
+			this.btnServiceStaffCheck.UseVisualStyleBackColor = true;
+			this.btnServiceStaffCheck.Click += new System.EventHandler(this.btnServiceStaffCheck_Click);
 			// 
-			// lvServiceOwners
+			// lvServiceStaffs
 			// 
-			this.lvServiceOwners.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.lvServiceStaffs.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.lvServiceOwners.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.chCarOwnerName,
-            this.chCarOwnerPhone});
-			this.lvServiceOwners.FullRowSelect = true;
-			this.lvServiceOwners.Location = new System.Drawing.Point(5, 18);
-			this.lvServiceOwners.MultiSelect = false;
-			this.lvServiceOwners.Name = "lvServiceOwners";
-			this.lvServiceOwners.Size = new System.Drawing.Size(589, 148);
-			this.lvServiceOwners.Sorting = System.Windows.Forms.SortOrder.Ascending;
-			this.lvServiceOwners.TabIndex = 1;
-			this.lvServiceOwners.UseCompatibleStateImageBehavior = false;
-			this.lvServiceOwners.View = System.Windows.Forms.View.Details;
+			this.lvServiceStaffs.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.chStaffName,
+            this.chStaffPhone});
+			this.lvServiceStaffs.FullRowSelect = true;
+			this.lvServiceStaffs.Location = new System.Drawing.Point(5, 18);
+			this.lvServiceStaffs.MultiSelect = false;
+			this.lvServiceStaffs.Name = "lvServiceStaffs";
+			this.lvServiceStaffs.Size = new System.Drawing.Size(589, 148);
+			this.lvServiceStaffs.Sorting = System.Windows.Forms.SortOrder.Ascending;
+			this.lvServiceStaffs.TabIndex = 1;
+			this.lvServiceStaffs.UseCompatibleStateImageBehavior = false;
+			this.lvServiceStaffs.View = System.Windows.Forms.View.Details;
 			// 
-			// chCarOwnerName
+			// chStaffName
 			// 
-			this.chCarOwnerName.Text = "Имя";
+			this.chStaffName.Text = "Имя";
 			// 
-			// chCarOwnerPhone
+			// chStaffPhone
 			// 
-			this.chCarOwnerPhone.Text = "Телефон";
+			this.chStaffPhone.Text = "Телефон";
 			// 
 			// btnCancel
 			// 
@@ -404,7 +404,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			this.pnlBackground.ResumeLayout(false);
 			this.gbStaffSalary.ResumeLayout(false);
 			this.gbStaffSalary.PerformLayout();
-			this.gbServiceOwners.ResumeLayout(false);
+			this.gbServiceStaffs.ResumeLayout(false);
 			this.gbServiceInfo.ResumeLayout(false);
 			this.gbServiceInfo.PerformLayout();
 			this.ResumeLayout(false);
@@ -429,11 +429,11 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 		private System.Windows.Forms.Label lblPrice;
 		private System.Windows.Forms.TextBox tbSumAmount;
 		private System.Windows.Forms.TextBox tbNDSPercent;
-		private System.Windows.Forms.GroupBox gbServiceOwners;
-		private System.Windows.Forms.ListView lvServiceOwners;
-		private System.Windows.Forms.ColumnHeader chCarOwnerName;
-		private System.Windows.Forms.ColumnHeader chCarOwnerPhone;
-		private System.Windows.Forms.Button btnServiceOwnerCheck;
+		private System.Windows.Forms.GroupBox gbServiceStaffs;
+		private System.Windows.Forms.ListView lvServiceStaffs;
+		private System.Windows.Forms.ColumnHeader chStaffName;
+		private System.Windows.Forms.ColumnHeader chStaffPhone;
+		private System.Windows.Forms.Button btnServiceStaffCheck;
 		private System.Windows.Forms.GroupBox gbStaffSalary;
 		private System.Windows.Forms.Label lblSalaryAmount;
 		private System.Windows.Forms.TextBox tbSalaryAmount;

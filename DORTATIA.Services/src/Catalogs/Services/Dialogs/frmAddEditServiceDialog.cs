@@ -144,7 +144,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 				}
 
 				// Columns are sized to their headers after the rows are filled.
-				lvServiceOwners.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+				lvServiceStaffs.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
 			}
 			catch (Exception)
 			{
@@ -157,7 +157,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			// Column order is name first, then phone, matching the header order.
 			ListViewItem item = new ListViewItem(new string[] { staff.FullName, staff.PhoneNumber });
 			item.Tag = staff;
-			lvServiceOwners.Items.Add(item);
+			lvServiceStaffs.Items.Add(item);
 		}
 
 
@@ -199,7 +199,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			// Duration is held as the time of day of a DateTime. Resetting it to midnight means a
 			// zero length.
 			dtpDuration.Value = DateTime.Parse("0:00:00");
-			lvServiceOwners.Items.Clear();
+			lvServiceStaffs.Items.Clear();
 		}
 
 		private void btnSave_Click(object sender, EventArgs e)
@@ -283,7 +283,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 					queryManager.Delete();
 				}
 
-				foreach (ListViewItem item in lvServiceOwners.Items)
+				foreach (ListViewItem item in lvServiceStaffs.Items)
 				{
 					//заносим исполнителя услуги
 					using (IQueryManager<ServiceStaff> queryManager =
@@ -321,23 +321,23 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			CloseDialog();
 		}
 
-		private void btnServiceOwnerCheck_Click(object sender, EventArgs e)
+		private void btnServiceStaffCheck_Click(object sender, EventArgs e)
 		{
 			try
 			{
 				frmCheckStaffsDialog dialog;
-				// The owner list is replaced only when the picker closes with OK. Cancelling keeps
+				// The staff list is replaced only when the picker closes with OK. Cancelling keeps
 				// the current staff.
 				if (OpenDialog(_core, typeof(frmCheckStaffsDialog), pnlAddEditService, out dialog) == DialogResult.OK)
 				{
-					lvServiceOwners.Items.Clear();
+					lvServiceStaffs.Items.Clear();
 
 					if (dialog != null)
 					{
 						LoadItems(dialog.SelectedStaffs);
 					}
 
-					lvServiceOwners.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+					lvServiceStaffs.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
 				}
 			}
 			catch (Exception)
@@ -355,7 +355,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			dialog = child as frmCheckStaffsDialog;
 			List<long> staffIDs = new List<long>();
 			// The current picks are passed in so that the picker opens with them already selected.
-			foreach (ListViewItem item in lvServiceOwners.Items)
+			foreach (ListViewItem item in lvServiceStaffs.Items)
 			{
 				staffIDs.Add((item.Tag as Staff).ID);
 			}
@@ -385,7 +385,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 		{
 			// Clearing here makes the list match the selection exactly, even if the caller did not
 			// clear it.
-			lvServiceOwners.Items.Clear();
+			lvServiceStaffs.Items.Clear();
 
 			if (selectedStaffs == null)
 			{
