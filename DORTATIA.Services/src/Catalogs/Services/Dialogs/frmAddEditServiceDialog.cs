@@ -127,17 +127,17 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 				// than the link rows.
 				if (serviceStaffs != null && serviceStaffs.Count > 0)
 				{
-					foreach (ServiceStaff ss in serviceStaffs)
+					foreach (ServiceStaff serviceStaff in serviceStaffs)
 					{
 						using (IQueryManager<Staff> queryManager =
 							new QueryManager<Staff>(_core, new Staff()))
 						{
-							queryManager.AddKey("ID", ss.StaffID);
-							queryManager.AddCondition("ID", ss.StaffID);
-							Staff serviceStaff = queryManager.Execute();
-							if (serviceStaff != null)
+							queryManager.AddKey("ID", serviceStaff.StaffID);
+							queryManager.AddCondition("ID", serviceStaff.StaffID);
+							Staff staff = queryManager.Execute();
+							if (staff != null)
 							{
-								AddServiceStaffRowItem(serviceStaff);
+								AddServiceStaffRowItem(staff);
 							}
 						}
 					}
@@ -446,18 +446,18 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 		private void TbPrice_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char KeyChar = e.KeyChar;
+			char keyChar = e.KeyChar;
 
 			TextBox input = (TextBox)sender;
 
 			//ограничение на ввод символов
 
 			//разрешаем ввод цифр, Backspace-а и разделителя точки
-			if (!char.IsDigit(KeyChar) && !char.IsControl(KeyChar) && KeyChar != '.' && KeyChar != ',')
+			if (!char.IsDigit(keyChar) && !char.IsControl(keyChar) && keyChar != '.' && keyChar != ',')
 				e.Handled = true;
 
 			//запрет на ввод более одного разделителя
-			if (KeyChar == '.' || KeyChar == ',')
+			if (keyChar == '.' || keyChar == ',')
 			{
 				// A second separator is rejected whether it is a dot or a comma.
 				if (input.Text.Contains('.') || input.Text.Contains(','))
@@ -467,25 +467,25 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			}
 
 			//ограничение на ввод цифр после разделителя, количество цифр после разделителя максимум две
-			if (KeyChar != (char)Keys.Back)
+			if (keyChar != (char)Keys.Back)
 			{
-				int indSeparator = -1;
+				int separatorIndex = -1;
 				if (input.Text.Contains('.'))
 				{
-					indSeparator = input.Text.IndexOf('.');
+					separatorIndex = input.Text.IndexOf('.');
 				}
 				else if (input.Text.Contains(','))
 				{
-					indSeparator = input.Text.IndexOf(',');
+					separatorIndex = input.Text.IndexOf(',');
 				}
-				if (indSeparator > -1)
+				if (separatorIndex > -1)
 				{
 					// Allows at most two digits after the separator when typing after it with
 					// nothing selected. "12.3" gives 4 - 2 = 2, so a digit is accepted. "12.34"
 					// gives 5 - 2 = 3, so the key is dropped.
 					if (input.SelectionLength < 1
-						&& input.SelectionStart > indSeparator
-						&& input.Text.Length - indSeparator > 2)
+						&& input.SelectionStart > separatorIndex
+						&& input.Text.Length - separatorIndex > 2)
 					{
 						e.Handled = true;
 					}
@@ -505,18 +505,18 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 		private void TbNDSPercent_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char KeyChar = e.KeyChar;
+			char keyChar = e.KeyChar;
 
 			TextBox input = (TextBox)sender;
 
 			//ограничение на ввод символов
 
 			//разрешаем ввод цифр, Backspace-а и разделителя точки
-			if (!char.IsDigit(KeyChar) && !char.IsControl(KeyChar) && KeyChar != '.' && KeyChar != ',')
+			if (!char.IsDigit(keyChar) && !char.IsControl(keyChar) && keyChar != '.' && keyChar != ',')
 				e.Handled = true;
 
 			//запрет на ввод более одного разделителя
-			if (KeyChar == '.' || KeyChar == ',')
+			if (keyChar == '.' || keyChar == ',')
 			{
 				if (input.Text.Contains('.') || input.Text.Contains(','))
 				{
@@ -525,22 +525,22 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			}
 
 			//ограничение на ввод цифр после разделителя, количество цифр после разделителя максимум две
-			if (KeyChar != (char)Keys.Back)
+			if (keyChar != (char)Keys.Back)
 			{
-				int indSeparator = -1;
+				int separatorIndex = -1;
 				if (input.Text.Contains('.'))
 				{
-					indSeparator = input.Text.IndexOf('.');
+					separatorIndex = input.Text.IndexOf('.');
 				}
 				else if (input.Text.Contains(','))
 				{
-					indSeparator = input.Text.IndexOf(',');
+					separatorIndex = input.Text.IndexOf(',');
 				}
-				if (indSeparator > -1)
+				if (separatorIndex > -1)
 				{
 					if (input.SelectionLength < 1 
-						&& input.SelectionStart > indSeparator 
-						&& input.Text.Length - indSeparator > 2)
+						&& input.SelectionStart > separatorIndex 
+						&& input.Text.Length - separatorIndex > 2)
 					{
 						e.Handled = true;
 					}
@@ -557,18 +557,18 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 		private void TbSalaryAmount_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char KeyChar = e.KeyChar;
+			char keyChar = e.KeyChar;
 
 			TextBox input = (TextBox)sender;
 
 			//ограничение на ввод символов
 
 			//разрешаем ввод цифр, Backspace-а и разделителя точки
-			if (!char.IsDigit(KeyChar) && !char.IsControl(KeyChar) && KeyChar != '.' && KeyChar != ',')
+			if (!char.IsDigit(keyChar) && !char.IsControl(keyChar) && keyChar != '.' && keyChar != ',')
 				e.Handled = true;
 
 			//запрет на ввод более одного разделителя
-			if (KeyChar == '.' || KeyChar == ',')
+			if (keyChar == '.' || keyChar == ',')
 			{
 				if (input.Text.Contains('.') || input.Text.Contains(','))
 				{
@@ -577,22 +577,22 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			}
 
 			//ограничение на ввод цифр после разделителя, количество цифр после разделителя максимум две
-			if (KeyChar != (char)Keys.Back)
+			if (keyChar != (char)Keys.Back)
 			{
-				int indSeparator = -1;
+				int separatorIndex = -1;
 				if (input.Text.Contains('.'))
 				{
-					indSeparator = input.Text.IndexOf('.');
+					separatorIndex = input.Text.IndexOf('.');
 				}
 				else if (input.Text.Contains(','))
 				{
-					indSeparator = input.Text.IndexOf(',');
+					separatorIndex = input.Text.IndexOf(',');
 				}
-				if (indSeparator > -1)
+				if (separatorIndex > -1)
 				{
 					if (input.SelectionLength < 1
-						&& input.SelectionStart > indSeparator
-						&& input.Text.Length - indSeparator > 2)
+						&& input.SelectionStart > separatorIndex
+						&& input.Text.Length - separatorIndex > 2)
 					{
 						e.Handled = true;
 					}
