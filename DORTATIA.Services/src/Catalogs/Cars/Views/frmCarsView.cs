@@ -287,18 +287,18 @@ namespace DORTATIA.Services.Catalogs.Cars.Views
 
             // The as-cast yields null for any other dialog type, and the ?. calls then skip the
             // data setup.
-            frmAddEditCarDialog frmAddEditCarDialog = dialog as frmAddEditCarDialog;
+            frmAddEditCarDialog carDialog = dialog as frmAddEditCarDialog;
 
             // New Data
             if (!isEdit)
             {
-                frmAddEditCarDialog?.InitNewCarData();
+                carDialog?.InitNewCarData();
             }
             else
             {
                 // Edit mode reads the current selection, so callers must run CheckSelectedItem
                 // first, as EditCar does.
-                frmAddEditCarDialog?.InitEditCarData((Car)lvCars.SelectedItems[0].Tag);
+                carDialog?.InitEditCarData((Car)lvCars.SelectedItems[0].Tag);
             }
 
             dialog.FormBorderStyle = FormBorderStyle.None;
