@@ -124,12 +124,12 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
                         {
                             queryManager.AddKey("ID", carOwner.OwnerID);
                             queryManager.AddCondition("ID", carOwner.OwnerID);
-                            Customer tmpCustomer = queryManager.Execute();
+                            Customer customer = queryManager.Execute();
 
                             // Add Customer To List
-                            if (null != tmpCustomer)
+                            if (null != customer)
                             {
-                                this.AddCarOwnerRowItem(tmpCustomer);
+                                this.AddCarOwnerRowItem(customer);
                             }
                         }
                     }
@@ -212,7 +212,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
             {
                 // The car is rebuilt from the text boxes without an ID. The ID comes from _car in
                 // both edit and new mode.
-                Car tmpCar = new Car()
+                Car car = new Car()
                 {
                     Number = this.tbGovNumber.Text,
                     Brand = this.tbBrand.Text,
@@ -223,7 +223,7 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
                 };
 
                 // SAVE NEW CAR
-                using (IQueryManager<Car> queryManager = new QueryManager<Car>(_core, tmpCar))
+                using (IQueryManager<Car> queryManager = new QueryManager<Car>(_core, car))
                 {
                     // CALL EDIT method if Car is exists already
                     if (null != _car)
@@ -234,12 +234,12 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
                         queryManager.AddCondition("ID", _car.ID);
                     }
 
-                    queryManager.AddField("NUMBER", tmpCar.Number);
-                    queryManager.AddField("BRAND", tmpCar.Brand);
-                    queryManager.AddField("VINNUMBER", tmpCar.VINNumber);
-                    queryManager.AddField("ENGINE", tmpCar.Engine);
-                    queryManager.AddField("COLOR", tmpCar.Color);
-                    queryManager.AddField("DESCRIPTION", tmpCar.Description);
+                    queryManager.AddField("NUMBER", car.Number);
+                    queryManager.AddField("BRAND", car.Brand);
+                    queryManager.AddField("VINNUMBER", car.VINNumber);
+                    queryManager.AddField("ENGINE", car.Engine);
+                    queryManager.AddField("COLOR", car.Color);
+                    queryManager.AddField("DESCRIPTION", car.Description);
 
                     queryManager.ExecuteNonQuery();
                 }
@@ -254,8 +254,8 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
                         // A new car's ID is not known after the insert, so the row is read back by
                         // its plate number. The plate therefore has to identify one car, and _car
                         // takes its ID from this lookup.
-                        queryManager.AddKey("NUMBER", tmpCar.Number);
-                        queryManager.AddCondition("NUMBER", tmpCar.Number);
+                        queryManager.AddKey("NUMBER", car.Number);
+                        queryManager.AddCondition("NUMBER", car.Number);
 
                         // From here on _car holds the stored row, so saving again from this dialog
                         // is treated as an edit.
@@ -321,16 +321,16 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
             {
                 #region Select Customers
 
-                frmCheckCustomersDialog frmCheckCustomers;
-                if (DialogResult.OK == this.OpenDialog(_core, typeof(frmCheckCustomersDialog), this.pnlAddEditCar, out frmCheckCustomers))
+                frmCheckCustomersDialog dialog;
+                if (DialogResult.OK == this.OpenDialog(_core, typeof(frmCheckCustomersDialog), this.pnlAddEditCar, out dialog))
                 {
                     // Owners are replaced only when the picker returns OK. Cancelling it keeps the
                     // current list.
                     this.lvCarOwners.Items.Clear();
 
                     // Get all selected customers and add them to listView
-                    if (null != frmCheckCustomers)
-                        this.LoadItems(frmCheckCustomers.SelectedCustomers);
+                    if (null != dialog)
+                        this.LoadItems(dialog.SelectedCustomers);
                 }
                 #endregion
             }
@@ -342,13 +342,13 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
 
         private DialogResult OpenDialog(ICore core, Type type, Panel parentPanel, out frmCheckCustomersDialog dialog)
         {
-            Form frmSelectCustomer = (Form)Activator.CreateInstance(type);
-            (frmSelectCustomer as DORTATIA.Services.Interfaces.IView).Init(core);
-            (frmSelectCustomer as DORTATIA.Services.Interfaces.IView).FormBackColor = this.pnlAddEditCar.BackColor;
+            Form child = (Form)Activator.CreateInstance(type);
+            (child as DORTATIA.Services.Interfaces.IView).Init(core);
+            (child as DORTATIA.Services.Interfaces.IView).FormBackColor = this.pnlAddEditCar.BackColor;
 
             // This is null when the given type is not frmCheckCustomersDialog. In that case no
             // preselection is passed in, and the caller receives null.
-            dialog = frmSelectCustomer as frmCheckCustomersDialog;
+            dialog = child as frmCheckCustomersDialog;
 
             // Add selected customers
             List<long> customerIDs = new List<long>();
@@ -362,12 +362,12 @@ namespace DORTATIA.Services.Catalogs.Cars.Dialogs
             if (null != dialog)
                 dialog.InitCustomersData(customerIDs);
 
-            frmSelectCustomer.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            frmSelectCustomer.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            child.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            child.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             // The picker is shown modally over the panel, and its result decides whether the owner
             // list is replaced.
-            var result = frmSelectCustomer.ShowDialog(parentPanel);
-            frmSelectCustomer.Dispose();
+            var result = child.ShowDialog(parentPanel);
+            child.Dispose();
             GC.Collect();
             return result;
         }
