@@ -484,11 +484,11 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
                                         // no rows.
                                         if (carOwners != null)
                                         {
-                                            foreach (CarOwner c in carOwners)
+                                            foreach (CarOwner carOwner in carOwners)
                                             {
                                                 using (IQueryManager<Customer> qCustomerManager = new QueryManager<Customer>(_core, new Customer()))
                                                 {
-                                                    qCustomerManager.AddCondition("ID", c.OwnerID);
+                                                    qCustomerManager.AddCondition("ID", carOwner.OwnerID);
                                                     Customer customer = qCustomerManager.Execute();
                                                     if (customer != null)
                                                     {
