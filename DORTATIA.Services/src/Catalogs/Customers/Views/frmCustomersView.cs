@@ -130,12 +130,11 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
             }
 
             // The report button has no permission check and is always added.
-            Bitmap bmReport = Resources.iconfinder___Upload_1904676;
             Button btnReport = new Button
             {
                 BackColor = Color.White,
                 FlatStyle = FlatStyle.Flat,
-                Image = bmReport,
+                Image = Resources.iconfinder___Upload_1904676,
                 ImageAlign = ContentAlignment.TopCenter,
                 Name = "Report",
                 Size = new Size(100, 60),

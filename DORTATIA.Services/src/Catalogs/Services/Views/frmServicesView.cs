@@ -88,13 +88,11 @@ namespace DORTATIA.Services.Catalogs.Services.Views
             //добавить
             if (_permissionService.Validate(PermissionTypes.Add))
             {
-                Button newBtn;
-                Bitmap icon = Resources.iconfinder___Plus_1904677;
-                newBtn = new Button
+                Button newBtn = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = icon,
+                    Image = Resources.iconfinder___Plus_1904677,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Add",
                     Size = new System.Drawing.Size(100, 60),
@@ -110,13 +108,11 @@ namespace DORTATIA.Services.Catalogs.Services.Views
             //изменить
             if (_permissionService.Validate(PermissionTypes.Edit))
             {
-                Button newBtn;
-                Bitmap icon = Resources.iconfinder___Menu_1904665;
-                newBtn = new Button
+                Button newBtn = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = icon,
+                    Image = Resources.iconfinder___Menu_1904665,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Edit",
                     Size = new System.Drawing.Size(100, 60),
@@ -132,13 +128,11 @@ namespace DORTATIA.Services.Catalogs.Services.Views
             //удалить
             if (_permissionService.Validate(PermissionTypes.Remove))
             {
-                Button newBtn;
-                Bitmap icon = Resources.iconfinder___Minus_1904666;
-                newBtn = new Button
+                Button newBtn = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = icon,
+                    Image = Resources.iconfinder___Minus_1904666,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Remove",
                     Size = new System.Drawing.Size(100, 60),
@@ -153,13 +147,11 @@ namespace DORTATIA.Services.Catalogs.Services.Views
 
             //отчёт
             {
-                Button newBtn;
-                Bitmap icon = Resources.iconfinder___Upload_1904676;
-                newBtn = new Button
+                Button newBtn = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = icon,
+                    Image = Resources.iconfinder___Upload_1904676,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Report",
                     Size = new System.Drawing.Size(100, 60),

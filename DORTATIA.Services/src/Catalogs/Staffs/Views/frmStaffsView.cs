@@ -55,13 +55,11 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
 
             if (_permissionService.Validate(PermissionTypes.Add))
             {
-                Bitmap addImage = Properties.Resources.iconfinder___Plus_1904677;
-
                 button = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = addImage,
+                    Image = Properties.Resources.iconfinder___Plus_1904677,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Add",
                     Size = new Size(100, 60),
@@ -76,13 +74,11 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
 
             if (_permissionService.Validate(PermissionTypes.Edit))
             {
-                Bitmap editImage = Resources.iconfinder___Menu_1904665;
-
                 button = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = editImage,
+                    Image = Resources.iconfinder___Menu_1904665,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Edit",
                     Size = new Size(100, 60),
@@ -97,13 +93,11 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
 
             if (_permissionService.Validate(PermissionTypes.Remove))
             {
-                Bitmap deleteImage = Resources.iconfinder___Minus_1904666;
-
                 button = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = deleteImage,
+                    Image = Resources.iconfinder___Minus_1904666,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Remove",
                     Size = new Size(100, 60),
