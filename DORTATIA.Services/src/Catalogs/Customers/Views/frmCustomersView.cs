@@ -205,8 +205,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
             {
                 // The list is reloaded only when the dialog returns OK. A cancelled dialog leaves
                 // the rows as they are.
-                DialogResult result = OpenDialog(_core, typeof(frmAddEditCustomerDialog), pnlCustomers, false);
-                if (result == DialogResult.OK)
+                if (OpenDialog(_core, typeof(frmAddEditCustomerDialog), pnlCustomers, false) == DialogResult.OK)
                 {
                     lvCustomers.Items.Clear();
                     LoadItems();
@@ -232,8 +231,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
                     return;
                 }
 
-                DialogResult result = OpenDialog(_core, typeof(frmAddEditCustomerDialog), pnlCustomers, true);
-                if (result == DialogResult.OK)
+                if (OpenDialog(_core, typeof(frmAddEditCustomerDialog), pnlCustomers, true) == DialogResult.OK)
                 {
                     lvCustomers.Items.Clear();
                     LoadItems();

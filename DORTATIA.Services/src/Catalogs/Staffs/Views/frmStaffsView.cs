@@ -161,9 +161,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
         {
             try
             {
-                var result = OpenDialog(_core, typeof(frmAddEditStaffDialog), pnlStaffs, false);
-
-                if (result == DialogResult.OK)
+                if (OpenDialog(_core, typeof(frmAddEditStaffDialog), pnlStaffs, false) == DialogResult.OK)
                 {
                     // The list is cleared before reloading because LoadItems only appends rows.
                     // Without the clear, every record would show twice.
@@ -186,9 +184,7 @@ namespace DORTATIA.Services.Catalogs.Staffs.Views
                     return;
                 }
 
-                var result = OpenDialog(_core, typeof(frmAddEditStaffDialog), pnlStaffs, true);
-
-                if (result == DialogResult.OK)
+                if (OpenDialog(_core, typeof(frmAddEditStaffDialog), pnlStaffs, true) == DialogResult.OK)
                 {
                     lvStaffs.Items.Clear();
                     LoadItems();
