@@ -130,12 +130,11 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
             }
 
             // The report button has no permission check and is always added.
-            Bitmap bmReport = Resources.iconfinder___Upload_1904676;
             Button btnReport = new Button
             {
                 BackColor = Color.White,
                 FlatStyle = FlatStyle.Flat,
-                Image = bmReport,
+                Image = Resources.iconfinder___Upload_1904676,
                 ImageAlign = ContentAlignment.TopCenter,
                 Name = "Report",
                 Size = new Size(100, 60),
@@ -206,8 +205,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
             {
                 // The list is reloaded only when the dialog returns OK. A cancelled dialog leaves
                 // the rows as they are.
-                DialogResult result = OpenDialog(_core, typeof(frmAddEditCustomerDialog), pnlCustomers, false);
-                if (result == DialogResult.OK)
+                if (OpenDialog(_core, typeof(frmAddEditCustomerDialog), pnlCustomers, false) == DialogResult.OK)
                 {
                     lvCustomers.Items.Clear();
                     LoadItems();
@@ -233,8 +231,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
                     return;
                 }
 
-                DialogResult result = OpenDialog(_core, typeof(frmAddEditCustomerDialog), pnlCustomers, true);
-                if (result == DialogResult.OK)
+                if (OpenDialog(_core, typeof(frmAddEditCustomerDialog), pnlCustomers, true) == DialogResult.OK)
                 {
                     lvCustomers.Items.Clear();
                     LoadItems();
@@ -395,18 +392,18 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
         /// <summary>
         /// Btn is used for search in list of customers.
         /// </summary>
-        /// <param name="sender">CbCustomers changed.</param>
-        /// <param name="e">Data from CbCustomers.</param>
+        /// <param name="sender">cbSearchItems changed.</param>
+        /// <param name="e">Data from cbSearchItems.</param>
         private void BtnSearch_Click(object sender, EventArgs e)
         {
             // With nothing chosen in the box, the blank type is selected, so all customers are
             // listed.
-            if (cbCustomers.SelectedIndex < 0)
+            if (cbSearchItems.SelectedIndex < 0)
             {
-                cbCustomers.SelectedIndex = 0;
+                cbSearchItems.SelectedIndex = 0;
             }
 
-            Search(cbCustomers.SelectedIndex);
+            Search(cbSearchItems.SelectedIndex);
         }
 
         /// <summary>
@@ -421,7 +418,7 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
                 // adding to them.
                 lvCustomers.Items.Clear();
                 List<Customer> customers = new List<Customer>();
-                // The case numbers follow the item order in cbCustomers: blank, name, tax number,
+                // The case numbers follow the item order in cbSearchItems: blank, name, tax number,
                 // car plate, debtors. Reordering those items changes which search runs.
                 switch (id)
                 {
@@ -484,11 +481,11 @@ namespace DORTATIA.Services.Catalogs.Customers.Views
                                         // no rows.
                                         if (carOwners != null)
                                         {
-                                            foreach (CarOwner c in carOwners)
+                                            foreach (CarOwner carOwner in carOwners)
                                             {
                                                 using (IQueryManager<Customer> qCustomerManager = new QueryManager<Customer>(_core, new Customer()))
                                                 {
-                                                    qCustomerManager.AddCondition("ID", c.OwnerID);
+                                                    qCustomerManager.AddCondition("ID", carOwner.OwnerID);
                                                     Customer customer = qCustomerManager.Execute();
                                                     if (customer != null)
                                                     {

@@ -127,24 +127,24 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 				// than the link rows.
 				if (serviceStaffs != null && serviceStaffs.Count > 0)
 				{
-					foreach (ServiceStaff ss in serviceStaffs)
+					foreach (ServiceStaff serviceStaff in serviceStaffs)
 					{
 						using (IQueryManager<Staff> queryManager =
 							new QueryManager<Staff>(_core, new Staff()))
 						{
-							queryManager.AddKey("ID", ss.StaffID);
-							queryManager.AddCondition("ID", ss.StaffID);
-							Staff serviceStaff = queryManager.Execute();
-							if (serviceStaff != null)
+							queryManager.AddKey("ID", serviceStaff.StaffID);
+							queryManager.AddCondition("ID", serviceStaff.StaffID);
+							Staff staff = queryManager.Execute();
+							if (staff != null)
 							{
-								AddServiceStaffRowItem(serviceStaff);
+								AddServiceStaffRowItem(staff);
 							}
 						}
 					}
 				}
 
 				// Columns are sized to their headers after the rows are filled.
-				lvServiceOwners.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+				lvServiceStaffs.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
 			}
 			catch (Exception)
 			{
@@ -157,7 +157,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			// Column order is name first, then phone, matching the header order.
 			ListViewItem item = new ListViewItem(new string[] { staff.FullName, staff.PhoneNumber });
 			item.Tag = staff;
-			lvServiceOwners.Items.Add(item);
+			lvServiceStaffs.Items.Add(item);
 		}
 
 
@@ -199,7 +199,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			// Duration is held as the time of day of a DateTime. Resetting it to midnight means a
 			// zero length.
 			dtpDuration.Value = DateTime.Parse("0:00:00");
-			lvServiceOwners.Items.Clear();
+			lvServiceStaffs.Items.Clear();
 		}
 
 		private void btnSave_Click(object sender, EventArgs e)
@@ -283,7 +283,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 					queryManager.Delete();
 				}
 
-				foreach (ListViewItem item in lvServiceOwners.Items)
+				foreach (ListViewItem item in lvServiceStaffs.Items)
 				{
 					//заносим исполнителя услуги
 					using (IQueryManager<ServiceStaff> queryManager =
@@ -321,23 +321,23 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			CloseDialog();
 		}
 
-		private void btnServiceOwnerCheck_Click(object sender, EventArgs e)
+		private void btnServiceStaffCheck_Click(object sender, EventArgs e)
 		{
 			try
 			{
 				frmCheckStaffsDialog dialog;
-				// The owner list is replaced only when the picker closes with OK. Cancelling keeps
+				// The staff list is replaced only when the picker closes with OK. Cancelling keeps
 				// the current staff.
 				if (OpenDialog(_core, typeof(frmCheckStaffsDialog), pnlAddEditService, out dialog) == DialogResult.OK)
 				{
-					lvServiceOwners.Items.Clear();
+					lvServiceStaffs.Items.Clear();
 
 					if (dialog != null)
 					{
 						LoadItems(dialog.SelectedStaffs);
 					}
 
-					lvServiceOwners.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+					lvServiceStaffs.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
 				}
 			}
 			catch (Exception)
@@ -355,7 +355,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			dialog = child as frmCheckStaffsDialog;
 			List<long> staffIDs = new List<long>();
 			// The current picks are passed in so that the picker opens with them already selected.
-			foreach (ListViewItem item in lvServiceOwners.Items)
+			foreach (ListViewItem item in lvServiceStaffs.Items)
 			{
 				staffIDs.Add((item.Tag as Staff).ID);
 			}
@@ -385,7 +385,7 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 		{
 			// Clearing here makes the list match the selection exactly, even if the caller did not
 			// clear it.
-			lvServiceOwners.Items.Clear();
+			lvServiceStaffs.Items.Clear();
 
 			if (selectedStaffs == null)
 			{
@@ -446,18 +446,18 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 		private void TbPrice_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char KeyChar = e.KeyChar;
+			char keyChar = e.KeyChar;
 
 			TextBox input = (TextBox)sender;
 
 			//ограничение на ввод символов
 
 			//разрешаем ввод цифр, Backspace-а и разделителя точки
-			if (!char.IsDigit(KeyChar) && !char.IsControl(KeyChar) && KeyChar != '.' && KeyChar != ',')
+			if (!char.IsDigit(keyChar) && !char.IsControl(keyChar) && keyChar != '.' && keyChar != ',')
 				e.Handled = true;
 
 			//запрет на ввод более одного разделителя
-			if (KeyChar == '.' || KeyChar == ',')
+			if (keyChar == '.' || keyChar == ',')
 			{
 				// A second separator is rejected whether it is a dot or a comma.
 				if (input.Text.Contains('.') || input.Text.Contains(','))
@@ -467,25 +467,25 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			}
 
 			//ограничение на ввод цифр после разделителя, количество цифр после разделителя максимум две
-			if (KeyChar != (char)Keys.Back)
+			if (keyChar != (char)Keys.Back)
 			{
-				int indSeparator = -1;
+				int separatorIndex = -1;
 				if (input.Text.Contains('.'))
 				{
-					indSeparator = input.Text.IndexOf('.');
+					separatorIndex = input.Text.IndexOf('.');
 				}
 				else if (input.Text.Contains(','))
 				{
-					indSeparator = input.Text.IndexOf(',');
+					separatorIndex = input.Text.IndexOf(',');
 				}
-				if (indSeparator > -1)
+				if (separatorIndex > -1)
 				{
 					// Allows at most two digits after the separator when typing after it with
 					// nothing selected. "12.3" gives 4 - 2 = 2, so a digit is accepted. "12.34"
 					// gives 5 - 2 = 3, so the key is dropped.
 					if (input.SelectionLength < 1
-						&& input.SelectionStart > indSeparator
-						&& input.Text.Length - indSeparator > 2)
+						&& input.SelectionStart > separatorIndex
+						&& input.Text.Length - separatorIndex > 2)
 					{
 						e.Handled = true;
 					}
@@ -505,18 +505,18 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 		private void TbNDSPercent_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char KeyChar = e.KeyChar;
+			char keyChar = e.KeyChar;
 
 			TextBox input = (TextBox)sender;
 
 			//ограничение на ввод символов
 
 			//разрешаем ввод цифр, Backspace-а и разделителя точки
-			if (!char.IsDigit(KeyChar) && !char.IsControl(KeyChar) && KeyChar != '.' && KeyChar != ',')
+			if (!char.IsDigit(keyChar) && !char.IsControl(keyChar) && keyChar != '.' && keyChar != ',')
 				e.Handled = true;
 
 			//запрет на ввод более одного разделителя
-			if (KeyChar == '.' || KeyChar == ',')
+			if (keyChar == '.' || keyChar == ',')
 			{
 				if (input.Text.Contains('.') || input.Text.Contains(','))
 				{
@@ -525,22 +525,22 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			}
 
 			//ограничение на ввод цифр после разделителя, количество цифр после разделителя максимум две
-			if (KeyChar != (char)Keys.Back)
+			if (keyChar != (char)Keys.Back)
 			{
-				int indSeparator = -1;
+				int separatorIndex = -1;
 				if (input.Text.Contains('.'))
 				{
-					indSeparator = input.Text.IndexOf('.');
+					separatorIndex = input.Text.IndexOf('.');
 				}
 				else if (input.Text.Contains(','))
 				{
-					indSeparator = input.Text.IndexOf(',');
+					separatorIndex = input.Text.IndexOf(',');
 				}
-				if (indSeparator > -1)
+				if (separatorIndex > -1)
 				{
 					if (input.SelectionLength < 1 
-						&& input.SelectionStart > indSeparator 
-						&& input.Text.Length - indSeparator > 2)
+						&& input.SelectionStart > separatorIndex 
+						&& input.Text.Length - separatorIndex > 2)
 					{
 						e.Handled = true;
 					}
@@ -557,18 +557,18 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 
 		private void TbSalaryAmount_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char KeyChar = e.KeyChar;
+			char keyChar = e.KeyChar;
 
 			TextBox input = (TextBox)sender;
 
 			//ограничение на ввод символов
 
 			//разрешаем ввод цифр, Backspace-а и разделителя точки
-			if (!char.IsDigit(KeyChar) && !char.IsControl(KeyChar) && KeyChar != '.' && KeyChar != ',')
+			if (!char.IsDigit(keyChar) && !char.IsControl(keyChar) && keyChar != '.' && keyChar != ',')
 				e.Handled = true;
 
 			//запрет на ввод более одного разделителя
-			if (KeyChar == '.' || KeyChar == ',')
+			if (keyChar == '.' || keyChar == ',')
 			{
 				if (input.Text.Contains('.') || input.Text.Contains(','))
 				{
@@ -577,22 +577,22 @@ namespace DORTATIA.Services.Catalogs.Services.Dialogs
 			}
 
 			//ограничение на ввод цифр после разделителя, количество цифр после разделителя максимум две
-			if (KeyChar != (char)Keys.Back)
+			if (keyChar != (char)Keys.Back)
 			{
-				int indSeparator = -1;
+				int separatorIndex = -1;
 				if (input.Text.Contains('.'))
 				{
-					indSeparator = input.Text.IndexOf('.');
+					separatorIndex = input.Text.IndexOf('.');
 				}
 				else if (input.Text.Contains(','))
 				{
-					indSeparator = input.Text.IndexOf(',');
+					separatorIndex = input.Text.IndexOf(',');
 				}
-				if (indSeparator > -1)
+				if (separatorIndex > -1)
 				{
 					if (input.SelectionLength < 1
-						&& input.SelectionStart > indSeparator
-						&& input.Text.Length - indSeparator > 2)
+						&& input.SelectionStart > separatorIndex
+						&& input.Text.Length - separatorIndex > 2)
 					{
 						e.Handled = true;
 					}
