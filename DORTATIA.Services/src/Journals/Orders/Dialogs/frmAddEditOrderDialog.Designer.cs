@@ -28,8 +28,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         /// </summary>
         private void InitializeComponent()
         {
-            this.tlpSalaries = new System.Windows.Forms.TableLayoutPanel();
-            this.pnlAddEditSalaries = new System.Windows.Forms.Panel();
+            this.tlpAddEditOrder = new System.Windows.Forms.TableLayoutPanel();
+            this.pnlAddEditOrder = new System.Windows.Forms.Panel();
             this.pnlBackground = new System.Windows.Forms.Panel();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabCommonInfo = new System.Windows.Forms.TabPage();
@@ -101,8 +101,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.lblDebt = new System.Windows.Forms.Label();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
-            this.tlpSalaries.SuspendLayout();
-            this.pnlAddEditSalaries.SuspendLayout();
+            this.tlpAddEditOrder.SuspendLayout();
+            this.pnlAddEditOrder.SuspendLayout();
             this.pnlBackground.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabCommonInfo.SuspendLayout();
@@ -114,36 +114,36 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.gbOrderPayments.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tlpSalaries
+            // tlpAddEditOrder
             // 
-            this.tlpSalaries.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.tlpAddEditOrder.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tlpSalaries.AutoSize = true;
-            this.tlpSalaries.BackColor = System.Drawing.Color.Transparent;
-            this.tlpSalaries.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
-            this.tlpSalaries.ColumnCount = 1;
-            this.tlpSalaries.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tlpSalaries.Controls.Add(this.pnlAddEditSalaries, 0, 0);
-            this.tlpSalaries.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.FixedSize;
-            this.tlpSalaries.Location = new System.Drawing.Point(-1, -1);
-            this.tlpSalaries.Name = "tlpSalaries";
-            this.tlpSalaries.RowCount = 1;
-            this.tlpSalaries.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tlpSalaries.Size = new System.Drawing.Size(929, 359);
-            this.tlpSalaries.TabIndex = 2;
+            this.tlpAddEditOrder.AutoSize = true;
+            this.tlpAddEditOrder.BackColor = System.Drawing.Color.Transparent;
+            this.tlpAddEditOrder.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
+            this.tlpAddEditOrder.ColumnCount = 1;
+            this.tlpAddEditOrder.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tlpAddEditOrder.Controls.Add(this.pnlAddEditOrder, 0, 0);
+            this.tlpAddEditOrder.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.FixedSize;
+            this.tlpAddEditOrder.Location = new System.Drawing.Point(-1, -1);
+            this.tlpAddEditOrder.Name = "tlpAddEditOrder";
+            this.tlpAddEditOrder.RowCount = 1;
+            this.tlpAddEditOrder.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tlpAddEditOrder.Size = new System.Drawing.Size(929, 359);
+            this.tlpAddEditOrder.TabIndex = 2;
             // 
-            // pnlAddEditSalaries
+            // pnlAddEditOrder
             // 
-            this.pnlAddEditSalaries.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.pnlAddEditOrder.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.pnlAddEditSalaries.BackColor = System.Drawing.Color.White;
-            this.pnlAddEditSalaries.Controls.Add(this.pnlBackground);
-            this.pnlAddEditSalaries.Location = new System.Drawing.Point(4, 4);
-            this.pnlAddEditSalaries.Name = "pnlAddEditSalaries";
-            this.pnlAddEditSalaries.Size = new System.Drawing.Size(921, 351);
-            this.pnlAddEditSalaries.TabIndex = 0;
+            this.pnlAddEditOrder.BackColor = System.Drawing.Color.White;
+            this.pnlAddEditOrder.Controls.Add(this.pnlBackground);
+            this.pnlAddEditOrder.Location = new System.Drawing.Point(4, 4);
+            this.pnlAddEditOrder.Name = "pnlAddEditOrder";
+            this.pnlAddEditOrder.Size = new System.Drawing.Size(921, 351);
+            this.pnlAddEditOrder.TabIndex = 0;
             // 
             // pnlBackground
             // 
@@ -854,11 +854,11 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(927, 358);
             this.ControlBox = false;
-            this.Controls.Add(this.tlpSalaries);
+            this.Controls.Add(this.tlpAddEditOrder);
             this.Name = "frmAddEditOrderDialog";
             this.Text = " ";
-            this.tlpSalaries.ResumeLayout(false);
-            this.pnlAddEditSalaries.ResumeLayout(false);
+            this.tlpAddEditOrder.ResumeLayout(false);
+            this.pnlAddEditOrder.ResumeLayout(false);
             this.pnlBackground.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
             this.tabCommonInfo.ResumeLayout(false);
@@ -878,7 +878,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
 
         #endregion
 
-        private System.Windows.Forms.TableLayoutPanel tlpSalaries;
+        private System.Windows.Forms.TableLayoutPanel tlpAddEditOrder;
         private System.Windows.Forms.ListView lvChosenServices;
         private System.Windows.Forms.ColumnHeader chCarType;
         private System.Windows.Forms.ColumnHeader chServiceName;
@@ -886,7 +886,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.GroupBox gbOrders;
-        private System.Windows.Forms.Panel pnlAddEditSalaries;
+        private System.Windows.Forms.Panel pnlAddEditOrder;
         private System.Windows.Forms.GroupBox gbOrderInfo;
         private System.Windows.Forms.Label lblDate;
         private System.Windows.Forms.DateTimePicker dtpDate;

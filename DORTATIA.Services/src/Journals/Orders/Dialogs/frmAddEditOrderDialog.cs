@@ -77,12 +77,12 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             // tab area keeps one look whatever the parent color is.
             set 
             {                 
-                this.pnlAddEditSalaries.BackColor = value;
+                this.pnlAddEditOrder.BackColor = value;
                 this.pnlBackground.BackColor = Color.White; // COLOR: must be White always.
             }
             get
             {
-                return this.pnlAddEditSalaries.BackColor;
+                return this.pnlAddEditOrder.BackColor;
             }
         }
         #endregion
@@ -1022,7 +1022,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             try
             {
                 frmCheckServicesDialog frmCheckServices;
-                if (this.OpenCheckServicesDialog(this._core, typeof(frmCheckServicesDialog), this.pnlAddEditSalaries, out frmCheckServices) == DialogResult.OK)
+                if (this.OpenCheckServicesDialog(this._core, typeof(frmCheckServicesDialog), this.pnlAddEditOrder, out frmCheckServices) == DialogResult.OK)
                 {
                     // On OK the list and _services are replaced entirely by the selection from the
                     // check dialog. Nothing is merged with the previous choice.
@@ -1057,7 +1057,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             {
                 // The payment dialog saves the payment itself. Here it only triggers a reload of
                 // payments and totals.
-                if (this.OpenServicePaymentDialog(this._core, typeof(frmServicePaymentDialog), this.pnlAddEditSalaries, false) == DialogResult.OK)
+                if (this.OpenServicePaymentDialog(this._core, typeof(frmServicePaymentDialog), this.pnlAddEditOrder, false) == DialogResult.OK)
                 {
                     this.RecalculateDiscountPercentChange();
                 }
@@ -1133,7 +1133,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 {
                     return;
                 }
-                if (this.OpenServicePaymentDialog(this._core, typeof(frmServicePaymentDialog), this.pnlAddEditSalaries, true) == DialogResult.OK)
+                if (this.OpenServicePaymentDialog(this._core, typeof(frmServicePaymentDialog), this.pnlAddEditOrder, true) == DialogResult.OK)
                 {
                     this.RecalculateDiscountPercentChange();
                 }
