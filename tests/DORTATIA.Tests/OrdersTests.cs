@@ -130,7 +130,7 @@ namespace DORTATIA.Tests
                 if (car >= 0) Find<ComboBox>(form, "cbCarGovNumber").SelectedIndex = car;
                 if (date.HasValue) Find<DateTimePicker>(form, "dtpDate").Value = date.Value;
                 Find<TabControl>(form, "tabControl1").SelectedIndex = 1;
-                Click(form, "btnChooseOrders");
+                Click(form, "btnChooseServices");
                 Find<TextBox>(form, "tbDiscountPercent").Text = discount;
                 totals?.AddRange(new[] { Find<TextBox>(form, "tbTotal").Text, Find<TextBox>(form, "tbTotalWithNDS").Text });
                 Click(form, "btnSave");

@@ -63,12 +63,12 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.tbNumber = new System.Windows.Forms.TextBox();
             this.lblNumber = new System.Windows.Forms.Label();
             this.tabOrderedServices = new System.Windows.Forms.TabPage();
-            this.btnChooseOrders = new System.Windows.Forms.Button();
+            this.btnChooseServices = new System.Windows.Forms.Button();
             this.gbChosenOrderWorkers = new System.Windows.Forms.GroupBox();
             this.lvOrderWorkers = new System.Windows.Forms.ListView();
             this.chStaffName = new System.Windows.Forms.ColumnHeader();
             this.lblDiscountPercent = new System.Windows.Forms.Label();
-            this.gbOrders = new System.Windows.Forms.GroupBox();
+            this.gbChosenServices = new System.Windows.Forms.GroupBox();
             this.lvChosenServices = new System.Windows.Forms.ListView();
             this.chCarType = new System.Windows.Forms.ColumnHeader();
             this.chServiceName = new System.Windows.Forms.ColumnHeader();
@@ -109,7 +109,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.gbOrderInfo.SuspendLayout();
             this.tabOrderedServices.SuspendLayout();
             this.gbChosenOrderWorkers.SuspendLayout();
-            this.gbOrders.SuspendLayout();
+            this.gbChosenServices.SuspendLayout();
             this.tabOrderPayment.SuspendLayout();
             this.gbOrderPayments.SuspendLayout();
             this.SuspendLayout();
@@ -471,10 +471,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             // 
             // tabOrderedServices
             // 
-            this.tabOrderedServices.Controls.Add(this.btnChooseOrders);
+            this.tabOrderedServices.Controls.Add(this.btnChooseServices);
             this.tabOrderedServices.Controls.Add(this.gbChosenOrderWorkers);
             this.tabOrderedServices.Controls.Add(this.lblDiscountPercent);
-            this.tabOrderedServices.Controls.Add(this.gbOrders);
+            this.tabOrderedServices.Controls.Add(this.gbChosenServices);
             this.tabOrderedServices.Controls.Add(this.tbTotalWithNDS);
             this.tabOrderedServices.Controls.Add(this.tbTotal);
             this.tabOrderedServices.Controls.Add(this.tbDiscountPercent);
@@ -488,17 +488,17 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.tabOrderedServices.Text = "Заказанные услуги";
             this.tabOrderedServices.UseVisualStyleBackColor = true;
             // 
-            // btnChooseOrders
+            // btnChooseServices
             // 
-            this.btnChooseOrders.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnChooseOrders.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnChooseOrders.Location = new System.Drawing.Point(736, 22);
-            this.btnChooseOrders.Name = "btnChooseOrders";
-            this.btnChooseOrders.Size = new System.Drawing.Size(104, 23);
-            this.btnChooseOrders.TabIndex = 4;
-            this.btnChooseOrders.Text = "Выбрать услуги";
-            this.btnChooseOrders.UseVisualStyleBackColor = true;
-            this.btnChooseOrders.Click += new System.EventHandler(this.BtnChooseOrders_Click);
+            this.btnChooseServices.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnChooseServices.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnChooseServices.Location = new System.Drawing.Point(736, 22);
+            this.btnChooseServices.Name = "btnChooseServices";
+            this.btnChooseServices.Size = new System.Drawing.Size(104, 23);
+            this.btnChooseServices.TabIndex = 4;
+            this.btnChooseServices.Text = "Выбрать услуги";
+            this.btnChooseServices.UseVisualStyleBackColor = true;
+            this.btnChooseServices.Click += new System.EventHandler(this.BtnChooseServices_Click);
             // 
             // gbChosenOrderWorkers
             // 
@@ -544,18 +544,18 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.lblDiscountPercent.Text = "Процент скидки:";
             this.lblDiscountPercent.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // gbOrders
+            // gbChosenServices
             // 
-            this.gbOrders.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.gbChosenServices.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.gbOrders.Controls.Add(this.lvChosenServices);
-            this.gbOrders.Location = new System.Drawing.Point(6, 6);
-            this.gbOrders.Name = "gbOrders";
-            this.gbOrders.Size = new System.Drawing.Size(670, 228);
-            this.gbOrders.TabIndex = 8;
-            this.gbOrders.TabStop = false;
-            this.gbOrders.Text = "Услуги";
+            this.gbChosenServices.Controls.Add(this.lvChosenServices);
+            this.gbChosenServices.Location = new System.Drawing.Point(6, 6);
+            this.gbChosenServices.Name = "gbChosenServices";
+            this.gbChosenServices.Size = new System.Drawing.Size(670, 228);
+            this.gbChosenServices.TabIndex = 8;
+            this.gbChosenServices.TabStop = false;
+            this.gbChosenServices.Text = "Услуги";
             // 
             // lvChosenServices
             // 
@@ -867,7 +867,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.tabOrderedServices.ResumeLayout(false);
             this.tabOrderedServices.PerformLayout();
             this.gbChosenOrderWorkers.ResumeLayout(false);
-            this.gbOrders.ResumeLayout(false);
+            this.gbChosenServices.ResumeLayout(false);
             this.tabOrderPayment.ResumeLayout(false);
             this.tabOrderPayment.PerformLayout();
             this.gbOrderPayments.ResumeLayout(false);
@@ -885,7 +885,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         private System.Windows.Forms.Panel pnlBackground;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.GroupBox gbOrders;
+        private System.Windows.Forms.GroupBox gbChosenServices;
         private System.Windows.Forms.Panel pnlAddEditOrder;
         private System.Windows.Forms.GroupBox gbOrderInfo;
         private System.Windows.Forms.Label lblDate;
@@ -933,7 +933,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         private System.Windows.Forms.GroupBox gbChosenOrderWorkers;
         private System.Windows.Forms.ListView lvOrderWorkers;
         private System.Windows.Forms.ColumnHeader chStaffName;
-        private System.Windows.Forms.Button btnChooseOrders;
+        private System.Windows.Forms.Button btnChooseServices;
         private System.Windows.Forms.Label lblTotalPayment;
         private System.Windows.Forms.GroupBox gbOrderPayments;
         private System.Windows.Forms.ListView lvOrderPayments;

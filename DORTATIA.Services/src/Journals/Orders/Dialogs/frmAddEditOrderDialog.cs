@@ -1013,11 +1013,11 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         }
         #endregion
 
-        #region -- BtnChooseOrders_Click() --
+        #region -- BtnChooseServices_Click() --
         /// <summary>
         /// Handles the choose services button and opens the check services dialog.
         /// </summary>
-        private void BtnChooseOrders_Click(object sender, EventArgs e)
+        private void BtnChooseServices_Click(object sender, EventArgs e)
         {
             try
             {
