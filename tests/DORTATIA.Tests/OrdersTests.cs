@@ -132,7 +132,7 @@ namespace DORTATIA.Tests
                 Find<TabControl>(form, "tabControl1").SelectedIndex = 1;
                 Click(form, "btnChooseServices");
                 Find<TextBox>(form, "tbDiscountPercent").Text = discount;
-                totals?.AddRange(new[] { Find<TextBox>(form, "tbTotal").Text, Find<TextBox>(form, "tbTotalWithNDS").Text });
+                totals?.AddRange(new[] { Find<TextBox>(form, "tbTotal").Text, Find<TextBox>(form, "tbTotalNDS").Text });
                 Click(form, "btnSave");
             });
         }

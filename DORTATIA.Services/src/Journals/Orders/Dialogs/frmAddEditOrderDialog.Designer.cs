@@ -78,11 +78,11 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.chNDSTotal = new System.Windows.Forms.ColumnHeader();
             this.chTotalWithNDS = new System.Windows.Forms.ColumnHeader();
             this.chDuration = new System.Windows.Forms.ColumnHeader();
-            this.tbTotalWithNDS = new System.Windows.Forms.TextBox();
+            this.tbTotalNDS = new System.Windows.Forms.TextBox();
             this.tbTotal = new System.Windows.Forms.TextBox();
             this.tbDiscountPercent = new System.Windows.Forms.TextBox();
             this.lblTotal = new System.Windows.Forms.Label();
-            this.lblTotalWithNDS = new System.Windows.Forms.Label();
+            this.lblTotalNDS = new System.Windows.Forms.Label();
             this.tabOrderPayment = new System.Windows.Forms.TabPage();
             this.btnRemovePayment = new System.Windows.Forms.Button();
             this.btnEditPayment = new System.Windows.Forms.Button();
@@ -475,11 +475,11 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.tabOrderedServices.Controls.Add(this.gbChosenOrderWorkers);
             this.tabOrderedServices.Controls.Add(this.lblDiscountPercent);
             this.tabOrderedServices.Controls.Add(this.gbChosenServices);
-            this.tabOrderedServices.Controls.Add(this.tbTotalWithNDS);
+            this.tabOrderedServices.Controls.Add(this.tbTotalNDS);
             this.tabOrderedServices.Controls.Add(this.tbTotal);
             this.tabOrderedServices.Controls.Add(this.tbDiscountPercent);
             this.tabOrderedServices.Controls.Add(this.lblTotal);
-            this.tabOrderedServices.Controls.Add(this.lblTotalWithNDS);
+            this.tabOrderedServices.Controls.Add(this.lblTotalNDS);
             this.tabOrderedServices.Location = new System.Drawing.Point(4, 22);
             this.tabOrderedServices.Name = "tabOrderedServices";
             this.tabOrderedServices.Padding = new System.Windows.Forms.Padding(3);
@@ -621,14 +621,14 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.chDuration.Text = "Длительность";
             this.chDuration.Width = 86;
             // 
-            // tbTotalWithNDS
+            // tbTotalNDS
             // 
-            this.tbTotalWithNDS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.tbTotalWithNDS.Enabled = false;
-            this.tbTotalWithNDS.Location = new System.Drawing.Point(641, 242);
-            this.tbTotalWithNDS.Name = "tbTotalWithNDS";
-            this.tbTotalWithNDS.Size = new System.Drawing.Size(104, 20);
-            this.tbTotalWithNDS.TabIndex = 3;
+            this.tbTotalNDS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.tbTotalNDS.Enabled = false;
+            this.tbTotalNDS.Location = new System.Drawing.Point(641, 242);
+            this.tbTotalNDS.Name = "tbTotalNDS";
+            this.tbTotalNDS.Size = new System.Drawing.Size(104, 20);
+            this.tbTotalNDS.TabIndex = 3;
             // 
             // tbTotal
             // 
@@ -659,15 +659,15 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.lblTotal.Text = "Итого:";
             this.lblTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblTotalWithNDS
+            // lblTotalNDS
             // 
-            this.lblTotalWithNDS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.lblTotalWithNDS.Location = new System.Drawing.Point(531, 245);
-            this.lblTotalWithNDS.Name = "lblTotalWithNDS";
-            this.lblTotalWithNDS.Size = new System.Drawing.Size(104, 13);
-            this.lblTotalWithNDS.TabIndex = 4;
-            this.lblTotalWithNDS.Text = "Сумма Н.Д.С.:";
-            this.lblTotalWithNDS.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblTotalNDS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblTotalNDS.Location = new System.Drawing.Point(531, 245);
+            this.lblTotalNDS.Name = "lblTotalNDS";
+            this.lblTotalNDS.Size = new System.Drawing.Size(104, 13);
+            this.lblTotalNDS.TabIndex = 4;
+            this.lblTotalNDS.Text = "Сумма Н.Д.С.:";
+            this.lblTotalNDS.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // tabOrderPayment
             // 
@@ -899,9 +899,9 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         private System.Windows.Forms.TabPage tabOrderedServices;
         private System.Windows.Forms.TabPage tabOrderPayment;
         private System.Windows.Forms.Label lblDiscountPercent;
-        private System.Windows.Forms.TextBox tbTotalWithNDS;
+        private System.Windows.Forms.TextBox tbTotalNDS;
         private System.Windows.Forms.TextBox tbDiscountPercent;
-        private System.Windows.Forms.Label lblTotalWithNDS;
+        private System.Windows.Forms.Label lblTotalNDS;
         private System.Windows.Forms.Label lblTotal;
         private System.Windows.Forms.TextBox tbTotal;
         private System.Windows.Forms.Label lblPreOrderDate;

@@ -480,7 +480,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             // below runs it again after payments are loaded.
             this.tbDiscountPercent.Text = order.Discount.ToString();
             this.tbTotal.Text = string.Empty;
-            this.tbTotalWithNDS.Text = string.Empty;
+            this.tbTotalNDS.Text = string.Empty;
             
             // Payment
             this.LoadOrderPaymentItems();
@@ -582,7 +582,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.tbDiscountPercent.Text = string.Empty;
             this.tbDiscountPercent.TextChanged += TbDiscountPercent_TextChanged;
             this.tbTotal.Text = string.Empty;            
-            this.tbTotalWithNDS.Text = string.Empty;
+            this.tbTotalNDS.Text = string.Empty;
             // Payment
             this.lvOrderPayments.Items.Clear();
             this.tbTotalPayment.Text = string.Empty;
@@ -1002,7 +1002,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 }
 
                 this.tbTotal.Text = Math.Round(totalAmount, 2, MidpointRounding.ToEven).ToString();
-                this.tbTotalWithNDS.Text = Math.Round(totalNDSAmount, 2, MidpointRounding.ToEven).ToString();
+                this.tbTotalNDS.Text = Math.Round(totalNDSAmount, 2, MidpointRounding.ToEven).ToString();
 
                 // Reloads payments and debt so the debt matches the new discount.
                 this.LoadOrderPaymentItems();
