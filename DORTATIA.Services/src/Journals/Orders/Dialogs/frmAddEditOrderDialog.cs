@@ -964,15 +964,15 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     var servicePrice = service.Price;
                     // VAT amount for one unit of the service. For example, Price 1000 with
                     // NDSPercent 20 gives 200.
-                    var serviceNDSPercent = service.Price * (service.NDSPercent / 100);
-                    var serviceNDSPrice = serviceNDSPercent;
-                    var serviceWithNDSPercent = service.Price + serviceNDSPercent;
+                    var serviceNDSAmount = service.Price * (service.NDSPercent / 100);
+                    var serviceNDSPrice = serviceNDSAmount;
+                    var servicePriceWithNDS = service.Price + serviceNDSAmount;
 
                     // Discount price
                     var discountBasic = basicPrice - (basicPrice * (discountPercent / 100));
                     var discountOnly = servicePrice - (servicePrice * (discountPercent / 100));
                     var discountOnlyNDS = serviceNDSPrice - (serviceNDSPrice * (discountPercent / 100));
-                    var discountWithNDS = serviceWithNDSPercent - (serviceWithNDSPercent * (discountPercent / 100));
+                    var discountWithNDS = servicePriceWithNDS - (servicePriceWithNDS * (discountPercent / 100));
 
                     discountBasic = Math.Round(discountBasic, 2, MidpointRounding.ToEven);
                     discountOnly = Math.Round(discountOnly, 2, MidpointRounding.ToEven);
@@ -1182,7 +1182,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             ((IView)frm).Init(core);
             ((IView)frm).FormBackColor = parentPanel.BackColor;
             dialog = frm as frmCheckServicesDialog;
-            var servicesTagDic = new Dictionary<long, List<long>>();
+            var serviceStaffIDs = new Dictionary<long, List<long>>();
             foreach (var keyValue in this._services)
             {
                 var staffIDList = new List<long>();
@@ -1190,10 +1190,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 {
                     staffIDList.Add(staff.ID);
                 }
-                servicesTagDic.Add(keyValue.Key.ID, staffIDList);
+                serviceStaffIDs.Add(keyValue.Key.ID, staffIDList);
             }
             // Preselection is sent only when the created form really is a frmCheckServicesDialog.
-            dialog?.InitServicesData(servicesTagDic);
+            dialog?.InitServicesData(serviceStaffIDs);
             frm.FormBorderStyle = FormBorderStyle.None;
             frm.StartPosition = FormStartPosition.CenterParent;
             var dialogResult = frm.ShowDialog(parentPanel);
@@ -1319,22 +1319,22 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             if (keyChar != (char)Keys.Back) // handled from upper
             { 
                 // _____________________________________________ Allows: 2 digits after point and comma separated symbols
-                int indexRemember = -1;
+                int indexOfPoint = -1;
                 if (textBox.Text.Contains('.'))
                 {
-                    indexRemember = textBox.Text.IndexOf('.');
+                    indexOfPoint = textBox.Text.IndexOf('.');
                 }
                 else if (textBox.Text.Contains(','))
                 {
-                    indexRemember = textBox.Text.IndexOf(',');
+                    indexOfPoint = textBox.Text.IndexOf(',');
                 }
                 // The two-digit limit applies only when typing after the separator with nothing
                 // selected. For example, "12.34" blocks a fifth character after the point, but
                 // typing before the point is still allowed.
-                if (indexRemember > -1 && textBox.SelectionLength < 1)
+                if (indexOfPoint > -1 && textBox.SelectionLength < 1)
                 {
                     // To checking comma or point for distance
-                    if (textBox.SelectionStart > indexRemember && (textBox.Text.Length - indexRemember) > 2)
+                    if (textBox.SelectionStart > indexOfPoint && (textBox.Text.Length - indexOfPoint) > 2)
                     {
                         e.Handled = true;
                     }
