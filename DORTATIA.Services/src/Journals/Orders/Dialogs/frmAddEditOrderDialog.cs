@@ -960,18 +960,16 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     var service = (Service)item.Tag;
 
                     // Basic prices
-                    var basicPrice = service.Price;
                     var servicePrice = service.Price;
                     // VAT amount for one unit of the service. For example, Price 1000 with
                     // NDSPercent 20 gives 200.
                     var serviceNDSAmount = service.Price * (service.NDSPercent / 100);
-                    var serviceNDSPrice = serviceNDSAmount;
                     var servicePriceWithNDS = service.Price + serviceNDSAmount;
 
                     // Discount price
-                    var discountBasic = basicPrice - (basicPrice * (discountPercent / 100));
+                    var discountBasic = servicePrice - (servicePrice * (discountPercent / 100));
                     var discountOnly = servicePrice - (servicePrice * (discountPercent / 100));
-                    var discountOnlyNDS = serviceNDSPrice - (serviceNDSPrice * (discountPercent / 100));
+                    var discountOnlyNDS = serviceNDSAmount - (serviceNDSAmount * (discountPercent / 100));
                     var discountWithNDS = servicePriceWithNDS - (servicePriceWithNDS * (discountPercent / 100));
 
                     discountBasic = Math.Round(discountBasic, 2, MidpointRounding.ToEven);
