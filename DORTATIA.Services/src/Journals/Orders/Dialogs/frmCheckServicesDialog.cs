@@ -334,8 +334,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     return;
                 }
 
-                Dictionary<Staff, bool> serviceStaff = this._servicesStaffs[service.ID];
-                if (serviceStaff == null)
+                Dictionary<Staff, bool> staffChecks = this._servicesStaffs[service.ID];
+                if (staffChecks == null)
                 {
                     return;
                 }
