@@ -266,7 +266,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         }
                     }
 
-                    OrderRequestReport excelReport = new OrderRequestReport(_core);
+                    OrderRequestReport report = new OrderRequestReport(_core);
                     // The sums are already made of two-decimal values. This rounding only
                     // normalises the result before it is formatted with the current culture's
                     // decimal separator.
@@ -274,7 +274,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     invoiceNds = Math.Round(invoiceNds, 2, MidpointRounding.ToEven);
                     // The request is the only paper built without the prefixed order number. The
                     // work order, bill, invoice and first act all receive prefix plus number.
-                    excelReport.PrepareOrderReport("Request", _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
+                    report.PrepareOrderReport("Request", _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
                 }
                 #endregion
 
@@ -365,10 +365,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         }
                     }
 
-                    OrderRequestReport excelReport = new OrderRequestReport(_core);
+                    OrderRequestReport report = new OrderRequestReport(_core);
                     invoiceSum = Math.Round(invoiceSum, 2, MidpointRounding.ToEven);
                     invoiceNds = Math.Round(invoiceNds, 2, MidpointRounding.ToEven);
-                    excelReport.PrepareWorkOrderReport("WorkOrder", orderNumber, _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
+                    report.PrepareWorkOrderReport("WorkOrder", orderNumber, _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
                 }
                 #endregion
 
@@ -442,13 +442,13 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         }
                     }
 
-                    OrderRequestReport excelReport = new OrderRequestReport(_core);
+                    OrderRequestReport report = new OrderRequestReport(_core);
                     invoiceSum = Math.Round(invoiceSum, 2, MidpointRounding.ToEven);
                     invoiceTotal = Math.Round(invoiceTotal, 2, MidpointRounding.ToEven);
                     invoiceTax = Math.Round(invoiceTax, 2, MidpointRounding.ToEven);
                     // The service count passed to the bill is the number of rows actually listed,
                     // which excludes services missing from the catalogue.
-                    excelReport.PrepareBillReport("Bill", orderNumber, _order, customer, servicesList, servicesList.Count.ToString(), invoiceSum.ToString(), invoiceTax.ToString(), invoiceTotal.ToString(), true);
+                    report.PrepareBillReport("Bill", orderNumber, _order, customer, servicesList, servicesList.Count.ToString(), invoiceSum.ToString(), invoiceTax.ToString(), invoiceTotal.ToString(), true);
                 }
                 #endregion
                 
@@ -515,11 +515,11 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         }
                     }
 
-                    OrderRequestReport excelReport = new OrderRequestReport(_core);
+                    OrderRequestReport report = new OrderRequestReport(_core);
                     invoiceSum = Math.Round(invoiceSum, 2, MidpointRounding.ToEven);
                     invoiceTotal = Math.Round(invoiceTotal, 2, MidpointRounding.ToEven);
                     invoiceTax = Math.Round(invoiceTax, 2, MidpointRounding.ToEven);
-                    excelReport.PrepareInvoiceReport("Invoice", orderNumber, _order, customer, servicesList, invoiceSum.ToString(), invoiceTax.ToString(), invoiceTotal.ToString(), true);
+                    report.PrepareInvoiceReport("Invoice", orderNumber, _order, customer, servicesList, invoiceSum.ToString(), invoiceTax.ToString(), invoiceTotal.ToString(), true);
                 }
                 #endregion
 
@@ -608,10 +608,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         }
                     }
 
-                    OrderRequestReport excelReport = new OrderRequestReport(_core);
+                    OrderRequestReport report = new OrderRequestReport(_core);
                     invoiceSum = Math.Round(invoiceSum, 2, MidpointRounding.ToEven);
                     invoiceNds = Math.Round(invoiceNds, 2, MidpointRounding.ToEven);
-                    excelReport.PrepareOrderActReport("Order_ACT", orderNumber, _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
+                    report.PrepareOrderActReport("Order_ACT", orderNumber, _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
                 }
                 #endregion
 
