@@ -214,7 +214,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                         // quantity (always 1), net price, VAT, gross total and the
                                         // mechanic names. The report fills its columns by these
                                         // positions.
-                                        string[] orderLine = new string[7] { index.ToString(),  // №
+                                        string[] serviceRow = new string[7] { index.ToString(),  // №
                                                                          service.Name,          // Наименование товаров
                                                                          "1",                   // (кол.)
                                                                          servicePrice.ToString(),             // Цена ед. без НДС
@@ -257,8 +257,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                             // The line is added to the list only inside the job
                                             // query block. Every service found in the catalogue
                                             // gets exactly one row, with or without mechanics.
-                                            orderLine[6] = mechanicNames;
-                                            servicesList.Add(orderLine);
+                                            serviceRow[6] = mechanicNames;
+                                            servicesList.Add(serviceRow);
                                         }
                                     }
                                 }
@@ -323,7 +323,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                         invoiceSum += serviceTotal;
                                         invoiceNds += serviceTax;
 
-                                        string[] orderLine = new string[7] { index.ToString(),  // №
+                                        string[] serviceRow = new string[7] { index.ToString(),  // №
                                                                          service.Name,          // Наименование товаров
                                                                          "1",                   // (кол.)
                                                                          servicePrice.ToString(),             // Цена ед. без НДС
@@ -356,8 +356,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                                 mechanicNames = mechanicNames.Remove(mechanicNames.Length - 2, 2);
                                             }
 
-                                            orderLine[6] = mechanicNames;
-                                            servicesList.Add(orderLine);
+                                            serviceRow[6] = mechanicNames;
+                                            servicesList.Add(serviceRow);
                                         }
                                     }
                                 }
@@ -426,7 +426,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                         // Bill and invoice rows have no mechanic column. The
                                         // seventh cell is the gross total, and the VAT percent
                                         // takes the slot that holds VAT in the other papers.
-                                        string[] orderLine = new string[7] { index.ToString(),  // №
+                                        string[] serviceRow = new string[7] { index.ToString(),  // №
                                                                           service.Name,         // Наименование
                                                                           "1",                  // (кол.)
                                                                           servicePrice.ToString(),            // Цена
@@ -435,7 +435,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                                                           serviceTotal.ToString() };  // Всего с ндс
 
                                         index++;
-                                        servicesList.Add(orderLine);
+                                        servicesList.Add(serviceRow);
                                     }
                                 }
                             }
@@ -499,7 +499,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                         invoiceTotal += serviceTotal;
                                         invoiceTax += serviceTax;
 
-                                        string[] orderLine = new string[7] { index.ToString(),  // №
+                                        string[] serviceRow = new string[7] { index.ToString(),  // №
                                                                           service.Name,         // Наименование
                                                                           "1",                  // (кол.)
                                                                           servicePrice.ToString(),             // Цена
@@ -508,7 +508,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                                                           serviceTotal.ToString() };  // Всего с ндс
 
                                         index++;
-                                        servicesList.Add(orderLine);
+                                        servicesList.Add(serviceRow);
                                     }
                                 }
                             }
@@ -567,7 +567,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                         invoiceSum += serviceTotal;
                                         invoiceNds += serviceTax;
 
-                                        string[] orderLine = new string[7] { index.ToString(),  // №
+                                        string[] serviceRow = new string[7] { index.ToString(),  // №
                                                                              service.Name,          // Наименование товаров
                                                                              "1",                   // (кол.)
                                                                              servicePrice.ToString(),             // Цена ед. без НДС
@@ -599,8 +599,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                                 mechanicNames = mechanicNames.Remove(mechanicNames.Length - 2, 2);
                                             }
 
-                                            orderLine[6] = mechanicNames;
-                                            servicesList.Add(orderLine);
+                                            serviceRow[6] = mechanicNames;
+                                            servicesList.Add(serviceRow);
                                         }
                                     }
                                 }
@@ -645,9 +645,9 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
 
                                         serviceTotal = Math.Round(serviceTotal, 2, MidpointRounding.ToEven);
 
-                                        string[] orderLine = new string[2] { service.Name,    // Наименование
+                                        string[] serviceRow = new string[2] { service.Name,    // Наименование
                                                                              serviceTotal.ToString() };      // Цена
-                                        servicesList.Add(orderLine);
+                                        servicesList.Add(serviceRow);
                                     }
                                 }
                             }
