@@ -267,8 +267,8 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                         worksheet.Cells["E18"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
                         worksheet.Cells["E18"].Style.Font.Bold = true;
                         //--------------------
-                        var rowsToMid = AddRows(worksheet, 19, services);
-                        var index = 19 + rowsToMid;
+                        var serviceRowCount = AddRows(worksheet, 19, services);
+                        var index = 19 + serviceRowCount;
                         worksheet.Cells[string.Format("A{0}", index)].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
                         worksheet.Cells[string.Format("B{0}", index)].Value = "Итого:";
