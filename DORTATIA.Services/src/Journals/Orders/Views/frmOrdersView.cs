@@ -816,7 +816,6 @@ namespace DORTATIA.Services.Journals.Orders.Views
                 // Rows are resized and sorted after loading, so the order in which the query
                 // returns them does not matter.
                 lvOrders.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
-                #region sort-date-asc
                 // Sort
                 lvOrders.Sorting = SortOrder.Ascending;
                 // Rows are sorted by the order date text in column 2, ascending.
@@ -825,7 +824,6 @@ namespace DORTATIA.Services.Journals.Orders.Views
                                                         SortOrder.Ascending
                                                     );
                 lvOrders.Sort();
-                #endregion
             }
             catch (FormatException)
             {
