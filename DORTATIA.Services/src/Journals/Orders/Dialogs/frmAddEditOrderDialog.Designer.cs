@@ -28,8 +28,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         /// </summary>
         private void InitializeComponent()
         {
-            this.tlpSalaries = new System.Windows.Forms.TableLayoutPanel();
-            this.pnlAddEditSalaries = new System.Windows.Forms.Panel();
+            this.tlpAddEditOrder = new System.Windows.Forms.TableLayoutPanel();
+            this.pnlAddEditOrder = new System.Windows.Forms.Panel();
             this.pnlBackground = new System.Windows.Forms.Panel();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabCommonInfo = new System.Windows.Forms.TabPage();
@@ -63,12 +63,12 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.tbNumber = new System.Windows.Forms.TextBox();
             this.lblNumber = new System.Windows.Forms.Label();
             this.tabOrderedServices = new System.Windows.Forms.TabPage();
-            this.btnChooseOrders = new System.Windows.Forms.Button();
+            this.btnChooseServices = new System.Windows.Forms.Button();
             this.gbChosenOrderWorkers = new System.Windows.Forms.GroupBox();
             this.lvOrderWorkers = new System.Windows.Forms.ListView();
             this.chStaffName = new System.Windows.Forms.ColumnHeader();
             this.lblDiscountPercent = new System.Windows.Forms.Label();
-            this.gbOrders = new System.Windows.Forms.GroupBox();
+            this.gbChosenServices = new System.Windows.Forms.GroupBox();
             this.lvChosenServices = new System.Windows.Forms.ListView();
             this.chCarType = new System.Windows.Forms.ColumnHeader();
             this.chServiceName = new System.Windows.Forms.ColumnHeader();
@@ -78,11 +78,11 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.chNDSTotal = new System.Windows.Forms.ColumnHeader();
             this.chTotalWithNDS = new System.Windows.Forms.ColumnHeader();
             this.chDuration = new System.Windows.Forms.ColumnHeader();
-            this.tbTotalWithNDS = new System.Windows.Forms.TextBox();
+            this.tbTotalNDS = new System.Windows.Forms.TextBox();
             this.tbTotal = new System.Windows.Forms.TextBox();
             this.tbDiscountPercent = new System.Windows.Forms.TextBox();
             this.lblTotal = new System.Windows.Forms.Label();
-            this.lblTotalWithNDS = new System.Windows.Forms.Label();
+            this.lblTotalNDS = new System.Windows.Forms.Label();
             this.tabOrderPayment = new System.Windows.Forms.TabPage();
             this.btnRemovePayment = new System.Windows.Forms.Button();
             this.btnEditPayment = new System.Windows.Forms.Button();
@@ -101,49 +101,49 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.lblDebt = new System.Windows.Forms.Label();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
-            this.tlpSalaries.SuspendLayout();
-            this.pnlAddEditSalaries.SuspendLayout();
+            this.tlpAddEditOrder.SuspendLayout();
+            this.pnlAddEditOrder.SuspendLayout();
             this.pnlBackground.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabCommonInfo.SuspendLayout();
             this.gbOrderInfo.SuspendLayout();
             this.tabOrderedServices.SuspendLayout();
             this.gbChosenOrderWorkers.SuspendLayout();
-            this.gbOrders.SuspendLayout();
+            this.gbChosenServices.SuspendLayout();
             this.tabOrderPayment.SuspendLayout();
             this.gbOrderPayments.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tlpSalaries
+            // tlpAddEditOrder
             // 
-            this.tlpSalaries.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.tlpAddEditOrder.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tlpSalaries.AutoSize = true;
-            this.tlpSalaries.BackColor = System.Drawing.Color.Transparent;
-            this.tlpSalaries.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
-            this.tlpSalaries.ColumnCount = 1;
-            this.tlpSalaries.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tlpSalaries.Controls.Add(this.pnlAddEditSalaries, 0, 0);
-            this.tlpSalaries.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.FixedSize;
-            this.tlpSalaries.Location = new System.Drawing.Point(-1, -1);
-            this.tlpSalaries.Name = "tlpSalaries";
-            this.tlpSalaries.RowCount = 1;
-            this.tlpSalaries.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tlpSalaries.Size = new System.Drawing.Size(929, 359);
-            this.tlpSalaries.TabIndex = 2;
+            this.tlpAddEditOrder.AutoSize = true;
+            this.tlpAddEditOrder.BackColor = System.Drawing.Color.Transparent;
+            this.tlpAddEditOrder.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
+            this.tlpAddEditOrder.ColumnCount = 1;
+            this.tlpAddEditOrder.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tlpAddEditOrder.Controls.Add(this.pnlAddEditOrder, 0, 0);
+            this.tlpAddEditOrder.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.FixedSize;
+            this.tlpAddEditOrder.Location = new System.Drawing.Point(-1, -1);
+            this.tlpAddEditOrder.Name = "tlpAddEditOrder";
+            this.tlpAddEditOrder.RowCount = 1;
+            this.tlpAddEditOrder.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tlpAddEditOrder.Size = new System.Drawing.Size(929, 359);
+            this.tlpAddEditOrder.TabIndex = 2;
             // 
-            // pnlAddEditSalaries
+            // pnlAddEditOrder
             // 
-            this.pnlAddEditSalaries.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.pnlAddEditOrder.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.pnlAddEditSalaries.BackColor = System.Drawing.Color.White;
-            this.pnlAddEditSalaries.Controls.Add(this.pnlBackground);
-            this.pnlAddEditSalaries.Location = new System.Drawing.Point(4, 4);
-            this.pnlAddEditSalaries.Name = "pnlAddEditSalaries";
-            this.pnlAddEditSalaries.Size = new System.Drawing.Size(921, 351);
-            this.pnlAddEditSalaries.TabIndex = 0;
+            this.pnlAddEditOrder.BackColor = System.Drawing.Color.White;
+            this.pnlAddEditOrder.Controls.Add(this.pnlBackground);
+            this.pnlAddEditOrder.Location = new System.Drawing.Point(4, 4);
+            this.pnlAddEditOrder.Name = "pnlAddEditOrder";
+            this.pnlAddEditOrder.Size = new System.Drawing.Size(921, 351);
+            this.pnlAddEditOrder.TabIndex = 0;
             // 
             // pnlBackground
             // 
@@ -471,15 +471,15 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             // 
             // tabOrderedServices
             // 
-            this.tabOrderedServices.Controls.Add(this.btnChooseOrders);
+            this.tabOrderedServices.Controls.Add(this.btnChooseServices);
             this.tabOrderedServices.Controls.Add(this.gbChosenOrderWorkers);
             this.tabOrderedServices.Controls.Add(this.lblDiscountPercent);
-            this.tabOrderedServices.Controls.Add(this.gbOrders);
-            this.tabOrderedServices.Controls.Add(this.tbTotalWithNDS);
+            this.tabOrderedServices.Controls.Add(this.gbChosenServices);
+            this.tabOrderedServices.Controls.Add(this.tbTotalNDS);
             this.tabOrderedServices.Controls.Add(this.tbTotal);
             this.tabOrderedServices.Controls.Add(this.tbDiscountPercent);
             this.tabOrderedServices.Controls.Add(this.lblTotal);
-            this.tabOrderedServices.Controls.Add(this.lblTotalWithNDS);
+            this.tabOrderedServices.Controls.Add(this.lblTotalNDS);
             this.tabOrderedServices.Location = new System.Drawing.Point(4, 22);
             this.tabOrderedServices.Name = "tabOrderedServices";
             this.tabOrderedServices.Padding = new System.Windows.Forms.Padding(3);
@@ -488,17 +488,17 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.tabOrderedServices.Text = "Заказанные услуги";
             this.tabOrderedServices.UseVisualStyleBackColor = true;
             // 
-            // btnChooseOrders
+            // btnChooseServices
             // 
-            this.btnChooseOrders.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnChooseOrders.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnChooseOrders.Location = new System.Drawing.Point(736, 22);
-            this.btnChooseOrders.Name = "btnChooseOrders";
-            this.btnChooseOrders.Size = new System.Drawing.Size(104, 23);
-            this.btnChooseOrders.TabIndex = 4;
-            this.btnChooseOrders.Text = "Выбрать услуги";
-            this.btnChooseOrders.UseVisualStyleBackColor = true;
-            this.btnChooseOrders.Click += new System.EventHandler(this.BtnChooseOrders_Click);
+            this.btnChooseServices.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnChooseServices.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnChooseServices.Location = new System.Drawing.Point(736, 22);
+            this.btnChooseServices.Name = "btnChooseServices";
+            this.btnChooseServices.Size = new System.Drawing.Size(104, 23);
+            this.btnChooseServices.TabIndex = 4;
+            this.btnChooseServices.Text = "Выбрать услуги";
+            this.btnChooseServices.UseVisualStyleBackColor = true;
+            this.btnChooseServices.Click += new System.EventHandler(this.BtnChooseServices_Click);
             // 
             // gbChosenOrderWorkers
             // 
@@ -544,18 +544,18 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.lblDiscountPercent.Text = "Процент скидки:";
             this.lblDiscountPercent.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // gbOrders
+            // gbChosenServices
             // 
-            this.gbOrders.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.gbChosenServices.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.gbOrders.Controls.Add(this.lvChosenServices);
-            this.gbOrders.Location = new System.Drawing.Point(6, 6);
-            this.gbOrders.Name = "gbOrders";
-            this.gbOrders.Size = new System.Drawing.Size(670, 228);
-            this.gbOrders.TabIndex = 8;
-            this.gbOrders.TabStop = false;
-            this.gbOrders.Text = "Услуги";
+            this.gbChosenServices.Controls.Add(this.lvChosenServices);
+            this.gbChosenServices.Location = new System.Drawing.Point(6, 6);
+            this.gbChosenServices.Name = "gbChosenServices";
+            this.gbChosenServices.Size = new System.Drawing.Size(670, 228);
+            this.gbChosenServices.TabIndex = 8;
+            this.gbChosenServices.TabStop = false;
+            this.gbChosenServices.Text = "Услуги";
             // 
             // lvChosenServices
             // 
@@ -621,14 +621,14 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.chDuration.Text = "Длительность";
             this.chDuration.Width = 86;
             // 
-            // tbTotalWithNDS
+            // tbTotalNDS
             // 
-            this.tbTotalWithNDS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.tbTotalWithNDS.Enabled = false;
-            this.tbTotalWithNDS.Location = new System.Drawing.Point(641, 242);
-            this.tbTotalWithNDS.Name = "tbTotalWithNDS";
-            this.tbTotalWithNDS.Size = new System.Drawing.Size(104, 20);
-            this.tbTotalWithNDS.TabIndex = 3;
+            this.tbTotalNDS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.tbTotalNDS.Enabled = false;
+            this.tbTotalNDS.Location = new System.Drawing.Point(641, 242);
+            this.tbTotalNDS.Name = "tbTotalNDS";
+            this.tbTotalNDS.Size = new System.Drawing.Size(104, 20);
+            this.tbTotalNDS.TabIndex = 3;
             // 
             // tbTotal
             // 
@@ -659,15 +659,15 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.lblTotal.Text = "Итого:";
             this.lblTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // lblTotalWithNDS
+            // lblTotalNDS
             // 
-            this.lblTotalWithNDS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.lblTotalWithNDS.Location = new System.Drawing.Point(531, 245);
-            this.lblTotalWithNDS.Name = "lblTotalWithNDS";
-            this.lblTotalWithNDS.Size = new System.Drawing.Size(104, 13);
-            this.lblTotalWithNDS.TabIndex = 4;
-            this.lblTotalWithNDS.Text = "Сумма Н.Д.С.:";
-            this.lblTotalWithNDS.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblTotalNDS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblTotalNDS.Location = new System.Drawing.Point(531, 245);
+            this.lblTotalNDS.Name = "lblTotalNDS";
+            this.lblTotalNDS.Size = new System.Drawing.Size(104, 13);
+            this.lblTotalNDS.TabIndex = 4;
+            this.lblTotalNDS.Text = "Сумма Н.Д.С.:";
+            this.lblTotalNDS.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // tabOrderPayment
             // 
@@ -854,11 +854,11 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(927, 358);
             this.ControlBox = false;
-            this.Controls.Add(this.tlpSalaries);
+            this.Controls.Add(this.tlpAddEditOrder);
             this.Name = "frmAddEditOrderDialog";
             this.Text = " ";
-            this.tlpSalaries.ResumeLayout(false);
-            this.pnlAddEditSalaries.ResumeLayout(false);
+            this.tlpAddEditOrder.ResumeLayout(false);
+            this.pnlAddEditOrder.ResumeLayout(false);
             this.pnlBackground.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
             this.tabCommonInfo.ResumeLayout(false);
@@ -867,7 +867,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.tabOrderedServices.ResumeLayout(false);
             this.tabOrderedServices.PerformLayout();
             this.gbChosenOrderWorkers.ResumeLayout(false);
-            this.gbOrders.ResumeLayout(false);
+            this.gbChosenServices.ResumeLayout(false);
             this.tabOrderPayment.ResumeLayout(false);
             this.tabOrderPayment.PerformLayout();
             this.gbOrderPayments.ResumeLayout(false);
@@ -878,15 +878,15 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
 
         #endregion
 
-        private System.Windows.Forms.TableLayoutPanel tlpSalaries;
+        private System.Windows.Forms.TableLayoutPanel tlpAddEditOrder;
         private System.Windows.Forms.ListView lvChosenServices;
         private System.Windows.Forms.ColumnHeader chCarType;
         private System.Windows.Forms.ColumnHeader chServiceName;
         private System.Windows.Forms.Panel pnlBackground;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.GroupBox gbOrders;
-        private System.Windows.Forms.Panel pnlAddEditSalaries;
+        private System.Windows.Forms.GroupBox gbChosenServices;
+        private System.Windows.Forms.Panel pnlAddEditOrder;
         private System.Windows.Forms.GroupBox gbOrderInfo;
         private System.Windows.Forms.Label lblDate;
         private System.Windows.Forms.DateTimePicker dtpDate;
@@ -899,9 +899,9 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         private System.Windows.Forms.TabPage tabOrderedServices;
         private System.Windows.Forms.TabPage tabOrderPayment;
         private System.Windows.Forms.Label lblDiscountPercent;
-        private System.Windows.Forms.TextBox tbTotalWithNDS;
+        private System.Windows.Forms.TextBox tbTotalNDS;
         private System.Windows.Forms.TextBox tbDiscountPercent;
-        private System.Windows.Forms.Label lblTotalWithNDS;
+        private System.Windows.Forms.Label lblTotalNDS;
         private System.Windows.Forms.Label lblTotal;
         private System.Windows.Forms.TextBox tbTotal;
         private System.Windows.Forms.Label lblPreOrderDate;
@@ -933,7 +933,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         private System.Windows.Forms.GroupBox gbChosenOrderWorkers;
         private System.Windows.Forms.ListView lvOrderWorkers;
         private System.Windows.Forms.ColumnHeader chStaffName;
-        private System.Windows.Forms.Button btnChooseOrders;
+        private System.Windows.Forms.Button btnChooseServices;
         private System.Windows.Forms.Label lblTotalPayment;
         private System.Windows.Forms.GroupBox gbOrderPayments;
         private System.Windows.Forms.ListView lvOrderPayments;

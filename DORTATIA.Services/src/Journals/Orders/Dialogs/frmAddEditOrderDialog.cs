@@ -77,12 +77,12 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             // tab area keeps one look whatever the parent color is.
             set 
             {                 
-                this.pnlAddEditSalaries.BackColor = value;
+                this.pnlAddEditOrder.BackColor = value;
                 this.pnlBackground.BackColor = Color.White; // COLOR: must be White always.
             }
             get
             {
-                return this.pnlAddEditSalaries.BackColor;
+                return this.pnlAddEditOrder.BackColor;
             }
         }
         #endregion
@@ -480,7 +480,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             // below runs it again after payments are loaded.
             this.tbDiscountPercent.Text = order.Discount.ToString();
             this.tbTotal.Text = string.Empty;
-            this.tbTotalWithNDS.Text = string.Empty;
+            this.tbTotalNDS.Text = string.Empty;
             
             // Payment
             this.LoadOrderPaymentItems();
@@ -582,7 +582,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             this.tbDiscountPercent.Text = string.Empty;
             this.tbDiscountPercent.TextChanged += TbDiscountPercent_TextChanged;
             this.tbTotal.Text = string.Empty;            
-            this.tbTotalWithNDS.Text = string.Empty;
+            this.tbTotalNDS.Text = string.Empty;
             // Payment
             this.lvOrderPayments.Items.Clear();
             this.tbTotalPayment.Text = string.Empty;
@@ -960,19 +960,17 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     var service = (Service)item.Tag;
 
                     // Basic prices
-                    var basicPrice = service.Price;
                     var servicePrice = service.Price;
                     // VAT amount for one unit of the service. For example, Price 1000 with
                     // NDSPercent 20 gives 200.
-                    var serviceNDSPercent = service.Price * (service.NDSPercent / 100);
-                    var serviceNDSPrice = serviceNDSPercent;
-                    var serviceWithNDSPercent = service.Price + serviceNDSPercent;
+                    var serviceNDSAmount = service.Price * (service.NDSPercent / 100);
+                    var servicePriceWithNDS = service.Price + serviceNDSAmount;
 
                     // Discount price
-                    var discountBasic = basicPrice - (basicPrice * (discountPercent / 100));
+                    var discountBasic = servicePrice - (servicePrice * (discountPercent / 100));
                     var discountOnly = servicePrice - (servicePrice * (discountPercent / 100));
-                    var discountOnlyNDS = serviceNDSPrice - (serviceNDSPrice * (discountPercent / 100));
-                    var discountWithNDS = serviceWithNDSPercent - (serviceWithNDSPercent * (discountPercent / 100));
+                    var discountOnlyNDS = serviceNDSAmount - (serviceNDSAmount * (discountPercent / 100));
+                    var discountWithNDS = servicePriceWithNDS - (servicePriceWithNDS * (discountPercent / 100));
 
                     discountBasic = Math.Round(discountBasic, 2, MidpointRounding.ToEven);
                     discountOnly = Math.Round(discountOnly, 2, MidpointRounding.ToEven);
@@ -1002,7 +1000,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 }
 
                 this.tbTotal.Text = Math.Round(totalAmount, 2, MidpointRounding.ToEven).ToString();
-                this.tbTotalWithNDS.Text = Math.Round(totalNDSAmount, 2, MidpointRounding.ToEven).ToString();
+                this.tbTotalNDS.Text = Math.Round(totalNDSAmount, 2, MidpointRounding.ToEven).ToString();
 
                 // Reloads payments and debt so the debt matches the new discount.
                 this.LoadOrderPaymentItems();
@@ -1013,16 +1011,16 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
         }
         #endregion
 
-        #region -- BtnChooseOrders_Click() --
+        #region -- BtnChooseServices_Click() --
         /// <summary>
         /// Handles the choose services button and opens the check services dialog.
         /// </summary>
-        private void BtnChooseOrders_Click(object sender, EventArgs e)
+        private void BtnChooseServices_Click(object sender, EventArgs e)
         {
             try
             {
                 frmCheckServicesDialog frmCheckServices;
-                if (this.OpenCheckServicesDialog(this._core, typeof(frmCheckServicesDialog), this.pnlAddEditSalaries, out frmCheckServices) == DialogResult.OK)
+                if (this.OpenCheckServicesDialog(this._core, typeof(frmCheckServicesDialog), this.pnlAddEditOrder, out frmCheckServices) == DialogResult.OK)
                 {
                     // On OK the list and _services are replaced entirely by the selection from the
                     // check dialog. Nothing is merged with the previous choice.
@@ -1057,7 +1055,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             {
                 // The payment dialog saves the payment itself. Here it only triggers a reload of
                 // payments and totals.
-                if (this.OpenServicePaymentDialog(this._core, typeof(frmServicePaymentDialog), this.pnlAddEditSalaries, false) == DialogResult.OK)
+                if (this.OpenServicePaymentDialog(this._core, typeof(frmServicePaymentDialog), this.pnlAddEditOrder, false) == DialogResult.OK)
                 {
                     this.RecalculateDiscountPercentChange();
                 }
@@ -1133,7 +1131,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 {
                     return;
                 }
-                if (this.OpenServicePaymentDialog(this._core, typeof(frmServicePaymentDialog), this.pnlAddEditSalaries, true) == DialogResult.OK)
+                if (this.OpenServicePaymentDialog(this._core, typeof(frmServicePaymentDialog), this.pnlAddEditOrder, true) == DialogResult.OK)
                 {
                     this.RecalculateDiscountPercentChange();
                 }
@@ -1182,7 +1180,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             ((IView)frm).Init(core);
             ((IView)frm).FormBackColor = parentPanel.BackColor;
             dialog = frm as frmCheckServicesDialog;
-            var servicesTagDic = new Dictionary<long, List<long>>();
+            var serviceStaffIDs = new Dictionary<long, List<long>>();
             foreach (var keyValue in this._services)
             {
                 var staffIDList = new List<long>();
@@ -1190,10 +1188,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                 {
                     staffIDList.Add(staff.ID);
                 }
-                servicesTagDic.Add(keyValue.Key.ID, staffIDList);
+                serviceStaffIDs.Add(keyValue.Key.ID, staffIDList);
             }
             // Preselection is sent only when the created form really is a frmCheckServicesDialog.
-            dialog?.InitServicesData(servicesTagDic);
+            dialog?.InitServicesData(serviceStaffIDs);
             frm.FormBorderStyle = FormBorderStyle.None;
             frm.StartPosition = FormStartPosition.CenterParent;
             var dialogResult = frm.ShowDialog(parentPanel);
@@ -1319,22 +1317,22 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
             if (keyChar != (char)Keys.Back) // handled from upper
             { 
                 // _____________________________________________ Allows: 2 digits after point and comma separated symbols
-                int indexRemember = -1;
+                int indexOfPoint = -1;
                 if (textBox.Text.Contains('.'))
                 {
-                    indexRemember = textBox.Text.IndexOf('.');
+                    indexOfPoint = textBox.Text.IndexOf('.');
                 }
                 else if (textBox.Text.Contains(','))
                 {
-                    indexRemember = textBox.Text.IndexOf(',');
+                    indexOfPoint = textBox.Text.IndexOf(',');
                 }
                 // The two-digit limit applies only when typing after the separator with nothing
                 // selected. For example, "12.34" blocks a fifth character after the point, but
                 // typing before the point is still allowed.
-                if (indexRemember > -1 && textBox.SelectionLength < 1)
+                if (indexOfPoint > -1 && textBox.SelectionLength < 1)
                 {
                     // To checking comma or point for distance
-                    if (textBox.SelectionStart > indexRemember && (textBox.Text.Length - indexRemember) > 2)
+                    if (textBox.SelectionStart > indexOfPoint && (textBox.Text.Length - indexOfPoint) > 2)
                     {
                         e.Handled = true;
                     }

@@ -214,7 +214,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                         // quantity (always 1), net price, VAT, gross total and the
                                         // mechanic names. The report fills its columns by these
                                         // positions.
-                                        string[] orderLine = new string[7] { index.ToString(),  // №
+                                        string[] serviceRow = new string[7] { index.ToString(),  // №
                                                                          service.Name,          // Наименование товаров
                                                                          "1",                   // (кол.)
                                                                          servicePrice.ToString(),             // Цена ед. без НДС
@@ -257,8 +257,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                             // The line is added to the list only inside the job
                                             // query block. Every service found in the catalogue
                                             // gets exactly one row, with or without mechanics.
-                                            orderLine[6] = mechanicNames;
-                                            servicesList.Add(orderLine);
+                                            serviceRow[6] = mechanicNames;
+                                            servicesList.Add(serviceRow);
                                         }
                                     }
                                 }
@@ -266,7 +266,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         }
                     }
 
-                    OrderRequestReport excelReport = new OrderRequestReport(_core);
+                    OrderRequestReport report = new OrderRequestReport(_core);
                     // The sums are already made of two-decimal values. This rounding only
                     // normalises the result before it is formatted with the current culture's
                     // decimal separator.
@@ -274,7 +274,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                     invoiceNds = Math.Round(invoiceNds, 2, MidpointRounding.ToEven);
                     // The request is the only paper built without the prefixed order number. The
                     // work order, bill, invoice and first act all receive prefix plus number.
-                    excelReport.PrepareOrderReport("Request", _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
+                    report.PrepareOrderReport("Request", _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
                 }
                 #endregion
 
@@ -323,7 +323,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                         invoiceSum += serviceTotal;
                                         invoiceNds += serviceTax;
 
-                                        string[] orderLine = new string[7] { index.ToString(),  // №
+                                        string[] serviceRow = new string[7] { index.ToString(),  // №
                                                                          service.Name,          // Наименование товаров
                                                                          "1",                   // (кол.)
                                                                          servicePrice.ToString(),             // Цена ед. без НДС
@@ -356,8 +356,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                                 mechanicNames = mechanicNames.Remove(mechanicNames.Length - 2, 2);
                                             }
 
-                                            orderLine[6] = mechanicNames;
-                                            servicesList.Add(orderLine);
+                                            serviceRow[6] = mechanicNames;
+                                            servicesList.Add(serviceRow);
                                         }
                                     }
                                 }
@@ -365,10 +365,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         }
                     }
 
-                    OrderRequestReport excelReport = new OrderRequestReport(_core);
+                    OrderRequestReport report = new OrderRequestReport(_core);
                     invoiceSum = Math.Round(invoiceSum, 2, MidpointRounding.ToEven);
                     invoiceNds = Math.Round(invoiceNds, 2, MidpointRounding.ToEven);
-                    excelReport.PrepareWorkOrderReport("WorkOrder", orderNumber, _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
+                    report.PrepareWorkOrderReport("WorkOrder", orderNumber, _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
                 }
                 #endregion
 
@@ -426,7 +426,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                         // Bill and invoice rows have no mechanic column. The
                                         // seventh cell is the gross total, and the VAT percent
                                         // takes the slot that holds VAT in the other papers.
-                                        string[] orderLine = new string[7] { index.ToString(),  // №
+                                        string[] serviceRow = new string[7] { index.ToString(),  // №
                                                                           service.Name,         // Наименование
                                                                           "1",                  // (кол.)
                                                                           servicePrice.ToString(),            // Цена
@@ -435,20 +435,20 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                                                           serviceTotal.ToString() };  // Всего с ндс
 
                                         index++;
-                                        servicesList.Add(orderLine);
+                                        servicesList.Add(serviceRow);
                                     }
                                 }
                             }
                         }
                     }
 
-                    OrderRequestReport excelReport = new OrderRequestReport(_core);
+                    OrderRequestReport report = new OrderRequestReport(_core);
                     invoiceSum = Math.Round(invoiceSum, 2, MidpointRounding.ToEven);
                     invoiceTotal = Math.Round(invoiceTotal, 2, MidpointRounding.ToEven);
                     invoiceTax = Math.Round(invoiceTax, 2, MidpointRounding.ToEven);
                     // The service count passed to the bill is the number of rows actually listed,
                     // which excludes services missing from the catalogue.
-                    excelReport.PrepareBillReport("Bill", orderNumber, _order, customer, servicesList, servicesList.Count.ToString(), invoiceSum.ToString(), invoiceTax.ToString(), invoiceTotal.ToString(), true);
+                    report.PrepareBillReport("Bill", orderNumber, _order, customer, servicesList, servicesList.Count.ToString(), invoiceSum.ToString(), invoiceTax.ToString(), invoiceTotal.ToString(), true);
                 }
                 #endregion
                 
@@ -499,7 +499,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                         invoiceTotal += serviceTotal;
                                         invoiceTax += serviceTax;
 
-                                        string[] orderLine = new string[7] { index.ToString(),  // №
+                                        string[] serviceRow = new string[7] { index.ToString(),  // №
                                                                           service.Name,         // Наименование
                                                                           "1",                  // (кол.)
                                                                           servicePrice.ToString(),             // Цена
@@ -508,18 +508,18 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                                                           serviceTotal.ToString() };  // Всего с ндс
 
                                         index++;
-                                        servicesList.Add(orderLine);
+                                        servicesList.Add(serviceRow);
                                     }
                                 }
                             }
                         }
                     }
 
-                    OrderRequestReport excelReport = new OrderRequestReport(_core);
+                    OrderRequestReport report = new OrderRequestReport(_core);
                     invoiceSum = Math.Round(invoiceSum, 2, MidpointRounding.ToEven);
                     invoiceTotal = Math.Round(invoiceTotal, 2, MidpointRounding.ToEven);
                     invoiceTax = Math.Round(invoiceTax, 2, MidpointRounding.ToEven);
-                    excelReport.PrepareInvoiceReport("Invoice", orderNumber, _order, customer, servicesList, invoiceSum.ToString(), invoiceTax.ToString(), invoiceTotal.ToString(), true);
+                    report.PrepareInvoiceReport("Invoice", orderNumber, _order, customer, servicesList, invoiceSum.ToString(), invoiceTax.ToString(), invoiceTotal.ToString(), true);
                 }
                 #endregion
 
@@ -567,7 +567,7 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                         invoiceSum += serviceTotal;
                                         invoiceNds += serviceTax;
 
-                                        string[] orderLine = new string[7] { index.ToString(),  // №
+                                        string[] serviceRow = new string[7] { index.ToString(),  // №
                                                                              service.Name,          // Наименование товаров
                                                                              "1",                   // (кол.)
                                                                              servicePrice.ToString(),             // Цена ед. без НДС
@@ -599,8 +599,8 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                                                 mechanicNames = mechanicNames.Remove(mechanicNames.Length - 2, 2);
                                             }
 
-                                            orderLine[6] = mechanicNames;
-                                            servicesList.Add(orderLine);
+                                            serviceRow[6] = mechanicNames;
+                                            servicesList.Add(serviceRow);
                                         }
                                     }
                                 }
@@ -608,10 +608,10 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
                         }
                     }
 
-                    OrderRequestReport excelReport = new OrderRequestReport(_core);
+                    OrderRequestReport report = new OrderRequestReport(_core);
                     invoiceSum = Math.Round(invoiceSum, 2, MidpointRounding.ToEven);
                     invoiceNds = Math.Round(invoiceNds, 2, MidpointRounding.ToEven);
-                    excelReport.PrepareOrderActReport("Order_ACT", orderNumber, _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
+                    report.PrepareOrderActReport("Order_ACT", orderNumber, _order, customer, car, servicesList, invoiceSum.ToString(), invoiceNds.ToString(), true);
                 }
                 #endregion
 
@@ -645,9 +645,9 @@ namespace DORTATIA.Services.Journals.Orders.Dialogs
 
                                         serviceTotal = Math.Round(serviceTotal, 2, MidpointRounding.ToEven);
 
-                                        string[] orderLine = new string[2] { service.Name,    // Наименование
+                                        string[] serviceRow = new string[2] { service.Name,    // Наименование
                                                                              serviceTotal.ToString() };      // Цена
-                                        servicesList.Add(orderLine);
+                                        servicesList.Add(serviceRow);
                                     }
                                 }
                             }
