@@ -248,8 +248,8 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                 // finished file.
                 if (isShow)
                 {
-                    // Process.Start with a file path opens the file in the program associated with
-                    // its extension. Errors from that call reach the caller.
+                    // FileOpener opens the file in the program associated with its extension.
+                    // Errors from that call reach the caller.
                     StartReportProcess(outFile.FullName);
                 }
             }

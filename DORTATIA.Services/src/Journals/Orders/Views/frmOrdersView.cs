@@ -757,9 +757,9 @@ namespace DORTATIA.Services.Journals.Orders.Views
                                         endDateTime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
                                         ConditionTypes.LessThanOrEqual
                                     );
-                        // Index 0 ("all") adds no status filter; indexes 1 and 2 are used directly
-                        // as the stored status values, so the combo order must stay in step with
-                        // them.
+                        // Index 0 ("all") adds no status filter; indexes 1 and 2 stand for the
+                        // during-work and finished statuses, so the combo order must stay in step
+                        // with them.
                         switch (cbStatus.SelectedIndex)
                         {
                             case 1: queryManager.AddCondition("STATUS", (int)OrderStatuses.DuringWork); break;
