@@ -45,7 +45,7 @@ namespace DORTATIA.Services.Journals.Salaries.Views
         private ListView lvSalaries;
         private ColumnHeader chNumber;
         private ColumnHeader chDate;
-        private ColumnHeader chAttach;
+        private ColumnHeader chPurpose;
         private ColumnHeader chAmount;
         private GroupBox gbSearch;
         private Button btnSearch;
@@ -673,7 +673,7 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             this.lvSalaries = new ListView();
             this.chNumber = new ColumnHeader();
             this.chDate = new ColumnHeader();
-            this.chAttach = new ColumnHeader();
+            this.chPurpose = new ColumnHeader();
             this.chAmount = new ColumnHeader();
             this.contextMenuStrip1 = new ContextMenuStrip(this.components);
             this.tsmiAdd = new ToolStripMenuItem();
@@ -746,7 +746,7 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             {
                 this.chNumber,
                 this.chDate,
-                this.chAttach,
+                this.chPurpose,
                 this.chAmount
             });
             this.lvSalaries.ContextMenuStrip = this.contextMenuStrip1;
@@ -769,10 +769,10 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             //
             this.chDate.Text = "Дата";
             //
-            // chAttach
+            // chPurpose
             //
-            this.chAttach.Text = "Назначение";
-            this.chAttach.Width = 78;
+            this.chPurpose.Text = "Назначение";
+            this.chPurpose.Width = 78;
             //
             // chAmount
             //

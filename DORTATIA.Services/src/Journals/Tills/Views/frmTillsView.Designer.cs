@@ -16,7 +16,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
         private System.Windows.Forms.ListView lvTills;
         private System.Windows.Forms.ColumnHeader chNumber;
         private System.Windows.Forms.ColumnHeader chDate;
-        private System.Windows.Forms.ColumnHeader chAttach;
+        private System.Windows.Forms.ColumnHeader chAmount;
         private System.Windows.Forms.ColumnHeader chPurpose;
         private ColumnHeader chDocument;
         private ColumnHeader chNote;
@@ -91,7 +91,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
             this.lvTills = new System.Windows.Forms.ListView();
             this.chNumber = new System.Windows.Forms.ColumnHeader();
             this.chDate = new System.Windows.Forms.ColumnHeader();
-            this.chAttach = new System.Windows.Forms.ColumnHeader();
+            this.chAmount = new System.Windows.Forms.ColumnHeader();
             this.chPurpose = new System.Windows.Forms.ColumnHeader();
             this.chDocument = new System.Windows.Forms.ColumnHeader();
             this.chNote = new System.Windows.Forms.ColumnHeader();
@@ -318,7 +318,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
             this.lvTills.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.chNumber,
             this.chDate,
-            this.chAttach,
+            this.chAmount,
             this.chPurpose,
             this.chDocument,
             this.chNote,
@@ -345,10 +345,10 @@ namespace DORTATIA.Services.Journals.Tills.Views
             this.chDate.Text = "Дата платежа";
             this.chDate.Width = 85;
             // 
-            // chAttach
+            // chAmount
             // 
-            this.chAttach.Text = "Сумма";
-            this.chAttach.Width = 46;
+            this.chAmount.Text = "Сумма";
+            this.chAmount.Width = 46;
             // 
             // chPurpose
             // 
