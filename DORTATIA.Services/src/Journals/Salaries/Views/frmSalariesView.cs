@@ -60,10 +60,10 @@ namespace DORTATIA.Services.Journals.Salaries.Views
         private ToolStripMenuItem tsmiEdit;
         private ToolStripMenuItem tsmiRemove;
         private ToolStripMenuItem tsmiReport;
-        private Label label2;
-        private Label label1;
-        private Label label4;
-        private Label label3;
+        private Label lblSearchType;
+        private Label lblDateTo;
+        private Label lblDateFrom;
+        private Label lblSearchValue;
         private GroupBox gbSalaries;
 
         #endregion
@@ -681,10 +681,10 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             this.tsmiRemove = new ToolStripMenuItem();
             this.tsmiReport = new ToolStripMenuItem();
             this.gbSearch = new GroupBox();
-            this.label1 = new Label();
-            this.label4 = new Label();
-            this.label3 = new Label();
-            this.label2 = new Label();
+            this.lblDateTo = new Label();
+            this.lblDateFrom = new Label();
+            this.lblSearchValue = new Label();
+            this.lblSearchType = new Label();
             this.dtpDateTo = new DateTimePicker();
             this.dtpDateFrom = new DateTimePicker();
             this.btnSearch = new Button();
@@ -821,10 +821,10 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             // gbSearch
             //
             this.gbSearch.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.gbSearch.Controls.Add(this.label1);
-            this.gbSearch.Controls.Add(this.label4);
-            this.gbSearch.Controls.Add(this.label3);
-            this.gbSearch.Controls.Add(this.label2);
+            this.gbSearch.Controls.Add(this.lblDateTo);
+            this.gbSearch.Controls.Add(this.lblDateFrom);
+            this.gbSearch.Controls.Add(this.lblSearchValue);
+            this.gbSearch.Controls.Add(this.lblSearchType);
             this.gbSearch.Controls.Add(this.dtpDateTo);
             this.gbSearch.Controls.Add(this.dtpDateFrom);
             this.gbSearch.Controls.Add(this.btnSearch);
@@ -839,41 +839,41 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             this.gbSearch.TabStop = false;
             this.gbSearch.Text = "Поиск";
             //
-            // label1
+            // lblDateTo
             //
-            this.label1.Location = new Point(4, 90);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(97, 23);
-            this.label1.TabIndex = 10;
-            this.label1.Text = "Дата по:";
-            this.label1.TextAlign = ContentAlignment.MiddleRight;
+            this.lblDateTo.Location = new Point(4, 90);
+            this.lblDateTo.Name = "lblDateTo";
+            this.lblDateTo.Size = new Size(97, 23);
+            this.lblDateTo.TabIndex = 10;
+            this.lblDateTo.Text = "Дата по:";
+            this.lblDateTo.TextAlign = ContentAlignment.MiddleRight;
             //
-            // label4
+            // lblDateFrom
             //
-            this.label4.Location = new Point(4, 65);
-            this.label4.Name = "label4";
-            this.label4.Size = new Size(97, 23);
-            this.label4.TabIndex = 9;
-            this.label4.Text = "Дата с:";
-            this.label4.TextAlign = ContentAlignment.MiddleRight;
+            this.lblDateFrom.Location = new Point(4, 65);
+            this.lblDateFrom.Name = "lblDateFrom";
+            this.lblDateFrom.Size = new Size(97, 23);
+            this.lblDateFrom.TabIndex = 9;
+            this.lblDateFrom.Text = "Дата с:";
+            this.lblDateFrom.TextAlign = ContentAlignment.MiddleRight;
             //
-            // label3
+            // lblSearchValue
             //
-            this.label3.Location = new Point(4, 39);
-            this.label3.Name = "label3";
-            this.label3.Size = new Size(97, 23);
-            this.label3.TabIndex = 8;
-            this.label3.Text = "Значение:";
-            this.label3.TextAlign = ContentAlignment.MiddleRight;
+            this.lblSearchValue.Location = new Point(4, 39);
+            this.lblSearchValue.Name = "lblSearchValue";
+            this.lblSearchValue.Size = new Size(97, 23);
+            this.lblSearchValue.TabIndex = 8;
+            this.lblSearchValue.Text = "Значение:";
+            this.lblSearchValue.TextAlign = ContentAlignment.MiddleRight;
             //
-            // label2
+            // lblSearchType
             //
-            this.label2.Location = new Point(7, 15);
-            this.label2.Name = "label2";
-            this.label2.Size = new Size(94, 23);
-            this.label2.TabIndex = 7;
-            this.label2.Text = "Тип:";
-            this.label2.TextAlign = ContentAlignment.MiddleRight;
+            this.lblSearchType.Location = new Point(7, 15);
+            this.lblSearchType.Name = "lblSearchType";
+            this.lblSearchType.Size = new Size(94, 23);
+            this.lblSearchType.TabIndex = 7;
+            this.lblSearchType.Text = "Тип:";
+            this.lblSearchType.TextAlign = ContentAlignment.MiddleRight;
             //
             // dtpDateTo
             //
