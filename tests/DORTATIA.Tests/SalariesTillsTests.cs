@@ -101,7 +101,7 @@ namespace DORTATIA.Tests
         private static void ChangeAmount(ListView list, string name, string amount)
         {
             StaffRow(list, name).Selected = true;
-            Nested(() => list.ContextMenuStrip.Items["tstbEdit"].PerformClick(), Dialogs.Fill("tbAmount", amount, "btnCheck"));
+            Nested(() => list.ContextMenuStrip.Items["tsmiEdit"].PerformClick(), Dialogs.Fill("tbAmount", amount, "btnCheck"));
         }
 
         /// <summary>Salary dialog: optionally sets percent and recalculates, runs the changes, then saves.</summary>
@@ -114,7 +114,7 @@ namespace DORTATIA.Tests
                     Dialogs.Find<TextBox>(form, "tbFinishedJobsPercent").Text = percent;
                     Dialogs.Find<Button>(form, "btnCalculate").PerformClick();
                 }
-                change(form, Dialogs.Find<ListView>(form, "lvUsersSalaries"));
+                change(form, Dialogs.Find<ListView>(form, "lvStaffSalaries"));
                 Dialogs.Find<Button>(form, "btnSave").PerformClick();
             };
         }
@@ -477,9 +477,9 @@ namespace DORTATIA.Tests
                 app.Click("Add", form =>
                 {
                     typed.Add(Dialogs.Type(Dialogs.Find<TextBox>(form, "tbFinishedJobsPercent"), "50,5"));
-                    var lv = Dialogs.Find<ListView>(form, "lvUsersSalaries");
+                    var lv = Dialogs.Find<ListView>(form, "lvStaffSalaries");
                     StaffRow(lv, "Петров").Selected = true;
-                    Nested(() => lv.ContextMenuStrip.Items["tstbEdit"].PerformClick(), pay =>
+                    Nested(() => lv.ContextMenuStrip.Items["tsmiEdit"].PerformClick(), pay =>
                     {
                         typed.Add(Dialogs.Type(Dialogs.Find<TextBox>(pay, "tbAmount"), "12,5"));
                         Dialogs.Find<Button>(pay, "btnCancel").PerformClick();
@@ -516,7 +516,7 @@ namespace DORTATIA.Tests
                     Payout("100", (f, lv) =>
                     {
                         StaffRow(lv, "Петров").Selected = true;
-                        Nested(() => lv.ContextMenuStrip.Items["tstbEdit"].PerformClick(), pay =>
+                        Nested(() => lv.ContextMenuStrip.Items["tsmiEdit"].PerformClick(), pay =>
                         {
                             Dialogs.Find<TextBox>(pay, "tbAmount").Text = "";
                             ClickForError(pay, "btnCheck", errors, 2);

@@ -58,22 +58,22 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.gbPayRoll = new System.Windows.Forms.GroupBox();
-            this.lvUsersSalaries = new System.Windows.Forms.ListView();
+            this.lvStaffSalaries = new System.Windows.Forms.ListView();
             this.chStaffCheckBox = new System.Windows.Forms.ColumnHeader();
             this.clEmployee = new System.Windows.Forms.ColumnHeader();
             this.clToGive = new System.Windows.Forms.ColumnHeader();
             this.clDebt = new System.Windows.Forms.ColumnHeader();
             this.clDone = new System.Windows.Forms.ColumnHeader();
             this.clTotalIssued = new System.Windows.Forms.ColumnHeader();
-            this.cmsLVUsersSalaries = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.tstbEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.cmsStaffSalaries = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.tsmiEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.tlpSalaries.SuspendLayout();
             this.pnlAddEditSalaries.SuspendLayout();
             this.pnlBackground.SuspendLayout();
             this.gbTotal.SuspendLayout();
             this.gbCalculate.SuspendLayout();
             this.gbPayRoll.SuspendLayout();
-            this.cmsLVUsersSalaries.SuspendLayout();
+            this.cmsStaffSalaries.SuspendLayout();
             this.SuspendLayout();
             // 
             // tlpSalaries
@@ -355,7 +355,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             // 
             // gbPayRoll
             // 
-            this.gbPayRoll.Controls.Add(this.lvUsersSalaries);
+            this.gbPayRoll.Controls.Add(this.lvStaffSalaries);
             this.gbPayRoll.Location = new System.Drawing.Point(6, 5);
             this.gbPayRoll.Name = "gbPayRoll";
             this.gbPayRoll.Size = new System.Drawing.Size(566, 264);
@@ -363,26 +363,26 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             this.gbPayRoll.TabStop = false;
             this.gbPayRoll.Text = "Начисление зарплаты";
             // 
-            // lvUsersSalaries
+            // lvStaffSalaries
             // 
-            this.lvUsersSalaries.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.lvUsersSalaries.CheckBoxes = true;
-            this.lvUsersSalaries.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.lvStaffSalaries.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.lvStaffSalaries.CheckBoxes = true;
+            this.lvStaffSalaries.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.chStaffCheckBox,
             this.clEmployee,
             this.clToGive,
             this.clDebt,
             this.clDone,
             this.clTotalIssued});
-            this.lvUsersSalaries.ContextMenuStrip = this.cmsLVUsersSalaries;
-            this.lvUsersSalaries.FullRowSelect = true;
-            this.lvUsersSalaries.Location = new System.Drawing.Point(6, 19);
-            this.lvUsersSalaries.MultiSelect = false;
-            this.lvUsersSalaries.Name = "lvUsersSalaries";
-            this.lvUsersSalaries.Size = new System.Drawing.Size(554, 239);
-            this.lvUsersSalaries.TabIndex = 4;
-            this.lvUsersSalaries.UseCompatibleStateImageBehavior = false;
-            this.lvUsersSalaries.View = System.Windows.Forms.View.Details;
+            this.lvStaffSalaries.ContextMenuStrip = this.cmsStaffSalaries;
+            this.lvStaffSalaries.FullRowSelect = true;
+            this.lvStaffSalaries.Location = new System.Drawing.Point(6, 19);
+            this.lvStaffSalaries.MultiSelect = false;
+            this.lvStaffSalaries.Name = "lvStaffSalaries";
+            this.lvStaffSalaries.Size = new System.Drawing.Size(554, 239);
+            this.lvStaffSalaries.TabIndex = 4;
+            this.lvStaffSalaries.UseCompatibleStateImageBehavior = false;
+            this.lvStaffSalaries.View = System.Windows.Forms.View.Details;
             // 
             // chStaffCheckBox
             // 
@@ -414,19 +414,19 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             this.clTotalIssued.Text = "Всего выдано";
             this.clTotalIssued.Width = 87;
             // 
-            // cmsLVUsersSalaries
+            // cmsStaffSalaries
             // 
-            this.cmsLVUsersSalaries.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tstbEdit});
-            this.cmsLVUsersSalaries.Name = "cmsLVUsersSalaries";
-            this.cmsLVUsersSalaries.Size = new System.Drawing.Size(129, 26);
+            this.cmsStaffSalaries.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmiEdit});
+            this.cmsStaffSalaries.Name = "cmsStaffSalaries";
+            this.cmsStaffSalaries.Size = new System.Drawing.Size(129, 26);
             // 
-            // tstbEdit
+            // tsmiEdit
             // 
-            this.tstbEdit.Name = "tstbEdit";
-            this.tstbEdit.Size = new System.Drawing.Size(128, 22);
-            this.tstbEdit.Text = "Изменить";
-            this.tstbEdit.Click += new System.EventHandler(this.TstbEdit_Click);
+            this.tsmiEdit.Name = "tsmiEdit";
+            this.tsmiEdit.Size = new System.Drawing.Size(128, 22);
+            this.tsmiEdit.Text = "Изменить";
+            this.tsmiEdit.Click += new System.EventHandler(this.TsmiEdit_Click);
             // 
             // frmAddEditSalariesDialog
             // 
@@ -445,7 +445,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             this.gbCalculate.ResumeLayout(false);
             this.gbCalculate.PerformLayout();
             this.gbPayRoll.ResumeLayout(false);
-            this.cmsLVUsersSalaries.ResumeLayout(false);
+            this.cmsStaffSalaries.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -454,7 +454,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         #endregion
 
         private System.Windows.Forms.TableLayoutPanel tlpSalaries;
-        private System.Windows.Forms.ListView lvUsersSalaries;
+        private System.Windows.Forms.ListView lvStaffSalaries;
         private System.Windows.Forms.ColumnHeader clEmployee;
         private System.Windows.Forms.ColumnHeader clToGive;
         private System.Windows.Forms.Panel pnlBackground;
@@ -487,7 +487,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         private System.Windows.Forms.Label lblGiven;
         private System.Windows.Forms.TextBox tbDone;
         private System.Windows.Forms.ColumnHeader chStaffCheckBox;
-        private System.Windows.Forms.ContextMenuStrip cmsLVUsersSalaries;
-        private System.Windows.Forms.ToolStripMenuItem tstbEdit;
+        private System.Windows.Forms.ContextMenuStrip cmsStaffSalaries;
+        private System.Windows.Forms.ToolStripMenuItem tsmiEdit;
     }
 }

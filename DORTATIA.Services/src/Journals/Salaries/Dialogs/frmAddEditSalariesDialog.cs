@@ -71,7 +71,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             this.LoadListViewData();
             this.tbFinishedJobsPercent.Text = "100";
             this.RecalculatePayToStaffAmount(100M);
-            this.lvUsersSalaries.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+            this.lvStaffSalaries.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
         }
 
         private void LoadListViewData()
@@ -176,7 +176,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             });
             viewItemStaffSalary.Tag = staff;
             viewItemStaffSalary.Checked = isChecked;
-            this.lvUsersSalaries.Items.Add(viewItemStaffSalary);
+            this.lvStaffSalaries.Items.Add(viewItemStaffSalary);
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             this.tbFinishedJobsPercent.Text = salaryPayment.PaymentPercent.ToString();
             this.tbFinishedJobsPercent.Enabled = false;
             this.btnCalculate.Enabled = false;
-            this.lvUsersSalaries.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+            this.lvStaffSalaries.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
         }
 
         public void InitOperationButtons(TableLayoutPanel operationPanel)
@@ -269,7 +269,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             this.tbDebt.Text = string.Empty;
             this.tbDone.Text = string.Empty;
             this.tbGiven.Text = string.Empty;
-            this.lvUsersSalaries.Items.Clear();
+            this.lvStaffSalaries.Items.Clear();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -291,7 +291,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 long number = long.Parse(this.tbNumber.Text);
                 Decimal totalPaymentAmount = 0M;
                 bool noStaffChecked = true;
-                foreach (ListViewItem listViewItem in this.lvUsersSalaries.Items)
+                foreach (ListViewItem listViewItem in this.lvStaffSalaries.Items)
                 {
                     if (listViewItem.Checked)
                     {
@@ -377,7 +377,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 Decimal paymentPercent = !string.IsNullOrEmpty(this.tbFinishedJobsPercent.Text) ? Decimal.Parse(this.tbFinishedJobsPercent.Text, CultureInfo.InvariantCulture) : 0M;
                 long number = long.Parse(this.tbNumber.Text);
                 Decimal totalPaymentAmount = 0M;
-                foreach (ListViewItem listViewItem in this.lvUsersSalaries.Items)
+                foreach (ListViewItem listViewItem in this.lvStaffSalaries.Items)
                 {
                     Staff staff = (Staff)listViewItem.Tag;
                     if (!listViewItem.Checked)
@@ -503,7 +503,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             Decimal totalDebt = 0M;
             Decimal totalEarnedAmount = 0M;
             Decimal totalPaidAmount = 0M;
-            foreach (ListViewItem viewItemStaff in this.lvUsersSalaries.Items.Cast<ListViewItem>().ToList())
+            foreach (ListViewItem viewItemStaff in this.lvStaffSalaries.Items.Cast<ListViewItem>().ToList())
             {
                 Staff staff = (Staff)viewItemStaff.Tag;
                 Decimal currentPayToStaff = GetDecimalFromString(viewItemStaff.SubItems[2].Text);
@@ -520,7 +520,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 // Removing the row and re-adding it moves it to the end of the list, so after one
                 // full pass the rows come back in their original order. The loop runs over a copy
                 // of Items, since the list changes while it runs.
-                this.lvUsersSalaries.Items.Remove(viewItemStaff);
+                this.lvStaffSalaries.Items.Remove(viewItemStaff);
                 this.AddStaffSalaryRowItem(staff, roundedPayToStaff, roundedDebt, roundedEarnedAmount, roundedPaidAmount, viewItemStaff.Checked);
                 totalPayToStaff += roundedPayToStaff;
                 totalDebt += roundedDebt;
@@ -595,7 +595,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
           Type type,
           Panel parentPanel)
         {
-            if (this.lvUsersSalaries.SelectedItems.Count < 1 || this.lvUsersSalaries.SelectedItems[0] == null || this.lvUsersSalaries.SelectedItems[0].SubItems[2] == null)
+            if (this.lvStaffSalaries.SelectedItems.Count < 1 || this.lvStaffSalaries.SelectedItems[0] == null || this.lvStaffSalaries.SelectedItems[0].SubItems[2] == null)
                 return DialogResult.Abort;
             Form form = Activator.CreateInstance(type) as Form;
             IView instance = form as IView;
@@ -604,7 +604,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             frmEditToPayAmountDialog editToPayAmountDialog = form as frmEditToPayAmountDialog;
             // This parse uses the current culture, unlike GetDecimalFromString, so values with a
             // dot or comma read differently depending on system settings.
-            Decimal currentAmount = Decimal.Parse(lvUsersSalaries.SelectedItems[0].SubItems[2].Text);
+            Decimal currentAmount = Decimal.Parse(lvStaffSalaries.SelectedItems[0].SubItems[2].Text);
             editToPayAmountDialog?.InitEditToPayAmount(currentAmount);
             form.FormBorderStyle = FormBorderStyle.None;
             form.StartPosition = FormStartPosition.CenterParent;
@@ -612,9 +612,9 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             if (res == DialogResult.OK)
             {
                 Decimal newAmount = editToPayAmountDialog.NewAmount;
-                lvUsersSalaries.SelectedItems[0].SubItems[2].Text = newAmount.ToString();
+                lvStaffSalaries.SelectedItems[0].SubItems[2].Text = newAmount.ToString();
                 Decimal totalPayToStaff = 0M;
-                foreach (ListViewItem viewItemStaff in this.lvUsersSalaries.Items)
+                foreach (ListViewItem viewItemStaff in this.lvStaffSalaries.Items)
                     totalPayToStaff += Decimal.Parse(viewItemStaff.SubItems[2].Text);
                 this.tbGive.Text = totalPayToStaff.ToString();
             }
@@ -641,12 +641,12 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 MessageBox.Show("Некорректные данные. Введите процент.", "Некорректные данные", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            this.lvUsersSalaries.Items.Clear();
+            this.lvStaffSalaries.Items.Clear();
             this.LoadListViewData();
             this.RecalculatePayToStaffAmount(percentToPay);
         }
 
-        private void TstbEdit_Click(object sender, EventArgs e)
+        private void TsmiEdit_Click(object sender, EventArgs e)
         {
             try
             {
