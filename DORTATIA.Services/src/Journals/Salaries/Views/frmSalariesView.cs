@@ -326,14 +326,14 @@ namespace DORTATIA.Services.Journals.Salaries.Views
 
                 // The staff lines are removed before the payment itself, both matched by the same
                 // payment number, so the payment row goes last.
-                using (IQueryManager<StaffSalaryPayment> svQM =
+                using (IQueryManager<StaffSalaryPayment> qmStaffSalary =
                     new QueryManager<StaffSalaryPayment>(_core, new StaffSalaryPayment()))
                 {
                     // The number is passed both as key and as condition; both calls are kept the
                     // same in every query on this number.
-                    svQM.AddKey("NUMBER", salaryPayment.Number);
-                    svQM.AddCondition("NUMBER", salaryPayment.Number);
-                    svQM.Delete();
+                    qmStaffSalary.AddKey("NUMBER", salaryPayment.Number);
+                    qmStaffSalary.AddCondition("NUMBER", salaryPayment.Number);
+                    qmStaffSalary.Delete();
                 }
 
                 using (IQueryManager<SalaryPayment> qmSalary =
@@ -376,21 +376,21 @@ namespace DORTATIA.Services.Journals.Salaries.Views
                 List<string[]> reportRows = new List<string[]>();
                 decimal total = 0;
 
-                using (IQueryManager<StaffSalaryPayment> qmSalary =
+                using (IQueryManager<StaffSalaryPayment> qmStaffSalary =
                     new QueryManager<StaffSalaryPayment>(_core, new StaffSalaryPayment()))
                 {
-                    qmSalary.AddKey("NUMBER", salaryPayment.Number);
-                    qmSalary.AddCondition("NUMBER", salaryPayment.Number);
+                    qmStaffSalary.AddKey("NUMBER", salaryPayment.Number);
+                    qmStaffSalary.AddCondition("NUMBER", salaryPayment.Number);
                     // Only staff lines not flagged as deleted are reported, so the report total
                     // can differ from the TotalPaymentAmount shown in the list.
-                    qmSalary.AddKey("DELETED", 0);
-                    qmSalary.AddCondition("DELETED", 0);
+                    qmStaffSalary.AddKey("DELETED", 0);
+                    qmStaffSalary.AddCondition("DELETED", 0);
 
-                    List<StaffSalaryPayment> salaryPayments = qmSalary.ExecuteList();
+                    List<StaffSalaryPayment> staffSalaryPayments = qmStaffSalary.ExecuteList();
                     int i = 1;
 
-                    if (salaryPayments != null)
-                        foreach (var row in salaryPayments)
+                    if (staffSalaryPayments != null)
+                        foreach (var row in staffSalaryPayments)
                         {
                             // Each report row has three cells: running number from 1, employee
                             // full name, amount paid.
@@ -515,8 +515,8 @@ namespace DORTATIA.Services.Journals.Salaries.Views
         /// <summary>
         /// Выполнить поиск в БД
         /// </summary>
-        /// <param name="id">Id типа поиска (0 - все записи, 1 - по номеру, 2 - по назначению)</param>
-        private void Search(int id)
+        /// <param name="searchType">Id типа поиска (0 - все записи, 1 - по номеру, 2 - по назначению)</param>
+        private void Search(int searchType)
         {
             try
             {
@@ -527,7 +527,7 @@ namespace DORTATIA.Services.Journals.Salaries.Views
                 using (IQueryManager<SalaryPayment> qmSP =
                     new QueryManager<SalaryPayment>(_core, new SalaryPayment()))
                 {
-                    switch (id)
+                    switch (searchType)
                     {
                         case 1:
                             if (!string.IsNullOrEmpty(tbSearchValue.Text))

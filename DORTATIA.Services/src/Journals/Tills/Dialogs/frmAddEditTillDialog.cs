@@ -140,10 +140,10 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 					else
 					{
 						// Get start numbers from NumbersSettings
-						using (IQueryManager<NumbersSettings> qmNS = new QueryManager<NumbersSettings>(_core, new NumbersSettings()))
+						using (IQueryManager<NumbersSettings> qmNumbersSettings = new QueryManager<NumbersSettings>(_core, new NumbersSettings()))
 						{
-							NumbersSettings ns = qmNS.Execute();
-							if (ns == null)
+							NumbersSettings numbersSettings = qmNumbersSettings.Execute();
+							if (numbersSettings == null)
 							{
 								// With no payments of this type and no settings row, no number can
 								// be derived, so the dialog fails here.
@@ -152,11 +152,11 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 
 							if (rbReceipt.Checked)
 							{
-								tbNumber.Text = ns.StartIncomeID.ToString();
+								tbNumber.Text = numbersSettings.StartIncomeID.ToString();
 							}
 							else
 							{
-								tbNumber.Text = ns.StartExpensesID.ToString();
+								tbNumber.Text = numbersSettings.StartExpensesID.ToString();
 							}
 						}
 					}

@@ -395,11 +395,11 @@ namespace DORTATIA.Services.Journals.Tills.Views
                     SalaryPayment removingItem = (SalaryPayment)lvTills.SelectedItems[0].Tag;
 
                     // Its staff rows go first, by payment number, as the salaries journal removes them.
-                    using (IQueryManager<StaffSalaryPayment> svQM = new QueryManager<StaffSalaryPayment>(_core, new StaffSalaryPayment()))
+                    using (IQueryManager<StaffSalaryPayment> queryManagerStaffSalary = new QueryManager<StaffSalaryPayment>(_core, new StaffSalaryPayment()))
                     {
-                        svQM.AddKey("NUMBER", removingItem.Number);
-                        svQM.AddCondition("NUMBER", removingItem.Number);
-                        svQM.Delete();
+                        queryManagerStaffSalary.AddKey("NUMBER", removingItem.Number);
+                        queryManagerStaffSalary.AddCondition("NUMBER", removingItem.Number);
+                        queryManagerStaffSalary.Delete();
                     }
 
                     // Same removal for a salary payment, on its own table.
