@@ -549,13 +549,13 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
         /// separator (46 is '.', 44 is ','), and at most two digits after the separator when typing
         /// at the end with no selection.
         /// </summary>
-        private bool FinishedJobsPercentKeyPress(TextBox textBox, char number)
+        private bool FinishedJobsPercentKeyPress(TextBox textBox, char keyChar)
         {
-            if (!char.IsDigit(number) && !char.IsControl(number) && ((int)number != 46 && (int)number != 44))
+            if (!char.IsDigit(keyChar) && !char.IsControl(keyChar) && ((int)keyChar != 46 && (int)keyChar != 44))
                 return true;
-            if (((int)number == 46 || (int)number == 44) && (textBox.Text.Contains('.') || textBox.Text.Contains(',')))
+            if (((int)keyChar == 46 || (int)keyChar == 44) && (textBox.Text.Contains('.') || textBox.Text.Contains(',')))
                 return true;
-            if ((int)number != (int)Keys.Back)
+            if ((int)keyChar != (int)Keys.Back)
             {
                 int indexOfPoint = -1;
                 if (textBox.Text.Contains('.'))

@@ -101,20 +101,20 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             CloseDialog();
         }
 
-        private bool AmountKeyPress(TextBox textBox, char number)
+        private bool AmountKeyPress(TextBox textBox, char keyChar)
         {
-            if (!char.IsDigit(number) && !char.IsControl(number) && number != '.' && number != ',')
+            if (!char.IsDigit(keyChar) && !char.IsControl(keyChar) && keyChar != '.' && keyChar != ',')
             {
                 return true;
             }
-            if (number == '.' || number == ',')
+            if (keyChar == '.' || keyChar == ',')
             {
                 if (textBox.Text.Contains('.') || textBox.Text.Contains(','))
                 {
                     return true;
                 }
             }
-            if (number != 8)
+            if (keyChar != 8)
             {
                 int indexOfPoint = -1;
                 if (textBox.Text.Contains('.'))
@@ -139,14 +139,14 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
 
         private void TbAmount_KeyPress(object sender, KeyPressEventArgs e)
         {
-            char number = e.KeyChar;
+            char keyChar = e.KeyChar;
             TextBox textBox = (TextBox)sender;
             // Only digits, control keys, dots and commas get through.
-            if (!char.IsDigit(number) && !char.IsControl(number) && number != '.' && number != ',')
+            if (!char.IsDigit(keyChar) && !char.IsControl(keyChar) && keyChar != '.' && keyChar != ',')
             {
                 e.Handled = true;
             }
-            if (number == '.' || number == ',')
+            if (keyChar == '.' || keyChar == ',')
             {
                 // Only one separator is allowed, whether a dot or a comma.
                 if (textBox.Text.Contains('.') || textBox.Text.Contains(','))
@@ -155,7 +155,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 }
             }
             // Char 8 is Backspace, so deleting is never refused by the decimal limit.
-            if (number != 8)
+            if (keyChar != 8)
             {
                 int indexOfPoint = -1;
                 if (textBox.Text.Contains('.'))
