@@ -114,7 +114,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                     return true;
                 }
             }
-            if (keyChar != 8)
+            if (keyChar != (char)Keys.Back)
             {
                 int indexOfPoint = -1;
                 if (textBox.Text.Contains('.'))
@@ -155,7 +155,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 }
             }
             // Char 8 is Backspace, so deleting is never refused by the decimal limit.
-            if (keyChar != 8)
+            if (keyChar != (char)Keys.Back)
             {
                 int indexOfPoint = -1;
                 if (textBox.Text.Contains('.'))
@@ -197,7 +197,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
             }
             else
             {
-                if (symbol == 8 && tbAmount.SelectionStart > 0)
+                if (symbol == (char)Keys.Back && tbAmount.SelectionStart > 0)
                 {
                     parsedText = parsedText.Remove(tbAmount.SelectionStart - 1, 1);
                 }

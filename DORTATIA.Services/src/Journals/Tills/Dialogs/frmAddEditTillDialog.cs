@@ -276,7 +276,7 @@ namespace DORTATIA.Services.Journals.Tills.Dialogs
 					e.Handled = true;
 				}
 			}
-			if (keyChar != 8)
+			if (keyChar != (char)Keys.Back)
 			{
 				int decimalPointIndex = -1;
 				if (control.Text.Contains('.'))
