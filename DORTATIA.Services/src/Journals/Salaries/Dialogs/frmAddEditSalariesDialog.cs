@@ -489,7 +489,7 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
                 s = s.Remove(this.tbFinishedJobsPercent.SelectionStart, this.tbFinishedJobsPercent.SelectionLength);
                 s = s.Insert(this.tbFinishedJobsPercent.SelectionStart, symbol.ToString());
             }
-            else if ((int)symbol == (int)Keys.Back && this.tbFinishedJobsPercent.SelectionStart > 0)
+            else if (symbol == (char)Keys.Back && this.tbFinishedJobsPercent.SelectionStart > 0)
                 s = s.Remove(this.tbFinishedJobsPercent.SelectionStart - 1, 1);
             else if (symbol == 'd' && this.tbFinishedJobsPercent.SelectionStart < s.Length)
                 s = s.Remove(this.tbFinishedJobsPercent.SelectionStart, 1);
@@ -546,16 +546,16 @@ namespace DORTATIA.Services.Journals.Salaries.Dialogs
 
         /// <summary>
         /// Returns true to block the key. It allows only digits, control keys and one decimal
-        /// separator (46 is '.', 44 is ','), and at most two digits after the separator when typing
+        /// separator ('.' or ','), and at most two digits after the separator when typing
         /// at the end with no selection.
         /// </summary>
         private bool FinishedJobsPercentKeyPress(TextBox textBox, char keyChar)
         {
-            if (!char.IsDigit(keyChar) && !char.IsControl(keyChar) && ((int)keyChar != 46 && (int)keyChar != 44))
+            if (!char.IsDigit(keyChar) && !char.IsControl(keyChar) && (keyChar != '.' && keyChar != ','))
                 return true;
-            if (((int)keyChar == 46 || (int)keyChar == 44) && (textBox.Text.Contains('.') || textBox.Text.Contains(',')))
+            if ((keyChar == '.' || keyChar == ',') && (textBox.Text.Contains('.') || textBox.Text.Contains(',')))
                 return true;
-            if ((int)keyChar != (int)Keys.Back)
+            if (keyChar != (char)Keys.Back)
             {
                 int indexOfPoint = -1;
                 if (textBox.Text.Contains('.'))
