@@ -103,9 +103,7 @@ namespace DORTATIA.Services.Journals.Tills.Reports
                 return;
             }
 
-            int totalObjectsNum = objects.Count;
-
-            if (totalObjectsNum < 1)
+            if (objects.Count < 1)
             {
                 return;
             }
@@ -251,35 +249,33 @@ namespace DORTATIA.Services.Journals.Tills.Reports
         /// </summary>
         private void AddRow(ExcelWorksheet worksheet, int rowID, string[] subItems)
         {
-            int _currRowNum = rowID;
+            worksheet.Cells[$"A{rowID}"].Value = subItems[0];
+            worksheet.Cells[$"A{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"A{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"A{_currRowNum}"].Value = subItems[0];
-            worksheet.Cells[$"A{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"A{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"B{rowID}"].Value = subItems[1];
+            worksheet.Cells[$"B{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"B{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"B{_currRowNum}"].Value = subItems[1];
-            worksheet.Cells[$"B{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"B{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"C{rowID}"].Value = subItems[2];
+            worksheet.Cells[$"C{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
+            worksheet.Cells[$"C{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"C{_currRowNum}"].Value = subItems[2];
-            worksheet.Cells[$"C{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
-            worksheet.Cells[$"C{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"D{rowID}"].Value = subItems[3];
+            worksheet.Cells[$"D{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"D{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"D{_currRowNum}"].Value = subItems[3];
-            worksheet.Cells[$"D{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"D{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"E{rowID}"].Value = subItems[4];
+            worksheet.Cells[$"E{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"E{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"E{_currRowNum}"].Value = subItems[4];
-            worksheet.Cells[$"E{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"E{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"F{rowID}"].Value = subItems[5];
+            worksheet.Cells[$"F{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"F{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"F{_currRowNum}"].Value = subItems[5];
-            worksheet.Cells[$"F{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"F{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
-
-            worksheet.Cells[$"G{_currRowNum}"].Value = subItems[6];
-            worksheet.Cells[$"G{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"G{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"G{rowID}"].Value = subItems[6];
+            worksheet.Cells[$"G{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"G{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
         }
     }
 }

@@ -83,9 +83,7 @@ namespace DORTATIA.Services.Journals.Tills.Reports
                 return;
             }
 
-            int totalObjectsNum = objects.Count;
-
-            if (totalObjectsNum < 1)
+            if (objects.Count < 1)
             {
                 return;
             }
@@ -245,17 +243,15 @@ namespace DORTATIA.Services.Journals.Tills.Reports
 
         private void AddRow(ExcelWorksheet worksheet, int rowID, KeyValuePair<string, decimal> subItems)
         {
-            int _currRowNum = rowID;
-
-            worksheet.Cells[$"A{_currRowNum}"].Value = subItems.Key;
-            worksheet.Cells[$"A{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"A{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"A{rowID}"].Value = subItems.Key;
+            worksheet.Cells[$"A{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"A{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
             // Unlike the subtotal, the amount is stored as a decimal, so Excel treats item values
             // as numbers.
-            worksheet.Cells[$"B{_currRowNum}"].Value = subItems.Value;
-            worksheet.Cells[$"B{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
-            worksheet.Cells[$"B{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"B{rowID}"].Value = subItems.Value;
+            worksheet.Cells[$"B{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
+            worksheet.Cells[$"B{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
         }
     }
 }

@@ -625,7 +625,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
         private void AddPaymentRowItem(Payment payment)
         {
             // One customer query runs per payment. A missing customer gives an empty client cell.
-            Customer customer = new Customer();
+            Customer customer;
             using (IQueryManager<Customer> queryManager = new QueryManager<Customer>(_core, new Customer()))
             {
                 queryManager.AddKey("ID", payment.CustomerID);
@@ -671,8 +671,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
         /// <param name="payment">Платеж</param>
         private void AddSalaryPaymentRowItem(SalaryPayment payment)
         {
-            decimal amount = 0;
-            amount = -payment.TotalPaymentAmount;
+            decimal amount = -payment.TotalPaymentAmount;
 
             // Salary rows leave document, note and client empty so that every row has the same
             // seven subitems.
@@ -720,8 +719,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
                 {
                     if (!String.IsNullOrEmpty(tbNumber.Text))
                     {
-                        long number;
-                        number = Int64.Parse(tbNumber.Text);
+                        long number = Int64.Parse(tbNumber.Text);
                         queryManager.AddCondition("NUMBER", number);
                     }
 
@@ -794,8 +792,7 @@ namespace DORTATIA.Services.Journals.Tills.Views
                     {
                         if (!String.IsNullOrEmpty(tbNumber.Text))
                         {
-                            long number;
-                            number = Int64.Parse(tbNumber.Text);
+                            long number = Int64.Parse(tbNumber.Text);
                             queryManager.AddCondition("NUMBER", number);
                         }
 
@@ -831,9 +828,8 @@ namespace DORTATIA.Services.Journals.Tills.Views
                 // Banker's rounding to two places, e.g. 100.125 - 0 gives 100.12 and 100.135 - 0
                 // gives 100.14. _totalAmount keeps this rounded balance, and both reports receive
                 // it as text.
-                decimal totalAmount = Math.Round(total - expenditure, 2, MidpointRounding.ToEven);
-                _totalAmount= totalAmount;
-                tbTotal.Text = totalAmount.ToString();
+                _totalAmount = Math.Round(total - expenditure, 2, MidpointRounding.ToEven);
+                tbTotal.Text = _totalAmount.ToString();
                 tbIncoming.Text = Math.Round(total, 2, MidpointRounding.ToEven).ToString();
                 // Expenditure is summed as a positive value, and the minus sign is added only in
                 // the text.
