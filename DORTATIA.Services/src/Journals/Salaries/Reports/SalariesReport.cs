@@ -239,11 +239,11 @@ namespace DORTATIA.Services.Journals.Salaries.Reports
                         // off at the width of column B.
                         worksheet.Cells[String.Format("B{0}", indexLastRowItem)].Value = String.Format("Руководитель _______________________/ {0} /", objCompany != null ? objCompany.DirectorName : String.Empty);
 
-                        using (var rangeHeaderEx = worksheet.Cells[String.Format("B{0}:D{0}", indexLastRowItem)])
+                        using (var signatureRange = worksheet.Cells[String.Format("B{0}:D{0}", indexLastRowItem)])
                         {
-                            rangeHeaderEx.Merge = true;
-                            rangeHeaderEx.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-                            rangeHeaderEx.Style.Font.Bold = true;
+                            signatureRange.Merge = true;
+                            signatureRange.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+                            signatureRange.Style.Font.Bold = true;
                         }
 
                         // The chief accountant line goes two rows below the director line, again
@@ -251,11 +251,11 @@ namespace DORTATIA.Services.Journals.Salaries.Reports
                         indexLastRowItem += 2;
 
                         worksheet.Cells[String.Format("B{0}", indexLastRowItem)].Value = String.Format("Гл. бухгалтер _______________________/ {0} /", objCompany != null ? objCompany.BookKeeperName : String.Empty);
-                        using (var rangeHeaderEx = worksheet.Cells[String.Format("B{0}:D{0}", indexLastRowItem)])
+                        using (var signatureRange = worksheet.Cells[String.Format("B{0}:D{0}", indexLastRowItem)])
                         {
-                            rangeHeaderEx.Merge = true;
-                            rangeHeaderEx.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-                            rangeHeaderEx.Style.Font.Bold = true;
+                            signatureRange.Merge = true;
+                            signatureRange.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+                            signatureRange.Style.Font.Bold = true;
                         }
 
                         // The header formatting runs after the signature lines, but it touches
@@ -312,13 +312,13 @@ namespace DORTATIA.Services.Journals.Salaries.Reports
             // amounts.
             worksheet.Cells[String.Format("A{0}", (index))].Value = "Итого";
 
-            using (var rangeHeaderEx = worksheet.Cells[String.Format("A{0}:B{0}", (index))])
+            using (var totalRange = worksheet.Cells[String.Format("A{0}:B{0}", (index))])
             {
-                rangeHeaderEx.Merge = true;
-                rangeHeaderEx.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-                rangeHeaderEx.Style.Font.Bold = true;
+                totalRange.Merge = true;
+                totalRange.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+                totalRange.Style.Font.Bold = true;
 
-                rangeHeaderEx.Style.Border.BorderAround(ExcelBorderStyle.Thin);
+                totalRange.Style.Border.BorderAround(ExcelBorderStyle.Thin);
             }
 
             worksheet.Cells[String.Format("C{0}", (index))].Value = total;

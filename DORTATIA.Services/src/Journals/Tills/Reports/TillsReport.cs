@@ -137,14 +137,14 @@ namespace DORTATIA.Services.Journals.Tills.Reports
                     {
                         workSheet.Cells["A1"].Value = string.Format($"Отчёт об операциях по кассе");
 
-                        using (ExcelRange row2 = workSheet.Cells["A1:G2"])
+                        using (ExcelRange titleRange = workSheet.Cells["A1:G2"])
                         {
-                            row2.Merge = true;
-                            row2.Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
-                            row2.Style.Font.Bold = true;
+                            titleRange.Merge = true;
+                            titleRange.Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
+                            titleRange.Style.Font.Bold = true;
                             // Font size is raised relative to the current default, so the title is
                             // eight points larger than body text.
-                            row2.Style.Font.Size += 8;
+                            titleRange.Style.Font.Size += 8;
                         }
 
                         workSheet.Cells[3, 1].Value = $"№ платежа";
@@ -225,12 +225,12 @@ namespace DORTATIA.Services.Journals.Tills.Reports
 
             // total info
             worksheet.Cells[$"A{currRowId}"].Value = $"Итого";
-            using (ExcelRange headerTexts = worksheet.Cells[$"A{currRowId}:B{currRowId}"])
+            using (ExcelRange totalRange = worksheet.Cells[$"A{currRowId}:B{currRowId}"])
             {
-                headerTexts.Merge = true;
-                headerTexts.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-                headerTexts.Style.Font.Bold = true;
-                headerTexts.Style.Border.BorderAround(ExcelBorderStyle.Thin);
+                totalRange.Merge = true;
+                totalRange.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+                totalRange.Style.Font.Bold = true;
+                totalRange.Style.Border.BorderAround(ExcelBorderStyle.Thin);
             };
 
             // The total is written as text exactly as passed in; it is not summed from the rows

@@ -131,12 +131,12 @@ namespace DORTATIA.Services.Journals.Tills.Reports
                         // regardless of the machine's regional settings.
                         workSheet.Cells["A1"].Value = string.Format($"Оборотная ведомость с {dateFrom.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture)} по {dateTo.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture)}");
 
-                        using (ExcelRange row2 = workSheet.Cells["A1:B2"])
+                        using (ExcelRange titleRange = workSheet.Cells["A1:B2"])
                         {
-                            row2.Merge = true;
-                            row2.Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
-                            row2.Style.Font.Bold = true;
-                            row2.Style.Font.Size += 4;
+                            titleRange.Merge = true;
+                            titleRange.Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
+                            titleRange.Style.Font.Bold = true;
+                            titleRange.Style.Font.Size += 4;
                         }
 
                         workSheet.Cells[3, 1].Value = $"Статья";
@@ -166,11 +166,11 @@ namespace DORTATIA.Services.Journals.Tills.Reports
                         int sectionRowCount = AddRows(workSheet, firstTableRow, "Доходы", incomeObjects, incomeSum.ToString());
                   
                         // expenses 
-                        int firstTableSecondRow = firstTableRow + sectionRowCount;
-                        sectionRowCount = AddRows(workSheet, firstTableSecondRow, "Расходы", expensesObjects, expensesSum.ToString());
+                        int secondTableFirstRow = firstTableRow + sectionRowCount;
+                        sectionRowCount = AddRows(workSheet, secondTableFirstRow, "Расходы", expensesObjects, expensesSum.ToString());
 
                         // total info
-                        int finalRow = firstTableSecondRow + sectionRowCount;
+                        int finalRow = secondTableFirstRow + sectionRowCount;
                         workSheet.Cells[$"A{finalRow}"].Value = $"Остаток на конец:";
                         workSheet.Cells[$"A{finalRow}"].Style.Font.Bold = true;
                         workSheet.Cells[$"A{finalRow}"].Style.Font.Size += 1;
@@ -208,17 +208,17 @@ namespace DORTATIA.Services.Journals.Tills.Reports
         /// Returns objects.Count + 2, which callers use to position the next block, so the count
         /// must change if rows are added here.
         /// </summary>
-        private int AddRows(ExcelWorksheet worksheet, int startRowID, string type, Dictionary<string, decimal> objects, string total)
+        private int AddRows(ExcelWorksheet worksheet, int startRowID, string sectionTitle, Dictionary<string, decimal> objects, string total)
         {
             int currRowId = startRowID;
-            worksheet.Cells[$"A{currRowId}"].Value = type;
+            worksheet.Cells[$"A{currRowId}"].Value = sectionTitle;
 
-            using (ExcelRange headerTexts1 = worksheet.Cells[$"A{currRowId}:B{currRowId}"])
+            using (ExcelRange sectionTitleRange = worksheet.Cells[$"A{currRowId}:B{currRowId}"])
             {
-                headerTexts1.Merge = true;
-                headerTexts1.Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
-                headerTexts1.Style.Font.Bold = true;
-                headerTexts1.Style.Border.BorderAround(ExcelBorderStyle.Thin);
+                sectionTitleRange.Merge = true;
+                sectionTitleRange.Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
+                sectionTitleRange.Style.Font.Bold = true;
+                sectionTitleRange.Style.Border.BorderAround(ExcelBorderStyle.Thin);
             };
 
             currRowId++;
@@ -241,15 +241,15 @@ namespace DORTATIA.Services.Journals.Tills.Reports
             return objects.Count + 2;
         }
 
-        private void AddRow(ExcelWorksheet worksheet, int rowID, KeyValuePair<string, decimal> subItems)
+        private void AddRow(ExcelWorksheet worksheet, int rowID, KeyValuePair<string, decimal> entry)
         {
-            worksheet.Cells[$"A{rowID}"].Value = subItems.Key;
+            worksheet.Cells[$"A{rowID}"].Value = entry.Key;
             worksheet.Cells[$"A{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
             worksheet.Cells[$"A{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
             // Unlike the subtotal, the amount is stored as a decimal, so Excel treats item values
             // as numbers.
-            worksheet.Cells[$"B{rowID}"].Value = subItems.Value;
+            worksheet.Cells[$"B{rowID}"].Value = entry.Value;
             worksheet.Cells[$"B{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
             worksheet.Cells[$"B{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
         }
