@@ -135,7 +135,7 @@ namespace DORTATIA.Services.Journals.Tills.Reports
 
                     if (workSheet != null)
                     {
-                        workSheet.Cells["A1"].Value = string.Format($"Отчёт об операциях по кассе");
+                        workSheet.Cells["A1"].Value = $"Отчёт об операциях по кассе";
 
                         using (ExcelRange titleRange = workSheet.Cells["A1:G2"])
                         {

@@ -129,7 +129,7 @@ namespace DORTATIA.Services.Journals.Tills.Reports
                     {
                         // The invariant culture keeps the dd.MM.yyyy separators fixed as dots
                         // regardless of the machine's regional settings.
-                        workSheet.Cells["A1"].Value = string.Format($"Оборотная ведомость с {dateFrom.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture)} по {dateTo.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture)}");
+                        workSheet.Cells["A1"].Value = $"Оборотная ведомость с {dateFrom.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture)} по {dateTo.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture)}";
 
                         using (ExcelRange titleRange = workSheet.Cells["A1:B2"])
                         {
