@@ -45,7 +45,7 @@ namespace DORTATIA.Services.Journals.Salaries.Views
         private ListView lvSalaries;
         private ColumnHeader chNumber;
         private ColumnHeader chDate;
-        private ColumnHeader chAttach;
+        private ColumnHeader chPurpose;
         private ColumnHeader chAmount;
         private GroupBox gbSearch;
         private Button btnSearch;
@@ -60,10 +60,10 @@ namespace DORTATIA.Services.Journals.Salaries.Views
         private ToolStripMenuItem tsmiEdit;
         private ToolStripMenuItem tsmiRemove;
         private ToolStripMenuItem tsmiReport;
-        private Label label2;
-        private Label label1;
-        private Label label4;
-        private Label label3;
+        private Label lblSearchType;
+        private Label lblDateTo;
+        private Label lblDateFrom;
+        private Label lblSearchValue;
         private GroupBox gbSalaries;
 
         #endregion
@@ -326,14 +326,14 @@ namespace DORTATIA.Services.Journals.Salaries.Views
 
                 // The staff lines are removed before the payment itself, both matched by the same
                 // payment number, so the payment row goes last.
-                using (IQueryManager<StaffSalaryPayment> svQM =
+                using (IQueryManager<StaffSalaryPayment> qmStaffSalary =
                     new QueryManager<StaffSalaryPayment>(_core, new StaffSalaryPayment()))
                 {
                     // The number is passed both as key and as condition; both calls are kept the
                     // same in every query on this number.
-                    svQM.AddKey("NUMBER", salaryPayment.Number);
-                    svQM.AddCondition("NUMBER", salaryPayment.Number);
-                    svQM.Delete();
+                    qmStaffSalary.AddKey("NUMBER", salaryPayment.Number);
+                    qmStaffSalary.AddCondition("NUMBER", salaryPayment.Number);
+                    qmStaffSalary.Delete();
                 }
 
                 using (IQueryManager<SalaryPayment> qmSalary =
@@ -376,21 +376,21 @@ namespace DORTATIA.Services.Journals.Salaries.Views
                 List<string[]> reportRows = new List<string[]>();
                 decimal total = 0;
 
-                using (IQueryManager<StaffSalaryPayment> qmSalary =
+                using (IQueryManager<StaffSalaryPayment> qmStaffSalary =
                     new QueryManager<StaffSalaryPayment>(_core, new StaffSalaryPayment()))
                 {
-                    qmSalary.AddKey("NUMBER", salaryPayment.Number);
-                    qmSalary.AddCondition("NUMBER", salaryPayment.Number);
+                    qmStaffSalary.AddKey("NUMBER", salaryPayment.Number);
+                    qmStaffSalary.AddCondition("NUMBER", salaryPayment.Number);
                     // Only staff lines not flagged as deleted are reported, so the report total
                     // can differ from the TotalPaymentAmount shown in the list.
-                    qmSalary.AddKey("DELETED", 0);
-                    qmSalary.AddCondition("DELETED", 0);
+                    qmStaffSalary.AddKey("DELETED", 0);
+                    qmStaffSalary.AddCondition("DELETED", 0);
 
-                    List<StaffSalaryPayment> salaryPayments = qmSalary.ExecuteList();
+                    List<StaffSalaryPayment> staffSalaryPayments = qmStaffSalary.ExecuteList();
                     int i = 1;
 
-                    if (salaryPayments != null)
-                        foreach (var row in salaryPayments)
+                    if (staffSalaryPayments != null)
+                        foreach (var row in staffSalaryPayments)
                         {
                             // Each report row has three cells: running number from 1, employee
                             // full name, amount paid.
@@ -515,8 +515,8 @@ namespace DORTATIA.Services.Journals.Salaries.Views
         /// <summary>
         /// Выполнить поиск в БД
         /// </summary>
-        /// <param name="id">Id типа поиска (0 - все записи, 1 - по номеру, 2 - по назначению)</param>
-        private void Search(int id)
+        /// <param name="searchType">Id типа поиска (0 - все записи, 1 - по номеру, 2 - по назначению)</param>
+        private void Search(int searchType)
         {
             try
             {
@@ -527,7 +527,7 @@ namespace DORTATIA.Services.Journals.Salaries.Views
                 using (IQueryManager<SalaryPayment> qmSP =
                     new QueryManager<SalaryPayment>(_core, new SalaryPayment()))
                 {
-                    switch (id)
+                    switch (searchType)
                     {
                         case 1:
                             if (!string.IsNullOrEmpty(tbSearchValue.Text))
@@ -673,7 +673,7 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             this.lvSalaries = new ListView();
             this.chNumber = new ColumnHeader();
             this.chDate = new ColumnHeader();
-            this.chAttach = new ColumnHeader();
+            this.chPurpose = new ColumnHeader();
             this.chAmount = new ColumnHeader();
             this.contextMenuStrip1 = new ContextMenuStrip(this.components);
             this.tsmiAdd = new ToolStripMenuItem();
@@ -681,10 +681,10 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             this.tsmiRemove = new ToolStripMenuItem();
             this.tsmiReport = new ToolStripMenuItem();
             this.gbSearch = new GroupBox();
-            this.label1 = new Label();
-            this.label4 = new Label();
-            this.label3 = new Label();
-            this.label2 = new Label();
+            this.lblDateTo = new Label();
+            this.lblDateFrom = new Label();
+            this.lblSearchValue = new Label();
+            this.lblSearchType = new Label();
             this.dtpDateTo = new DateTimePicker();
             this.dtpDateFrom = new DateTimePicker();
             this.btnSearch = new Button();
@@ -746,7 +746,7 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             {
                 this.chNumber,
                 this.chDate,
-                this.chAttach,
+                this.chPurpose,
                 this.chAmount
             });
             this.lvSalaries.ContextMenuStrip = this.contextMenuStrip1;
@@ -769,10 +769,10 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             //
             this.chDate.Text = "Дата";
             //
-            // chAttach
+            // chPurpose
             //
-            this.chAttach.Text = "Назначение";
-            this.chAttach.Width = 78;
+            this.chPurpose.Text = "Назначение";
+            this.chPurpose.Width = 78;
             //
             // chAmount
             //
@@ -821,10 +821,10 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             // gbSearch
             //
             this.gbSearch.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.gbSearch.Controls.Add(this.label1);
-            this.gbSearch.Controls.Add(this.label4);
-            this.gbSearch.Controls.Add(this.label3);
-            this.gbSearch.Controls.Add(this.label2);
+            this.gbSearch.Controls.Add(this.lblDateTo);
+            this.gbSearch.Controls.Add(this.lblDateFrom);
+            this.gbSearch.Controls.Add(this.lblSearchValue);
+            this.gbSearch.Controls.Add(this.lblSearchType);
             this.gbSearch.Controls.Add(this.dtpDateTo);
             this.gbSearch.Controls.Add(this.dtpDateFrom);
             this.gbSearch.Controls.Add(this.btnSearch);
@@ -839,41 +839,41 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             this.gbSearch.TabStop = false;
             this.gbSearch.Text = "Поиск";
             //
-            // label1
+            // lblDateTo
             //
-            this.label1.Location = new Point(4, 90);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(97, 23);
-            this.label1.TabIndex = 10;
-            this.label1.Text = "Дата по:";
-            this.label1.TextAlign = ContentAlignment.MiddleRight;
+            this.lblDateTo.Location = new Point(4, 90);
+            this.lblDateTo.Name = "lblDateTo";
+            this.lblDateTo.Size = new Size(97, 23);
+            this.lblDateTo.TabIndex = 10;
+            this.lblDateTo.Text = "Дата по:";
+            this.lblDateTo.TextAlign = ContentAlignment.MiddleRight;
             //
-            // label4
+            // lblDateFrom
             //
-            this.label4.Location = new Point(4, 65);
-            this.label4.Name = "label4";
-            this.label4.Size = new Size(97, 23);
-            this.label4.TabIndex = 9;
-            this.label4.Text = "Дата с:";
-            this.label4.TextAlign = ContentAlignment.MiddleRight;
+            this.lblDateFrom.Location = new Point(4, 65);
+            this.lblDateFrom.Name = "lblDateFrom";
+            this.lblDateFrom.Size = new Size(97, 23);
+            this.lblDateFrom.TabIndex = 9;
+            this.lblDateFrom.Text = "Дата с:";
+            this.lblDateFrom.TextAlign = ContentAlignment.MiddleRight;
             //
-            // label3
+            // lblSearchValue
             //
-            this.label3.Location = new Point(4, 39);
-            this.label3.Name = "label3";
-            this.label3.Size = new Size(97, 23);
-            this.label3.TabIndex = 8;
-            this.label3.Text = "Значение:";
-            this.label3.TextAlign = ContentAlignment.MiddleRight;
+            this.lblSearchValue.Location = new Point(4, 39);
+            this.lblSearchValue.Name = "lblSearchValue";
+            this.lblSearchValue.Size = new Size(97, 23);
+            this.lblSearchValue.TabIndex = 8;
+            this.lblSearchValue.Text = "Значение:";
+            this.lblSearchValue.TextAlign = ContentAlignment.MiddleRight;
             //
-            // label2
+            // lblSearchType
             //
-            this.label2.Location = new Point(7, 15);
-            this.label2.Name = "label2";
-            this.label2.Size = new Size(94, 23);
-            this.label2.TabIndex = 7;
-            this.label2.Text = "Тип:";
-            this.label2.TextAlign = ContentAlignment.MiddleRight;
+            this.lblSearchType.Location = new Point(7, 15);
+            this.lblSearchType.Name = "lblSearchType";
+            this.lblSearchType.Size = new Size(94, 23);
+            this.lblSearchType.TabIndex = 7;
+            this.lblSearchType.Text = "Тип:";
+            this.lblSearchType.TextAlign = ContentAlignment.MiddleRight;
             //
             // dtpDateTo
             //

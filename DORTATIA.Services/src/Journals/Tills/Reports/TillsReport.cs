@@ -103,9 +103,7 @@ namespace DORTATIA.Services.Journals.Tills.Reports
                 return;
             }
 
-            int totalObjectsNum = objects.Count;
-
-            if (totalObjectsNum < 1)
+            if (objects.Count < 1)
             {
                 return;
             }
@@ -137,16 +135,16 @@ namespace DORTATIA.Services.Journals.Tills.Reports
 
                     if (workSheet != null)
                     {
-                        workSheet.Cells["A1"].Value = string.Format($"Отчёт об операциях по кассе");
+                        workSheet.Cells["A1"].Value = $"Отчёт об операциях по кассе";
 
-                        using (ExcelRange row2 = workSheet.Cells["A1:G2"])
+                        using (ExcelRange titleRange = workSheet.Cells["A1:G2"])
                         {
-                            row2.Merge = true;
-                            row2.Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
-                            row2.Style.Font.Bold = true;
+                            titleRange.Merge = true;
+                            titleRange.Style.HorizontalAlignment = ExcelHorizontalAlignment.Center;
+                            titleRange.Style.Font.Bold = true;
                             // Font size is raised relative to the current default, so the title is
                             // eight points larger than body text.
-                            row2.Style.Font.Size += 8;
+                            titleRange.Style.Font.Size += 8;
                         }
 
                         workSheet.Cells[3, 1].Value = $"№ платежа";
@@ -227,12 +225,12 @@ namespace DORTATIA.Services.Journals.Tills.Reports
 
             // total info
             worksheet.Cells[$"A{currRowId}"].Value = $"Итого";
-            using (ExcelRange headerTexts = worksheet.Cells[$"A{currRowId}:B{currRowId}"])
+            using (ExcelRange totalRange = worksheet.Cells[$"A{currRowId}:B{currRowId}"])
             {
-                headerTexts.Merge = true;
-                headerTexts.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-                headerTexts.Style.Font.Bold = true;
-                headerTexts.Style.Border.BorderAround(ExcelBorderStyle.Thin);
+                totalRange.Merge = true;
+                totalRange.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+                totalRange.Style.Font.Bold = true;
+                totalRange.Style.Border.BorderAround(ExcelBorderStyle.Thin);
             };
 
             // The total is written as text exactly as passed in; it is not summed from the rows
@@ -251,35 +249,33 @@ namespace DORTATIA.Services.Journals.Tills.Reports
         /// </summary>
         private void AddRow(ExcelWorksheet worksheet, int rowID, string[] subItems)
         {
-            int _currRowNum = rowID;
+            worksheet.Cells[$"A{rowID}"].Value = subItems[0];
+            worksheet.Cells[$"A{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"A{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"A{_currRowNum}"].Value = subItems[0];
-            worksheet.Cells[$"A{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"A{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"B{rowID}"].Value = subItems[1];
+            worksheet.Cells[$"B{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"B{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"B{_currRowNum}"].Value = subItems[1];
-            worksheet.Cells[$"B{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"B{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"C{rowID}"].Value = subItems[2];
+            worksheet.Cells[$"C{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
+            worksheet.Cells[$"C{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"C{_currRowNum}"].Value = subItems[2];
-            worksheet.Cells[$"C{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Right;
-            worksheet.Cells[$"C{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"D{rowID}"].Value = subItems[3];
+            worksheet.Cells[$"D{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"D{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"D{_currRowNum}"].Value = subItems[3];
-            worksheet.Cells[$"D{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"D{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"E{rowID}"].Value = subItems[4];
+            worksheet.Cells[$"E{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"E{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"E{_currRowNum}"].Value = subItems[4];
-            worksheet.Cells[$"E{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"E{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"F{rowID}"].Value = subItems[5];
+            worksheet.Cells[$"F{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"F{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
 
-            worksheet.Cells[$"F{_currRowNum}"].Value = subItems[5];
-            worksheet.Cells[$"F{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"F{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
-
-            worksheet.Cells[$"G{_currRowNum}"].Value = subItems[6];
-            worksheet.Cells[$"G{_currRowNum}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
-            worksheet.Cells[$"G{_currRowNum}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
+            worksheet.Cells[$"G{rowID}"].Value = subItems[6];
+            worksheet.Cells[$"G{rowID}"].Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
+            worksheet.Cells[$"G{rowID}"].Style.Border.BorderAround(ExcelBorderStyle.Thin);
         }
     }
 }
