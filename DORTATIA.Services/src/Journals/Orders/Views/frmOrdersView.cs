@@ -55,12 +55,11 @@ namespace DORTATIA.Services.Journals.Orders.Views
             // numbered from 1 in that order, so hidden buttons leave no gaps.
             if (_permissionService.Validate(PermissionTypes.OrdersAdd))
             {
-                Bitmap icon = Resources.iconfinder___Plus_1904677;
                 btn = new Button()
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = icon,
+                    Image = Resources.iconfinder___Plus_1904677,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Add",
                     Size = new Size(100, 60),
@@ -73,12 +72,11 @@ namespace DORTATIA.Services.Journals.Orders.Views
             }
             if (_permissionService.Validate(PermissionTypes.OrdersEdit))
             {
-                Bitmap icon = Resources.iconfinder___Menu_1904665;
                 btn = new Button()
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = icon,
+                    Image = Resources.iconfinder___Menu_1904665,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Edit",
                     Size = new Size(100, 60),
@@ -91,12 +89,11 @@ namespace DORTATIA.Services.Journals.Orders.Views
             }
             if (_permissionService.Validate(PermissionTypes.OrdersRemove))
             {
-                Bitmap icon = Resources.iconfinder___Minus_1904666;
                 btn = new Button()
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = icon,
+                    Image = Resources.iconfinder___Minus_1904666,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Remove",
                     Size = new Size(100, 60),
@@ -151,12 +148,11 @@ namespace DORTATIA.Services.Journals.Orders.Views
             }
 
             // Print needs no permission and is always added, last.
-            Bitmap btnIcon = Resources.iconfinder___Upload_1904676;
             btn = new Button()
             {
                 BackColor = Color.White,
                 FlatStyle = FlatStyle.Flat,
-                Image = btnIcon,
+                Image = Resources.iconfinder___Upload_1904676,
                 ImageAlign = ContentAlignment.TopCenter,
                 Name = "Print",
                 Size = new Size(100, 60),

@@ -112,12 +112,11 @@ namespace DORTATIA.Services.Journals.Salaries.Views
             // gap; index only grows for buttons actually added.
             if (_permissionService.Validate(PermissionTypes.SalaryListAdd))
             {
-                Bitmap iconAdd = Resources.iconfinder___Plus_1904677;
                 Button btnAdd = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = iconAdd,
+                    Image = Resources.iconfinder___Plus_1904677,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Add",
                     Size = new Size(100, 60),
@@ -132,12 +131,11 @@ namespace DORTATIA.Services.Journals.Salaries.Views
 
             if (_permissionService.Validate(PermissionTypes.SalaryListEdit))
             {
-                Bitmap iconEdit = Resources.iconfinder___Menu_1904665;
                 Button btnEdit = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = iconEdit,
+                    Image = Resources.iconfinder___Menu_1904665,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Edit",
                     Size = new Size(100, 60),
@@ -152,12 +150,11 @@ namespace DORTATIA.Services.Journals.Salaries.Views
 
             if (_permissionService.Validate(PermissionTypes.SalaryListRemove))
             {
-                Bitmap iconRemove = Resources.iconfinder___Minus_1904666;
                 Button btnRemove = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = iconRemove,
+                    Image = Resources.iconfinder___Minus_1904666,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Remove",
                     Size = new Size(100, 60),
@@ -172,12 +169,11 @@ namespace DORTATIA.Services.Journals.Salaries.Views
 
             // The report button is added regardless of permissions, so it always takes the next
             // free row after the permitted ones.
-            Bitmap iconReport = Resources.iconfinder___Upload_1904676;
             Button btnReport = new Button
             {
                 BackColor = Color.White,
                 FlatStyle = FlatStyle.Flat,
-                Image = iconReport,
+                Image = Resources.iconfinder___Upload_1904676,
                 ImageAlign = ContentAlignment.TopCenter,
                 Name = "Report",
                 Size = new Size(100, 60),

@@ -138,12 +138,11 @@ namespace DORTATIA.Services.Journals.Tills.Views
             //Загружаем кнопки операций
             if (_permissionService.Validate(PermissionTypes.TillsRead))
             {
-                Bitmap bitmap = Resources.iconfinder___Plus_1904677;
                 Button button = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = bitmap,
+                    Image = Resources.iconfinder___Plus_1904677,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Add",
                     Size = new Size(100, 60),
@@ -159,12 +158,11 @@ namespace DORTATIA.Services.Journals.Tills.Views
 
             if (_permissionService.Validate(PermissionTypes.EditTills))
             {
-                Bitmap bitmap = Resources.iconfinder___Menu_1904665;
                 Button button = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = bitmap,
+                    Image = Resources.iconfinder___Menu_1904665,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Edit",
                     Size = new Size(100, 60),
@@ -180,12 +178,11 @@ namespace DORTATIA.Services.Journals.Tills.Views
 
             if (_permissionService.Validate(PermissionTypes.RemoveTills))
             {
-                Bitmap bitmap = Resources.iconfinder___Minus_1904666;
                 Button button = new Button
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = bitmap,
+                    Image = Resources.iconfinder___Minus_1904666,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Remove",
                     Size = new Size(100, 60),

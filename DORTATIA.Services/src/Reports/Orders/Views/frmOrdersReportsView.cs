@@ -65,13 +65,12 @@ namespace DORTATIA.Services.Reports.Orders.Views
         public void InitOperationButtons(TableLayoutPanel operationPanel)
         {
            
-            var reportImage = Services.Properties.Resources.iconfinder___Upload_1904676;
             
             var btnReport = new Button
             {
                 BackColor = Color.White,
                 FlatStyle = FlatStyle.Flat,
-                Image = reportImage,
+                Image = Services.Properties.Resources.iconfinder___Upload_1904676,
                 ImageAlign = ContentAlignment.TopCenter,
                 Name = "Report",
                 Size = new Size(100, 60),

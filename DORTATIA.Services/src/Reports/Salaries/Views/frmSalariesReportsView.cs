@@ -54,12 +54,11 @@ namespace DORTATIA.Services.Reports.Salaries.Views
 		/// <param name="operationPanel"></param>
 		public void InitOperationButtons(TableLayoutPanel operationPanel)
 		{
-			Bitmap img = Services.Properties.Resources.iconfinder___Upload_1904676;
 			Button btn = new Button()
 			{
 				BackColor = Color.White,
 				FlatStyle = FlatStyle.Flat,
-				Image = img,
+				Image = Services.Properties.Resources.iconfinder___Upload_1904676,
 				ImageAlign = ContentAlignment.TopCenter,
 				Name = "Report",
 				Size = new Size(100, 60),

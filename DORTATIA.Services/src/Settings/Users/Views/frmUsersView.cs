@@ -81,12 +81,11 @@ namespace DORTATIA.Services.Settings.Users.Views
             // Add
             if (_permissionService.Validate(PermissionTypes.Add))
             {
-                Bitmap addIcon = Resources.iconfinder___Plus_1904677;
                 Button btnAdd = new Button()
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = addIcon,
+                    Image = Resources.iconfinder___Plus_1904677,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Add",
                     Size = new System.Drawing.Size(100, 60),
@@ -100,12 +99,11 @@ namespace DORTATIA.Services.Settings.Users.Views
             // Edit
             if (_permissionService.Validate(PermissionTypes.Edit))
             {
-                Bitmap editIcon = Resources.iconfinder___Menu_1904665;
                 Button btnEdit = new Button()
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = editIcon,
+                    Image = Resources.iconfinder___Menu_1904665,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Edit",
                     Size = new System.Drawing.Size(100, 60),
@@ -119,12 +117,11 @@ namespace DORTATIA.Services.Settings.Users.Views
             // Remove
             if (_permissionService.Validate(PermissionTypes.Remove))
             {
-                Bitmap removeIcon = Resources.iconfinder___Minus_1904666;
                 Button btnRemove = new Button()
                 {
                     BackColor = Color.White,
                     FlatStyle = FlatStyle.Flat,
-                    Image = removeIcon,
+                    Image = Resources.iconfinder___Minus_1904666,
                     ImageAlign = ContentAlignment.TopCenter,
                     Name = "Remove",
                     Size = new System.Drawing.Size(100, 60),
