@@ -181,7 +181,7 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                         // The disclaimer and the company block each span rows 5..13 so the two
                         // sides stay level; any change to one row range needs the same change to
                         // the other.
-                        using (var cells = worksheet.Cells[string.Format("A5:C13")])
+                        using (var cells = worksheet.Cells["A5:C13"])
                         {
                             cells.Merge = true;
                             cells.Style.HorizontalAlignment = ExcelHorizontalAlignment.Left;
@@ -206,7 +206,7 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                             company != null ? company.OGRNNumber : string.Empty,
                             company != null ? company.PhoneNumber : string.Empty);
 
-                        using (var cells = worksheet.Cells[string.Format($"D5:E13")])
+                        using (var cells = worksheet.Cells["D5:E13"])
                         {
                             cells.Merge = true;
                             cells.Style.HorizontalAlignment = ExcelHorizontalAlignment.CenterContinuous;
@@ -218,7 +218,7 @@ namespace DORTATIA.Services.Journals.Orders.Reports
                         //-------------------------------
                         //Реквизиты
                         worksheet.Cells["A14"].Value = string.Format("{0} _______________/ {1} /", _core.CurrentUser.Login, _core.CurrentUser.Name);
-                        using (var cells = worksheet.Cells[string.Format("A14:E14")])
+                        using (var cells = worksheet.Cells["A14:E14"])
                         {
                             cells.Merge = true;
                             cells.Style.HorizontalAlignment = ExcelHorizontalAlignment.CenterContinuous;
